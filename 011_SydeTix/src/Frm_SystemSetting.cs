@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using JALLEVIO.Login;
+using JALLEVIO_AgsXmpp;
+using Model;
+using Db4objects.Db4o;
+
+namespace SydeTix
+{
+    /// <summary>
+    /// 系统配置
+    /// </summary>
+    public partial class Frm_SystemSetting : DevExpress.XtraEditors.XtraForm
+    {
+        
+    }
+}

@@ -1,0 +1,9 @@
+namespace CyteVia.UserControl
+{
+    public enum ShowPage
+    {
+        TabCycle,
+        TabSend,
+        TabKind
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace TALNOTRA
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Both calls must come before the first window is created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Frm_CallMain());
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Model
+{
+	/// <summary>
+	/// Summary description for EmailOperationType.
+	/// </summary>
+	public enum EmailOperationType
+	{
+		/// <summary>
+		/// NoRead is -1, so an unset field defaults to 0, which is EndRead.
+		/// </summary>
+		NoRead = -1,
+		EndRead = 0
+	}
+}

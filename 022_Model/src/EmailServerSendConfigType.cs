@@ -1,0 +1,15 @@
+namespace Model
+{
+	/// <summary>
+	/// Summary description for EmailServerSendConfigType.
+	/// </summary>
+	public enum EmailServerSendConfigType
+	{
+		/// <summary>
+		/// None = 0 is also what an unset field holds.
+		/// </summary>
+		None = 0,
+		AsRetrieve = 1,
+		AsSpecial = 2
+	}
+}

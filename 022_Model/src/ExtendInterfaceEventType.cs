@@ -1,0 +1,14 @@
+namespace Model
+{
+    /// <summary>
+    /// Summary description for ExtendInterfaceEventType.
+    /// </summary>
+    public enum ExtendInterfaceEventType
+    {
+		/// <summary>
+		/// Values are implicit, URLEvent = 0 and ApplicationEvent = 1; reordering swaps them.
+		/// </summary>
+		URLEvent,
+		ApplicationEvent,
+    }
+}

@@ -1,0 +1,13 @@
+using Common.Validates;
+using Common.Utility;
+
+namespace Model
+{
+    /// <summary>
+    /// Without an explicit underlying type this is int; a default value means InsideMsg.
+    /// </summary>
+    public enum OfflineMsgGroupType
+    {
+        InsideMsg = 0, ClientMsg = 1
+    }
+}

@@ -1,0 +1,13 @@
+using Common.Validates;
+using Common.Utility;
+
+namespace Model
+{
+    /// <summary>
+    /// A default value means NoMarker, so unset entries read as unmarked.
+    /// </summary>
+    public enum OfflineMsgMarkerType : int
+    {
+        NoMarker = 0, Marker = 1
+    };
+}

@@ -1,0 +1,13 @@
+using Common.Validates;
+using Common.Utility;
+
+namespace Model
+{
+    /// <summary>
+    /// A default value means NoRead, so a new message starts unread.
+    /// </summary>
+    public enum OfflineMsgOperationType : int
+    {
+        NoRead = 0, EndRead = 1, pigeonhole = 2
+    }
+}

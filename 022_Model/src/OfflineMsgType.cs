@@ -1,0 +1,13 @@
+using Common.Validates;
+using Common.Utility;
+
+namespace Model
+{
+    /// <summary>
+    /// A default value means TextMsg.
+    /// </summary>
+    public enum OfflineMsgType : int
+    {
+        TextMsg = 0, VideoMsg = 1, AudioMsg = 2
+    };
+}

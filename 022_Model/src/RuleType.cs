@@ -1,0 +1,13 @@
+using Common.Validates;
+using Common.Utility;
+
+namespace Model
+{
+    public enum RuleType : int
+    {
+        /// <summary>
+        /// Either takes the implicit value 1.
+        /// </summary>
+        All = 0, Either
+    }
+}

@@ -1,0 +1,14 @@
+using Common.Validates;
+using Common.Utility;
+
+namespace Model
+{
+    public enum SoundType
+    {
+        /// <summary>
+        /// All values are implicit, from UnKnow 0 to NoteInfo 8; inserting a member renumbers those
+        /// after it.
+        /// </summary>
+        UnKnow,SystemInfo,SessionInfo, TelInfo, LoginInfo, MailInfo, TaskInfo, RequestInfo, NoteInfo
+    }
+}

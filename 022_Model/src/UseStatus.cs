@@ -1,0 +1,12 @@
+using Common.Validates;
+using Common.Utility;
+namespace Model
+{
+    public enum UseStatus : int
+    {
+        /// <summary>
+        /// StopUse takes the implicit value 1; a default value means AllowUse.
+        /// </summary>
+        AllowUse = 0, StopUse
+    }
+}
