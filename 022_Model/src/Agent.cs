@@ -3,7 +3,6 @@ using agsXMPP;
 using agsXMPP.Xml;
 using agsXMPP.Xml.Dom;
 using System.Collections.Generic;
-using Model.Faq.Common;
 
 namespace Model
 { 

@@ -1,6 +1,5 @@
 using agsXMPP.Xml.Dom;
 using agsXMPP;
-using OpenPOP.MIMEParser;
 
 namespace Model
 {

@@ -10,5 +10,10 @@ namespace Model
 		/// </summary>
 		URLEvent,
 		ApplicationEvent,
+		/// <summary>
+		/// Null (-1) is what a missing or unreadable tag reads as.
+		/// </summary>
+		BillIn,
+		Null = -1,
     }
 }

@@ -1,5 +1,3 @@
-using Common.Validates;
-using Common.Utility;
 
 namespace Model
 {

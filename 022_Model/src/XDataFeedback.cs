@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using agsXMPP;
 using agsXMPP.Xml.Dom;
-using agsXMPP.protocol.x.data;
 using agsXMPP.protocol.Base;
 
 namespace Model

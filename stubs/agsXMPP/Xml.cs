@@ -1,0 +1,81 @@
+// Stand-in for the agsXMPP library's XML reading (agsXMPP.Xml) and element factory
+// (agsXMPP.Factory): builds elements from an XmlReader, as the typed class registered for the tag
+// and namespace where there is one.
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using agsXMPP.Xml.Dom;
+
+namespace agsXMPP.Factory
+{
+    public static class ElementFactory
+    {
+        private static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
+
+        private static string Key(string tag, string ns) { return "<" + tag + " xmlns='" + ns + "'>"; }
+
+        public static void AddElementType(string tag, string ns, Type type)
+        {
+            lock (s_Types) s_Types[Key(tag, ns)] = type;
+        }
+
+        /// <summary>A new element of the type registered for the tag and namespace, else a plain one.</summary>
+        public static Element GetElement(string prefix, string tag, string ns)
+        {
+            Type t;
+            lock (s_Types) s_Types.TryGetValue(Key(tag, ns ?? ""), out t);
+            Element e = t == null ? new Element() : (Element)Activator.CreateInstance(t);
+            // A typed class's constructor may set tags and attributes: what is parsed replaces them.
+            e.RemoveAllChildNodes();
+            e.Attributes.Clear();
+            e.Value = null;
+            e.TagName = tag;
+            e.Prefix = prefix;
+            return e;
+        }
+    }
+}
+
+namespace agsXMPP.Xml
+{
+    public static class StreamParser
+    {
+        /// <summary>Reads the element the reader stands on, with all its children, and moves past it.</summary>
+        public static Element ReadElement(XmlReader reader)
+        {
+            Element e = agsXMPP.Factory.ElementFactory.GetElement(reader.Prefix, reader.LocalName, reader.NamespaceURI);
+            bool empty = reader.IsEmptyElement;
+            ReadAttributes(reader, e);
+            reader.Read();
+            if (empty) return e;
+            while (reader.NodeType != XmlNodeType.EndElement && !reader.EOF)
+            {
+                switch (reader.NodeType)
+                {
+                    case XmlNodeType.Element:
+                        e.AddChild(ReadElement(reader));
+                        continue;
+                    case XmlNodeType.Text:
+                    case XmlNodeType.CDATA:
+                    case XmlNodeType.SignificantWhitespace:
+                        e.Value += reader.Value;
+                        break;
+                }
+                reader.Read();
+            }
+            reader.Read();
+            return e;
+        }
+
+        /// <summary>Copies the attributes the reader's current element has, namespace declarations too.</summary>
+        public static void ReadAttributes(XmlReader reader, Element e)
+        {
+            if (reader.MoveToFirstAttribute())
+            {
+                do e.SetAttribute(reader.Name, reader.Value);
+                while (reader.MoveToNextAttribute());
+                reader.MoveToElement();
+            }
+        }
+    }
+}
