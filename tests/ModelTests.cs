@@ -1,20 +1,16 @@
 using System;
 using agsXMPP;
-using agsXMPP.Factory;
 using agsXMPP.Xml.Dom;
 using Model;
 using Xunit;
 
 namespace Tests
 {
+    [Collection("AgsConnection")]
     public class ModelTests
     {
-        static ModelTests()
-        {
-            ElementFactory.AddElementType("Agent", "Faq:Agent", typeof(Agent));
-            ElementFactory.AddElementType("DeptEntity", "Faq:DeptEntity", typeof(DeptEntity));
-            ElementFactory.AddElementType("Duty", "Faq:Duty", typeof(Duty));
-        }
+        // The program registers the Model's element types where it sets up its connection.
+        public ModelTests() { IxdaVia.AgsConnection.CurrentAgsConnection.InitConnection(); }
 
         private static T ReadBack<T>(Element e) where T : Element
         {
@@ -87,10 +83,7 @@ namespace Tests
         {
             Guid id = Guid.NewGuid();
             ServiceRequest request = new ServiceRequest(id) { Subject = "退货", Priority = 3 };
-            Document doc = new Document();
-            doc.LoadXml(request.ToString());
-            ServiceRequest back = new ServiceRequest();
-            foreach (Node n in doc.RootElement.ChildNodes) back.AddChild(n);
+            ServiceRequest back = ReadBack<ServiceRequest>(request);
             Assert.Equal(id, back.RequestID);
             Assert.Equal("退货", back.Subject);
             Assert.Equal(3, back.Priority);

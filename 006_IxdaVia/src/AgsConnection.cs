@@ -5,9 +5,9 @@ using agsXMPP;
 using agsXMPP.net;
 using agsXMPP.protocol.client;
 using agsXMPP.Xml.Dom;
-using agsXMPP.protocol.bind;
 using agsXMPP.protocol.iq.roster;
 using agsXMPP.protocol.iq.register;
+using Message = agsXMPP.protocol.client.Message;
 
 namespace IxdaVia
 {
@@ -745,6 +745,21 @@ namespace IxdaVia
         }
 
         /// <summary>
+        /// 注册 Model 中 Faq:* 元素的类型，使服务器发来的节按其类型解析
+        /// </summary>
+        private static void RegisterElementTypes()
+        {
+            foreach (Type t in typeof(Model.Agent).Assembly.GetTypes())
+            {
+                if (t.Namespace != "Model" || t.IsAbstract || !typeof(Element).IsAssignableFrom(t) || t.GetConstructor(Type.EmptyTypes) == null)
+                    continue;
+                Element e = (Element)Activator.CreateInstance(t);
+                if (e.Namespace != null && e.Namespace.StartsWith("Faq:"))
+                    agsXMPP.Factory.ElementFactory.AddElementType(e.TagName, e.Namespace, t);
+            }
+        }
+
+        /// <summary>
         /// 初始化连接对象
         /// </summary>
         public void InitConnection()
@@ -753,6 +768,7 @@ namespace IxdaVia
             // object stay on it.
             this.Close();
 
+            RegisterElementTypes();
             _xmppCon = new XmppClientConnection();
             // Must come after the new connection is created, because the setter attaches the cache
             // handlers to _xmppCon.

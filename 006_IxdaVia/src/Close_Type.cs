@@ -10,5 +10,10 @@ namespace IxdaVia
         Close = 1,
         CloseAndAutoLogin = 2,
         ServiceLogOut =3,
+        None,
+        Logon,
+        ReLogon,
+        TimeOut,
+        CloseAll,
     }
 }

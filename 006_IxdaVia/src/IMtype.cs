@@ -13,5 +13,8 @@ namespace IxdaVia
         QQ =4,  // QQ
         AIM  = 5, // AIM
         IRC  = 6, // IRC
+        api = 7,
+        fetion = 8,
+        NULL = 9,
     }
 }

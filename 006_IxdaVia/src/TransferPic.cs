@@ -9,7 +9,6 @@ using agsXMPP;
 using agsXMPP.Collections;
 using agsXMPP.Xml.Dom;
 using agsXMPP.protocol.x.data;
-using agsXMPP.protocol.iqauth;
 using agsXMPP.protocol.client;
 using agsXMPP.protocol.extensions.si;
 using agsXMPP.protocol.extensions.bytestreams;

@@ -16,7 +16,6 @@ using System.Diagnostics;
 using IxdaVia.UI;
 using agsXMPP;
 using agsXMPP.protocol.client;
-using IxdaVia.User;
 using System.Xml;
 using System.Web.Services;
 using Model;
@@ -36,7 +35,7 @@ namespace IxdaVia
         public const char COMMA = ',';
         public const char SEMICOLON = ';';
         public const char WELLNUMBER = '#';
-        private static object _myUser;
+        private static Model.Agent _myUser;
         private static Model.FontStyle _cruuFont;
         private static string _webAccUser;
         #endregion
@@ -65,7 +64,7 @@ namespace IxdaVia
         #endregion
 
         #region 我的资料
-        public static object MyUser
+        public static Model.Agent MyUser
         {
             get { return _myUser; }
             set { _myUser = value; }

@@ -40,4 +40,41 @@ namespace IxdaVia
             WindowsKey = 8
         }
     }
+
+    /// <summary>
+    /// PlaySound 的标志
+    /// </summary>
+    [Flags]
+    public enum PlaySoundFlags : int
+    {
+        SND_SYNC = 0x0000,
+        SND_ASYNC = 0x0001,
+        SND_NODEFAULT = 0x0002,
+        SND_LOOP = 0x0008,
+        SND_FILENAME = 0x00020000
+    }
+
+    /// <summary>
+    /// 文件图标 (shell32)
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    public struct SHFILEINFO
+    {
+        public IntPtr hIcon;
+        public int iIcon;
+        public uint dwAttributes;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szDisplayName;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+        public string szTypeName;
+    }
+
+    public class Win32
+    {
+        [DllImport("shell32.dll", CharSet = CharSet.Auto)]
+        public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
+
+        [DllImport("shell32.dll", CharSet = CharSet.Auto)]
+        public static extern uint ExtractIconEx(string lpszFile, int nIconIndex, int[] phiconLarge, int[] phiconSmall, uint nIcons);
+    }
 }

@@ -29,6 +29,12 @@ namespace IxdaVia
         /// <summary>
         /// email服务管理工具
         /// </summary>
-        EmailService =4
+        EmailService =4,
+        Phone,
+        mobile,
+        office,
+        register,
+        Yun,
+        email
     }
 }

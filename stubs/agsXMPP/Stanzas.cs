@@ -52,7 +52,7 @@ namespace agsXMPP.protocol.client
     public enum PresenceType { available = -1, subscribe, subscribed, unsubscribe, unsubscribed, unavailable, invisible, error, probe }
     public enum ShowType { NONE = -1, away, chat, dnd, xa }
 
-    public class IQ : Stanza
+    public partial class IQ : Stanza
     {
         private static int s_Id;
 

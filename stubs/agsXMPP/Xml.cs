@@ -12,6 +12,27 @@ namespace agsXMPP.Factory
     {
         private static readonly Dictionary<string, Type> s_Types = new Dictionary<string, Type>();
 
+        static ElementFactory()
+        {
+            // The library's own elements.
+            Type[] types =
+            {
+                typeof(protocol.client.IQ), typeof(protocol.client.Message), typeof(protocol.client.Presence),
+                typeof(protocol.client.Error), typeof(protocol.iq.roster.Roster), typeof(protocol.iq.roster.RosterItem),
+                typeof(protocol.iq.@private.Private), typeof(protocol.iq.register.Register), typeof(protocol.iq.vcard.Vcard),
+                typeof(protocol.x.data.Data), typeof(protocol.x.data.Field), typeof(protocol.x.data.Option),
+                typeof(protocol.extensions.featureneg.FeatureNeg), typeof(protocol.extensions.filetransfer.File),
+                typeof(protocol.extensions.filetransfer.Range), typeof(protocol.extensions.si.SI),
+                typeof(protocol.extensions.bytestreams.ByteStream), typeof(protocol.extensions.bytestreams.StreamHost),
+                typeof(protocol.extensions.bytestreams.StreamHostUsed), typeof(protocol.extensions.bytestreams.Activate),
+            };
+            foreach (Type t in types)
+            {
+                Element e = (Element)Activator.CreateInstance(t);
+                AddElementType(e.TagName, e.Namespace ?? "jabber:client", t);
+            }
+        }
+
         private static string Key(string tag, string ns) { return "<" + tag + " xmlns='" + ns + "'>"; }
 
         public static void AddElementType(string tag, string ns, Type type)
@@ -40,30 +61,31 @@ namespace agsXMPP.Xml
 {
     public static class StreamParser
     {
-        /// <summary>Reads the element the reader stands on, with all its children, and moves past it.</summary>
+        /// <summary>
+        /// Reads the element the reader stands on, with all its children. The reader is left on the
+        /// element's last node (its end tag, or the element itself where it is empty), so that
+        /// reading a stream never waits for data past the element.
+        /// </summary>
         public static Element ReadElement(XmlReader reader)
         {
             Element e = agsXMPP.Factory.ElementFactory.GetElement(reader.Prefix, reader.LocalName, reader.NamespaceURI);
             bool empty = reader.IsEmptyElement;
             ReadAttributes(reader, e);
-            reader.Read();
             if (empty) return e;
-            while (reader.NodeType != XmlNodeType.EndElement && !reader.EOF)
+            while (reader.Read() && reader.NodeType != XmlNodeType.EndElement)
             {
                 switch (reader.NodeType)
                 {
                     case XmlNodeType.Element:
                         e.AddChild(ReadElement(reader));
-                        continue;
+                        break;
                     case XmlNodeType.Text:
                     case XmlNodeType.CDATA:
                     case XmlNodeType.SignificantWhitespace:
                         e.Value += reader.Value;
                         break;
                 }
-                reader.Read();
             }
-            reader.Read();
             return e;
         }
 

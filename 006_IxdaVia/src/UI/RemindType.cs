@@ -16,6 +16,11 @@ namespace IxdaVia.UI
         Xdata =4,//表单应答
         Request =5,//请求
        Satisfaction =6//满意度提示用户进行调查
+        ,Chat = 7,
+        Clinet = 8,
+        DEFAULT = 9,
+        None = 10,
+        提示信息 = 11
  
     }
 }

@@ -1,0 +1,40 @@
+-- The local XMPP server for the client's runs and tests (prosody), on 127.0.0.1 only.
+-- stubs/start runs it with its data under $AGENT_STUBS_RUN (default /tmp/agent-stubs).
+local run = os.getenv("AGENT_STUBS_RUN") or "/tmp/agent-stubs"
+plugin_paths = { (os.getenv("AGENT_STUBS") or ".") .. "/xmpp/modules" }
+
+run_as_root = true
+pidfile = run .. "/prosody.pid"
+data_path = run .. "/prosody"
+log = { info = run .. "/prosody.log"; error = run .. "/prosody.err" }
+
+interfaces = { "127.0.0.1" }
+c2s_ports = { 5222 }
+s2s_ports = { }
+component_ports = { }
+http_ports = { }
+https_ports = { }
+proxy65_ports = { 7777 }
+certificates = "/etc/prosody/certs"
+
+-- The client logs in with SASL PLAIN and no TLS.
+authentication = "internal_plain"
+c2s_require_encryption = false
+allow_unencrypted_plain_auth = true
+allow_registration = false
+
+modules_enabled = {
+    "roster"; "saslauth"; "disco"; "private"; "vcard"; "register"; "ping"; "time"; "version";
+    "offline"; "posix"; "host_as_self";
+}
+modules_disabled = { "s2s"; "tls" }
+
+VirtualHost "localhost"
+
+Component "conference.localhost" "muc"
+    restrict_room_creation = false
+Component "siteroom.localhost" "muc"
+    restrict_room_creation = false
+Component "proxy.localhost" "proxy65"
+    proxy65_address = "127.0.0.1"
+    proxy65_acl = { "localhost" }
