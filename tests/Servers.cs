@@ -4,7 +4,10 @@ using System.IO;
 
 namespace Tests
 {
-    /// <summary>Starts the local servers once, through stubs/start.</summary>
+    /// <summary>
+    /// Starts the local servers once, through stubs/start, and puts the program's data files where
+    /// it looks for them: next to the running executable, which in a test run is the test host.
+    /// </summary>
     public static class Servers
     {
         private static bool s_Started;
@@ -28,6 +31,13 @@ namespace Tests
                 Process p = Process.Start(new ProcessStartInfo("bash", Path.Combine(Root, "stubs", "start")) { UseShellExecute = false });
                 p.WaitForExit();
                 if (p.ExitCode != 0) throw new InvalidOperationException("stubs/start failed");
+                string programDir = System.Windows.Forms.Application.StartupPath;
+                foreach (string file in Directory.GetFiles(Path.Combine(Root, "005_MineTia", "Data"), "*", SearchOption.AllDirectories))
+                {
+                    string target = Path.Combine(programDir, file.Substring(Path.Combine(Root, "005_MineTia", "Data").Length + 1));
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    File.Copy(file, target, true);
+                }
                 s_Started = true;
             }
         }

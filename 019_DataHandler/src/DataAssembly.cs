@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using System.Resources;
-using System.Web.Security;
 using System.Xml;
 using IxdaVia;
 

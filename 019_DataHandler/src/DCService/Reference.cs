@@ -107,10 +107,10 @@ namespace DataHandler.DCService {
         }
         
         /// <remarks/>
-        public IMAgent2EVVATOR[] Result {
+        public IMAgent2MYG[] Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((IMAgent2EVVATOR[])(this.results[0]));
+                return ((IMAgent2MYG[])(this.results[0]));
             }
         }
         
@@ -136,12 +136,12 @@ namespace DataHandler.DCService {
         }
         
         /// <remarks/>
-        public IMAgent2EVVATOR[] Result {
+        public IMAgent2MYG[] Result {
             get {
                 this.RaiseExceptionIfNecessary();
                 // This is one page of the records, like the Skype variant above. The page count is
                 // at element 1 and the error code at element 2.
-                return ((IMAgent2EVVATOR[])(this.results[0]));
+                return ((IMAgent2MYG[])(this.results[0]));
             }
         }
         
@@ -244,12 +244,12 @@ namespace DataHandler.DCService {
         }
         
         /// <remarks/>
-        public Service_Request[] Result {
+        public OnlineService.Service_Request[] Result {
             get {
                 this.RaiseExceptionIfNecessary();
                 // There is no page count here either. The service request list comes back in one
                 // reply.
-                return ((Service_Request[])(this.results[0]));
+                return ((OnlineService.Service_Request[])(this.results[0]));
             }
         }
         
@@ -411,12 +411,12 @@ namespace DataHandler.DCService {
         }
         
         /// <remarks/>
-        public Service_Request[] Result {
+        public OnlineService.Service_Request[] Result {
             get {
                 this.RaiseExceptionIfNecessary();
                 // This is the same service request record type as the query by bound JID, keyed by
                 // user id instead. It has two slots.
-                return ((Service_Request[])(this.results[0]));
+                return ((OnlineService.Service_Request[])(this.results[0]));
             }
         }
         
@@ -427,6 +427,319 @@ namespace DataHandler.DCService {
                 return ((int)(this.results[1]));
             }
         }
+    }
+}
+
+namespace DataHandler.DCService {
+    using System;
+    using System.Web.Services;
+    using System.Web.Services.Description;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [WebServiceBinding(Name="IMDataSoap", Namespace="http://tempuri.org/")]
+    public partial class IMData : SoapHttpClientProtocol {
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/SaveMsgA2A", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public void SaveMsgA2A(IMAgent2Agent msg, string key) {
+            this.Invoke("SaveMsgA2A", new object[] {msg, key});
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2A_JID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2Agent[] QueryMsgA2A_JID(string myJid, string fromJid, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2A_JID", new object[] {myJid, fromJid, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2Agent[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2A_Keyword", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2Agent[] QueryMsgA2A_Keyword(string myJid, string fromJid, string keyword, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2A_Keyword", new object[] {myJid, fromJid, keyword, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2Agent[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2A_FromJID_ToJid_Date_KeyWord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2Agent[] QueryMsgA2A_FromJID_ToJid_Date_KeyWord(string myJid, string fromJid, string beginTime, string endTime, string keyword, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2A_FromJID_ToJid_Date_KeyWord", new object[] {myJid, fromJid, beginTime, endTime, keyword, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2Agent[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/SaveMsgA2M", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public void SaveMsgA2M(IMAgent2MYG msg, string key) {
+            this.Invoke("SaveMsgA2M", new object[] {msg, key});
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2M_IM", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2MYG[] QueryMsgA2M_IM(string bindJid, string otherIM, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2M_IM", new object[] {bindJid, otherIM, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2MYG[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2M_Keyword", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2MYG[] QueryMsgA2M_Keyword(string bindJid, string otherIM, string keyword, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2M_Keyword", new object[] {bindJid, otherIM, keyword, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2MYG[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsg_A2M_BindJID_IMType_OtherIM", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2MYG[] QueryMsg_A2M_BindJID_IMType_OtherIM(string P_BindJID, IMTypes P_IMType, string P_OtherIM, string P_BeginTime, string P_EndTime, string P_KeyWord, int P_PageIndex, ref int P_PageCount, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryMsg_A2M_BindJID_IMType_OtherIM", new object[] {P_BindJID, P_IMType, P_OtherIM, P_BeginTime, P_EndTime, P_KeyWord, P_PageIndex, P_PageCount, P_ErrorCode, P_Key});
+            P_PageCount = ((int)(results[1]));
+            P_ErrorCode = ((int)(results[2]));
+            return ((IMAgent2MYG[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryA2MList_BindJID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2MYG[] QueryA2MList_BindJID(string P_BindJID, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryA2MList_BindJID", new object[] {P_BindJID, P_ErrorCode, P_Key});
+            P_ErrorCode = ((int)(results[1]));
+            return ((IMAgent2MYG[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/SaveMsgA2Q", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public void SaveMsgA2Q(IMAgent2QQ msg, string key) {
+            this.Invoke("SaveMsgA2Q", new object[] {msg, key});
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2Q_IM", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2QQ[] QueryMsgA2Q_IM(string bindJid, string bindQQ, string otherQQ, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2Q_IM", new object[] {bindJid, bindQQ, otherQQ, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2QQ[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2Q_IM_Keyword", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2QQ[] QueryMsgA2Q_IM_Keyword(string bindJid, string otherQQ, string keyword, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2Q_IM_Keyword", new object[] {bindJid, otherQQ, keyword, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2QQ[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsg_A2Q_BindJID_BindQQ_OtherQQ", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2QQ[] QueryMsg_A2Q_BindJID_BindQQ_OtherQQ(string P_BindJID, string P_BindQQ, string P_OtherQQ, string P_BeginTime, string P_EndTime, string P_KeyWord, int P_PageIndex, ref int P_PageCount, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryMsg_A2Q_BindJID_BindQQ_OtherQQ", new object[] {P_BindJID, P_BindQQ, P_OtherQQ, P_BeginTime, P_EndTime, P_KeyWord, P_PageIndex, P_PageCount, P_ErrorCode, P_Key});
+            P_PageCount = ((int)(results[1]));
+            P_ErrorCode = ((int)(results[2]));
+            return ((IMAgent2QQ[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryQQList_BindJID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2QQ[] QueryQQList_BindJID(string P_BindJID, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryQQList_BindJID", new object[] {P_BindJID, P_ErrorCode, P_Key});
+            P_ErrorCode = ((int)(results[1]));
+            return ((IMAgent2QQ[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/SaveGroupMsg", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public int SaveGroupMsg(string P_GroupId, string P_BindQQ, string P_SendQQ, string P_Content, string P_Key) {
+            object[] results = this.Invoke("SaveGroupMsg", new object[] {P_GroupId, P_BindQQ, P_SendQQ, P_Content, P_Key});
+            return ((int)(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryGroupListByQQ", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public string[] QueryGroupListByQQ(string P_BindQQ, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryGroupListByQQ", new object[] {P_BindQQ, P_ErrorCode, P_Key});
+            P_ErrorCode = ((int)(results[1]));
+            return ((string[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryGroupMsg", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public string[] QueryGroupMsg(string P_BindQQ, string P_GroupId, string P_StartTime, string P_EndTime, string P_KeyWord, int P_PageIndex, ref int P_PageCount, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryGroupMsg", new object[] {P_BindQQ, P_GroupId, P_StartTime, P_EndTime, P_KeyWord, P_PageIndex, P_PageCount, P_ErrorCode, P_Key});
+            P_PageCount = ((int)(results[1]));
+            P_ErrorCode = ((int)(results[2]));
+            return ((string[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QuerySkypeList_BindJID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2Skype[] QuerySkypeList_BindJID(string P_BindJID, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QuerySkypeList_BindJID", new object[] {P_BindJID, P_ErrorCode, P_Key});
+            P_ErrorCode = ((int)(results[1]));
+            return ((IMAgent2Skype[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsg_A2S_BindJID_BindSkype_OtherSkype", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2Skype[] QueryMsg_A2S_BindJID_BindSkype_OtherSkype(string P_BindJID, string P_BindSkype, string P_OtherSkype, string P_BeginTime, string P_EndTime, string P_KeyWord, int P_PageIndex, ref int P_PageCount, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryMsg_A2S_BindJID_BindSkype_OtherSkype", new object[] {P_BindJID, P_BindSkype, P_OtherSkype, P_BeginTime, P_EndTime, P_KeyWord, P_PageIndex, P_PageCount, P_ErrorCode, P_Key});
+            P_PageCount = ((int)(results[1]));
+            P_ErrorCode = ((int)(results[2]));
+            return ((IMAgent2Skype[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsg_CallSkype_BindJID_MySkype_FromSkype", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public Call_Skype[] QueryMsg_CallSkype_BindJID_MySkype_FromSkype(string P_BindJID, string P_MySkype, string P_FromSkype, string P_BeginTime, string P_EndTime, string P_KeyWord, int P_PageIndex, ref int P_PageCount, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryMsg_CallSkype_BindJID_MySkype_FromSkype", new object[] {P_BindJID, P_MySkype, P_FromSkype, P_BeginTime, P_EndTime, P_KeyWord, P_PageIndex, P_PageCount, P_ErrorCode, P_Key});
+            P_PageCount = ((int)(results[1]));
+            P_ErrorCode = ((int)(results[2]));
+            return ((Call_Skype[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/SaveMsgA2W", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public void SaveMsgA2W(IMAgent2WebClient msg, string key) {
+            this.Invoke("SaveMsgA2W", new object[] {msg, key});
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2W_AllContent", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public string QueryMsgA2W_AllContent(string requestId, string key, out int result) {
+            object[] results = this.Invoke("QueryMsgA2W_AllContent", new object[] {requestId, key});
+            result = ((int)(results[1]));
+            return ((string)(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2W", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2WebClient[] QueryMsgA2W(string agentJid, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2W", new object[] {agentJid, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2WebClient[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsgA2W_Keyword", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2WebClient[] QueryMsgA2W_Keyword(string agentJid, string keyword, int pageIndex, string key, out int pageCount, out int result) {
+            object[] results = this.Invoke("QueryMsgA2W_Keyword", new object[] {agentJid, keyword, pageIndex, key});
+            pageCount = ((int)(results[1]));
+            result = ((int)(results[2]));
+            return ((IMAgent2WebClient[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryMsg_A2W_RequestID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public IMAgent2WebClient[] QueryMsg_A2W_RequestID(string P_RequestID, string P_BeginTime, string P_EndTime, int P_PageIndex, ref int P_PageCount, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryMsg_A2W_RequestID", new object[] {P_RequestID, P_BeginTime, P_EndTime, P_PageIndex, P_PageCount, P_ErrorCode, P_Key});
+            P_PageCount = ((int)(results[1]));
+            P_ErrorCode = ((int)(results[2]));
+            return ((IMAgent2WebClient[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryServiceRequestList_BindJID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public OnlineService.Service_Request[] QueryServiceRequestList_BindJID(string P_BindJID, string P_BeginTime, string P_EndTime, ref int P_ErrorCode, string P_Key) {
+            object[] results = this.Invoke("QueryServiceRequestList_BindJID", new object[] {P_BindJID, P_BeginTime, P_EndTime, P_ErrorCode, P_Key});
+            P_ErrorCode = ((int)(results[1]));
+            return ((OnlineService.Service_Request[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/UpdateService_Request", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public void UpdateService_Request(string requestId, string isArchive, string responseTime, string waitTime, string serviceTime, string requestStr, string key) {
+            this.Invoke("UpdateService_Request", new object[] {requestId, isArchive, responseTime, waitTime, serviceTime, requestStr, key});
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryService_Request", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public OnlineService.Service_Request QueryService_Request(string requestId, string key, out int result) {
+            object[] results = this.Invoke("QueryService_Request", new object[] {requestId, key});
+            result = ((int)(results[1]));
+            return ((OnlineService.Service_Request)(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/QueryService_Request_NoArchive", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public OnlineService.Service_Request[] QueryService_Request_NoArchive(string agentJid, string key, out int result) {
+            object[] results = this.Invoke("QueryService_Request_NoArchive", new object[] {agentJid, key});
+            result = ((int)(results[1]));
+            return ((OnlineService.Service_Request[])(results[0]));
+        }
+    }
+
+    /// <remarks/>
+    [XmlType(Namespace="http://tempuri.org/")]
+    public class IMAgent2Agent {
+        public string FromJID { get; set; }
+        public string ToJID { get; set; }
+        public string Content { get; set; }
+    }
+
+    /// <remarks/>
+    [XmlType(Namespace="http://tempuri.org/")]
+    public class IMAgent2MYG {
+        public string BindJID { get; set; }
+        public string OtherOneIM { get; set; }
+        public int IMType { get; set; }
+        public string Content { get; set; }
+        public string Sender { get; set; }
+    }
+
+    /// <remarks/>
+    [XmlType(Namespace="http://tempuri.org/")]
+    public class IMAgent2QQ {
+        public string BindJID { get; set; }
+        public string BindQQ { get; set; }
+        public string OtherOneQQ { get; set; }
+        public string Content { get; set; }
+        public string Sender { get; set; }
+    }
+
+    /// <remarks/>
+    [XmlType(Namespace="http://tempuri.org/")]
+    public class IMAgent2Skype {
+        public string BindSkype { get; set; }
+        public string OtherOneSkype { get; set; }
+        public string Content { get; set; }
+    }
+
+    /// <remarks/>
+    [XmlType(Namespace="http://tempuri.org/")]
+    public class IMAgent2WebClient {
+        public string RequestID { get; set; }
+        public string AgentJID { get; set; }
+        public string WebClientJID { get; set; }
+        public string Content { get; set; }
+    }
+
+    /// <remarks/>
+    [XmlType(Namespace="http://tempuri.org/")]
+    public class Call_Skype {
+        public string FromSkype { get; set; }
+        public string Call_Type { get; set; }
+        public DateTime CallStartDateTime { get; set; }
+        public DateTime CallEndDateTime { get; set; }
+    }
+
+    /// <remarks/>
+    [XmlType(Namespace="http://tempuri.org/")]
+    public enum IMTypes {
+        MSN,
+        GTALK,
+        YAHOO,
     }
 }
 

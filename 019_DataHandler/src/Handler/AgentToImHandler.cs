@@ -3,7 +3,6 @@ using System.Text;
 using System.Threading;
 
 using Model;
-using Core.Commom.AgsXmpp;
 using IxdaVia;
 using DataHandler.DCService;
 using agsXMPP;
@@ -31,15 +30,15 @@ namespace DataHandler.Handler
         {
             if (jid.Server.Contains("msn"))
             {
-                return (int)IMType.MSN;
+                return (int)IMTypes.MSN + 1;
             }
             if (jid.Server.Contains("yahoo"))
             {
-                return (int)IMType.Yahoo;
+                return (int)IMTypes.YAHOO + 1;
             }
             if (jid.Server.Contains("gtalk"))
             {
-                return (int)IMType.Gtalk;
+                return (int)IMTypes.GTALK + 1;
             }
             return -1;
         }

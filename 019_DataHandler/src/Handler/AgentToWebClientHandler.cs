@@ -150,12 +150,12 @@ namespace DataHandler.Handler
         /// <summary>
         ///  GetServiceRequestList
         /// </summary>
-        public DataHandler.DCService.Service_Request[] GetServiceRequestList(string myJid, string bDate, string eDate)
+        public DataHandler.OnlineService.Service_Request[] GetServiceRequestList(string myJid, string bDate, string eDate)
         {
             int totalRecords = 0;
             try
             {
-                DataHandler.DCService.Service_Request[] records = DataAssembly.Service.QueryServiceRequestList_BindJID(myJid, bDate, eDate, ref totalRecords, "YOUR_SERVICE_KEY");
+                DataHandler.OnlineService.Service_Request[] records = DataAssembly.Service.QueryServiceRequestList_BindJID(myJid, bDate, eDate, ref totalRecords, "YOUR_SERVICE_KEY");
                 if (totalRecords != 0)
                 {
                     return null;

@@ -1,7 +1,6 @@
 using System;
 
 using Model;
-using Core.Commom.AgsXmpp;
 using IxdaVia;
 using DataHandler.OnlineServiceEP;
 

@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using DataHandler.OnlineService;
 using DataHandler.ServicePointManage;
 using IxdaVia;
-using IxdaVia.actions;
 using Model;
 
 namespace DataHandler.Handler
@@ -32,9 +31,9 @@ namespace DataHandler.Handler
         {
             // Points the service proxy at the configured address before the timestamp is fetched,
             // so the timestamp request reaches the same endpoint that later calls use.
-            DataHelper.DataAssembly.UpdateOlServiceUrl();
-            // A failure here is not caught, so constructing the handler throws if the timestamp
-            // service cannot be reached.
+            DataHandler.DataAssembly.UpdateOlServiceUrl();
+            // A failure is logged and leaves the timestamp empty, so the handler is still built
+            // when the timestamp service cannot be reached.
             timeStamp = GetTimeStamp();
         }
 
@@ -49,11 +48,11 @@ namespace DataHandler.Handler
         {
             // Signature input order is companyId, agentId, requestId, timeStamp, key, with no
             // separators; reordering the parts changes the hash and the server rejects it.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(companyId + agentId + requestId + timeStamp + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(companyId + agentId + requestId + timeStamp + key);
             string str = string.Empty;
             try
             {
-                str = DataHelper.DataAssembly.olservice.ReceiveWebRequest(companyId, agentId, requestId, timeStamp, strMD5);
+                str = DataHandler.DataAssembly.olservice.ReceiveWebRequest(companyId, agentId, requestId, timeStamp, strMD5);
             }
             catch (Exception ex)
             {
@@ -74,11 +73,11 @@ namespace DataHandler.Handler
         {
             // The int type is concatenated as its decimal text, so 0 for accept and 1 for refuse
             // become "0" or "1" inside the signed string.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(companyId + agentId + requestId + type + timeStamp + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(companyId + agentId + requestId + type + timeStamp + key);
             string str = string.Empty;
             try
             {
-                str = DataHelper.DataAssembly.olservice.AgentResponse(companyId, agentId, requestId, type, timeStamp, strMD5);
+                str = DataHandler.DataAssembly.olservice.AgentResponse(companyId, agentId, requestId, type, timeStamp, strMD5);
             }
             catch (Exception ex)
             {
@@ -99,11 +98,11 @@ namespace DataHandler.Handler
         {
             // Memo is part of the signed string, so a null memo concatenates as empty text and the
             // same empty text must reach the server.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(requestId + fromJID + toJID + memo + timeStamp + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(requestId + fromJID + toJID + memo + timeStamp + key);
             string str = string.Empty;
             try
             {
-                str = DataHelper.DataAssembly.olservice.DivertService(requestId, fromJID, toJID, memo, timeStamp, strMD5);
+                str = DataHandler.DataAssembly.olservice.DivertService(requestId, fromJID, toJID, memo, timeStamp, strMD5);
             }
             catch (Exception ex)
             {
@@ -120,11 +119,11 @@ namespace DataHandler.Handler
         /// <returns></returns>
         public string ReceiveLeaveWord(string lId, string agentJID)
         {
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(lId + agentJID + timeStamp + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(lId + agentJID + timeStamp + key);
             string str = string.Empty;
             try
             {
-                str = DataHelper.DataAssembly.olservice.ReceiveLeaveWord(lId, agentJID, timeStamp, strMD5);
+                str = DataHandler.DataAssembly.olservice.ReceiveLeaveWord(lId, agentJID, timeStamp, strMD5);
             }
             catch (Exception ex)
             {
@@ -141,11 +140,11 @@ namespace DataHandler.Handler
         public string ReadLeaveword(string LID)
         {
             // Unlike the other calls, this signature uses no timestamp, only LID and the key.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(LID + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(LID + key);
             string str = string.Empty;
             try
             {
-                str = DataHelper.DataAssembly.olservice.ReadLeaveword(LID, strMD5);
+                str = DataHandler.DataAssembly.olservice.ReadLeaveword(LID, strMD5);
             }
             catch (Exception ex)
             {
@@ -168,12 +167,12 @@ namespace DataHandler.Handler
         {
             // All six fields are signed in parameter order; any of them altered after signing
             // makes the signature fail.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(companyId + requestID + evaluate + email + tel + description + timeStamp + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(companyId + requestID + evaluate + email + tel + description + timeStamp + key);
             string str = string.Empty;
 
             try
             {
-                str = DataHelper.DataAssembly.olservice.ReceiveServiceFeedback(companyId, requestID, evaluate, email, tel, description, timeStamp, strMD5);
+                str = DataHandler.DataAssembly.olservice.ReceiveServiceFeedback(companyId, requestID, evaluate, email, tel, description, timeStamp, strMD5);
             }
             catch (Exception ex)
             {
@@ -192,11 +191,11 @@ namespace DataHandler.Handler
         /// <returns></returns>
         public string ReplyLeaveWord(string lId, string responseText)
         {
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(lId + responseText + timeStamp + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(lId + responseText + timeStamp + key);
             string str = string.Empty;
             try
             {
-                str = DataHelper.DataAssembly.olservice.ReplyLeaveWord(lId, responseText, timeStamp, strMD5);
+                str = DataHandler.DataAssembly.olservice.ReplyLeaveWord(lId, responseText, timeStamp, strMD5);
             }
             catch (Exception ex)
             {
@@ -248,8 +247,8 @@ namespace DataHandler.Handler
                     string agentId = ((AgentStatus)Util.AgentAll[agentJid]).AgentID;
                     // Only the AgentID, timestamp and key are signed; the date range and flag are
                     // sent unsigned.
-                    string strMD5 = DataHelper.DataAssembly.GetStrMd5(agentId + timeStamp + key);
-                    SessionList[] lst = DataHelper.DataAssembly.olservice.QuerySessionRecordsByAgent(agentId, hasDate, bDateTime, eDateTime, timeStamp, strMD5);
+                    string strMD5 = DataHandler.DataAssembly.GetStrMd5(agentId + timeStamp + key);
+                    SessionList[] lst = DataHandler.DataAssembly.olservice.QuerySessionRecordsByAgent(agentId, hasDate, bDateTime, eDateTime, timeStamp, strMD5);
                     return lst;
                 }
                 else
@@ -302,8 +301,8 @@ namespace DataHandler.Handler
             {
                 // companyID is signed as its decimal text after webClientID, for example "abc" and
                 // 12 give "abc12" followed by the timestamp and key.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(webClientID + companyID.ToString() + timeStamp + key);
-                DataHandler.OnlineService.SessionList[] lst = DataHelper.DataAssembly.olservice.QuerySessionRecordsByWebClient(webClientID, companyID, hasDate, bDateTime, eDateTime, timeStamp, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(webClientID + companyID.ToString() + timeStamp + key);
+                DataHandler.OnlineService.SessionList[] lst = DataHandler.DataAssembly.olservice.QuerySessionRecordsByWebClient(webClientID, companyID, hasDate, bDateTime, eDateTime, timeStamp, strMD5);
                 return lst;
             }
             catch (Exception ex)
@@ -335,12 +334,12 @@ namespace DataHandler.Handler
         {
             // Only CompanyID, ProjectName and InvitePointsName are signed, with no timestamp; the
             // other fields are sent unsigned.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(CompanyID.ToString() + ProjectName + InvitePointsName + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(CompanyID.ToString() + ProjectName + InvitePointsName + key);
             string str = string.Empty;
 
             try
             {
-                str = DataHelper.DataAssembly.olservice.CreateInvitePoints(CompanyID, ProjectName, InvitePointsName, Description, AutoShow, ShowWaitTime, Words, PicURL,
+                str = DataHandler.DataAssembly.olservice.CreateInvitePoints(CompanyID, ProjectName, InvitePointsName, Description, AutoShow, ShowWaitTime, Words, PicURL,
                     RefuseToDo, ACDtype, Skill, AgentID, strMD5);
             }
             catch (Exception ex)
@@ -372,11 +371,11 @@ namespace DataHandler.Handler
         {
             // The signature covers InvitePointID, CompanyID and ProjectName; InvitePointsName is
             // neither signed nor passed to the service.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(InvitePointID.ToString() + CompanyID.ToString() + ProjectName + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(InvitePointID.ToString() + CompanyID.ToString() + ProjectName + key);
             string str = string.Empty;
             try
             {
-                str = DataHelper.DataAssembly.olservice.ModifyInvitePoints(InvitePointID, CompanyID, ProjectName,Description, AutoShow, ShowWaitTime, Words, PicURL,
+                str = DataHandler.DataAssembly.olservice.ModifyInvitePoints(InvitePointID, CompanyID, ProjectName,Description, AutoShow, ShowWaitTime, Words, PicURL,
                     RefuseToDo, ACDtype, Skill, AgentID, strMD5);
             }
             catch (Exception ex)
@@ -394,11 +393,11 @@ namespace DataHandler.Handler
         public DataHandler.OnlineService.InvitePoints[] SelInvitePoints(int CompanyID)
         {
             // Signed with CompanyID and key only, without a timestamp.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
             DataHandler.OnlineService.InvitePoints[] invitePointsList = null;
             try
             {
-                invitePointsList = DataHelper.DataAssembly.olservice.SelInvitePoints(CompanyID, strMD5);
+                invitePointsList = DataHandler.DataAssembly.olservice.SelInvitePoints(CompanyID, strMD5);
             }
             catch (Exception ex)
             {
@@ -417,11 +416,11 @@ namespace DataHandler.Handler
         {
             // Both IDs are signed in the order InvitePointID then CompanyID, matching the argument
             // order.
-            string strMD5 = DataHelper.DataAssembly.GetStrMd5(InvitePointID.ToString() + CompanyID.ToString() + key);
+            string strMD5 = DataHandler.DataAssembly.GetStrMd5(InvitePointID.ToString() + CompanyID.ToString() + key);
             string str = string.Empty;
             try
             {
-                str = DataHelper.DataAssembly.olservice.DelInvitePoints(InvitePointID, CompanyID, strMD5);
+                str = DataHandler.DataAssembly.olservice.DelInvitePoints(InvitePointID, CompanyID, strMD5);
             }
             catch (Exception ex)
             {
@@ -440,8 +439,16 @@ namespace DataHandler.Handler
         {
             // The value returned is the server's timestamp text, not a hash; the service checks
             // signatures against this value.
-            string strMD5 = DataHelper.DataAssembly.ep.SystimeStamp();
-            return strMD5;
+            try
+            {
+                string strMD5 = DataHandler.DataAssembly.ep.SystimeStamp();
+                return strMD5;
+            }
+            catch (Exception ex)
+            {
+                Util.WriterLog("[" + DateTime.Now.ToString() + "]获取时间戳GetTimeStamp接口调用失败！详细信息：" + ex.Message, "warning.log");
+                return string.Empty;
+            }
         }
 
 

@@ -101,7 +101,7 @@ namespace DataHandler.Handler
                 // VisitorsIDList is left out of the hash. It is also the only value that is
                 // URL-encoded; the other values go into the query string as given.
                 hash = DataAssembly.GetStrMd5(CompanyID + AgentJID + InviteState + key);
-                requestUrl = olserviceUrl + "?m=ModifyInviteLog&CompanyID=" + CompanyID + "&AgentJID=" + AgentJID + "&VisitorsIDList=" + HttpUtility.UrlEncode(VisitorsIDList) + "&InviteState=" + InviteState + "&Hash=" + hash;
+                requestUrl = olserviceUrl + "?m=ModifyInviteLog&CompanyID=" + CompanyID + "&AgentJID=" + AgentJID + "&VisitorsIDList=" + System.Net.WebUtility.UrlEncode(VisitorsIDList) + "&InviteState=" + InviteState + "&Hash=" + hash;
                 status = GetResult(requestUrl);
             }
             catch (Exception ex)

@@ -1,7 +1,6 @@
 using System;
 using IxdaVia;
 using System.Security.Cryptography;
-using System.Web.Security;
 using DataHandler.ServerWeb;
 using Model;
 using System.Windows.Forms;

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
 using System.Net.Sockets;
 
 using DataHandler.OnlineService;
 using DataHandler.ServicePointManage;
 using IxdaVia;
-using IxdaVia.actions;
 using Model;
 
 namespace DataHandler.Handler
@@ -33,7 +31,7 @@ namespace DataHandler.Handler
         {
             // Redirects the service-point proxy to its configured address; the other handler
             // updates a different proxy.
-            DataHelper.DataAssembly.UpdateServicePointUrl();
+            DataHandler.DataAssembly.UpdateServicePointUrl();
         }
 
         //------------------服务点接口定义-----------------
@@ -68,8 +66,8 @@ namespace DataHandler.Handler
             try
             {
                 // Only CompanyID is signed, so the remaining twenty fields travel unsigned.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
-                int lastId = DataHelper.DataAssembly.spm.AddServicePointJS(CompanyID, ProjectName, PointName, Description, ServiceURL, FAQURL,
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
+                int lastId = DataHandler.DataAssembly.spm.AddServicePointJS(CompanyID, ProjectName, PointName, Description, ServiceURL, FAQURL,
                     MenuID, Skill, AgentID, ShowFAQInMenu, ShowFAQInSession, PointType, LabelType,
                     IconID, Position, Top, LRMargin, LabelWord, ListType, LabelDescription, strMD5);
 
@@ -108,8 +106,8 @@ namespace DataHandler.Handler
             try
             {
                 // Only CompanyID is signed; the parameter list is sent unsigned.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
-                int lastId = DataHelper.DataAssembly.spm.AddServicePointURL(CompanyID, ProjectName, PointName, Description, ServiceURL, FAQURL,
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
+                int lastId = DataHandler.DataAssembly.spm.AddServicePointURL(CompanyID, ProjectName, PointName, Description, ServiceURL, FAQURL,
                         MenuID, Skill, AgentID, ShowFAQInMenu, ShowFAQInSession, PointType, spp.ToArray(), strMD5);
 
                 return lastId;
@@ -154,8 +152,8 @@ namespace DataHandler.Handler
             {
                 // Modifications are signed by PointID alone, so the same signature is valid for
                 // any field values sent with that ID.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(PointID.ToString() + key);
-                int lastId = DataHelper.DataAssembly.spm.ModifyServicePointJS(PointID, ProjectName, PointName, Description, ServiceURL, FAQURL,
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(PointID.ToString() + key);
+                int lastId = DataHandler.DataAssembly.spm.ModifyServicePointJS(PointID, ProjectName, PointName, Description, ServiceURL, FAQURL,
                         MenuID, Skill, AgentID, ShowFAQInMenu, ShowFAQInSession, PointType,
                         LabelID, LabelType, IconID, Position, Top, LRMargin, LabelWord, ListType, LabelDescription, strMD5);
 
@@ -189,9 +187,9 @@ namespace DataHandler.Handler
         {
             try
             {
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(PointID.ToString() + key);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(PointID.ToString() + key);
                 // A null spp ends in -101 before any request is sent, as it does when adding.
-                int lastId = DataHelper.DataAssembly.spm.ModifyServicePointURL(PointID, ProjectName, PointName, Description, ServiceURL, FAQURL,
+                int lastId = DataHandler.DataAssembly.spm.ModifyServicePointURL(PointID, ProjectName, PointName, Description, ServiceURL, FAQURL,
                         MenuID, Skill, AgentID, ShowFAQInMenu, ShowFAQInSession, PointType, spp.ToArray(), strMD5);
 
                 return lastId;
@@ -214,8 +212,8 @@ namespace DataHandler.Handler
             {
                 // The returned value is the server's result code; greater than 0 is success and
                 // less than 0 is an error.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(pointID.ToString() + key);
-                int lastId = DataHelper.DataAssembly.spm.DelServicePoint(pointID, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(pointID.ToString() + key);
+                int lastId = DataHandler.DataAssembly.spm.DelServicePoint(pointID, strMD5);
 
                 return lastId;
             }
@@ -237,8 +235,8 @@ namespace DataHandler.Handler
             {
                 // A null return can mean a failed call as well as a server-side null, because the
                 // catch also returns null.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
-                ServicePoint[] sp = DataHelper.DataAssembly.spm.QueryServicePoint(CompanyID, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
+                ServicePoint[] sp = DataHandler.DataAssembly.spm.QueryServicePoint(CompanyID, strMD5);
                 return sp;
             }
             catch (Exception ex)
@@ -262,8 +260,8 @@ namespace DataHandler.Handler
             try
             {
                 // Signed by PointID, the parent point, not by the new parameter.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(PointID.ToString() + key);
-                int lastId = DataHelper.DataAssembly.spm.AddPointParam(PointID, ParamName, ParamDescription, Description, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(PointID.ToString() + key);
+                int lastId = DataHandler.DataAssembly.spm.AddPointParam(PointID, ParamName, ParamDescription, Description, strMD5);
 
                 return lastId;
             }
@@ -287,8 +285,8 @@ namespace DataHandler.Handler
             try
             {
                 // Signed by the parameter's own ID, not by its service point.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(ParamID.ToString() + key);
-                int lastId = DataHelper.DataAssembly.spm.ModifyPointParam(ParamID, ParamName, ParamDescription, Description, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(ParamID.ToString() + key);
+                int lastId = DataHandler.DataAssembly.spm.ModifyPointParam(ParamID, ParamName, ParamDescription, Description, strMD5);
 
                 return lastId;
             }
@@ -309,8 +307,8 @@ namespace DataHandler.Handler
             try
             {
                 // Only ParamID and the key make up the signature.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(ParamID.ToString() + key);
-                int lastId = DataHelper.DataAssembly.spm.DelPointParam(ParamID, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(ParamID.ToString() + key);
+                int lastId = DataHandler.DataAssembly.spm.DelPointParam(ParamID, strMD5);
 
                 return lastId;
             }
@@ -330,8 +328,8 @@ namespace DataHandler.Handler
         {
             try
             {
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(PointID.ToString() + key);
-                ServicePointParam[] spp = DataHelper.DataAssembly.spm.QueryPointParam(PointID, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(PointID.ToString() + key);
+                ServicePointParam[] spp = DataHandler.DataAssembly.spm.QueryPointParam(PointID, strMD5);
                 return spp;
             }
             catch (Exception ex)
@@ -352,8 +350,8 @@ namespace DataHandler.Handler
             {
                 // Signed with CompanyID only; a null result means the call failed or the server
                 // returned nothing.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
-                LabelIcon[] lis = DataHelper.DataAssembly.spm.GetIconList(CompanyID, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
+                LabelIcon[] lis = DataHandler.DataAssembly.spm.GetIconList(CompanyID, strMD5);
                 return lis;
             }
             catch (Exception ex)
@@ -377,8 +375,8 @@ namespace DataHandler.Handler
             try
             {
                 // Icon URLs and type are not covered by the signature.
-                string strMD5 = DataHelper.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
-                int lastId = DataHelper.DataAssembly.spm.AddLabelIcon(CompanyID, IconType, OfflineIconURL, OnlineIconURL, Description, strMD5);
+                string strMD5 = DataHandler.DataAssembly.GetStrMd5(CompanyID.ToString() + key);
+                int lastId = DataHandler.DataAssembly.spm.AddLabelIcon(CompanyID, IconType, OfflineIconURL, OnlineIconURL, Description, strMD5);
 
                 return lastId;
             }
@@ -399,8 +397,8 @@ namespace DataHandler.Handler
             try
             {
                 // Signed by the service point ID, which is also the lookup key for its label.
-                string md5labelen = DataHelper.DataAssembly.GetStrMd5(PointID.ToString() + key);
-                PointLabel label = DataHelper.DataAssembly.spm.GetLabelByID(PointID, md5labelen);
+                string md5labelen = DataHandler.DataAssembly.GetStrMd5(PointID.ToString() + key);
+                PointLabel label = DataHandler.DataAssembly.spm.GetLabelByID(PointID, md5labelen);
                 return label;
             }
             catch (Exception ex)
@@ -420,7 +418,7 @@ namespace DataHandler.Handler
             {
                 // Builds a signature from the key alone but never sends it; the method always
                 // returns null.
-                string strmd5 = DataHelper.DataAssembly.GetStrMd5(key);
+                string strmd5 = DataHandler.DataAssembly.GetStrMd5(key);
                 return null;
             }
             catch (Exception)

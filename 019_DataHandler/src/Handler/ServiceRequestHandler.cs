@@ -6,16 +6,13 @@ using System.Xml.XPath;
 using System.Windows.Forms;
 
 using Model;
-using Core.Commom.AgsXmpp;
 using IxdaVia;
 using DataHandler.DCService;
 using agsXMPP;
 using agsXMPP.Xml.Dom;
 using agsXMPP.protocol.iq.vcard;
 using agsXMPP.protocol.client;
-using agsXMPP.protocol.x.muc;
 using agsXMPP.protocol.iq.roster;
-using agsXMPP.protocol.iq.disco;
 
 namespace DataHandler.Handler
 {
@@ -54,7 +51,7 @@ namespace DataHandler.Handler
         {
             // The cast assumes the state is always a HistoryRecord, which AddRequest guarantees.
             HistoryRecord history = (HistoryRecord)o;
-            DataHandler.DCService.Service_Request request = new Service_Request();
+            DataHandler.OnlineService.Service_Request request = new DataHandler.OnlineService.Service_Request();
             request.RequestID = history.ServiceRequestInfo.RequestID.ToString();
             request.IsArchive = 0;
             request.AgentJID = Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString());
@@ -93,12 +90,12 @@ namespace DataHandler.Handler
             }
             
             int resultCount = 0;
-            Model.ServiceRequest serviceRequest = null;
+            global::Model.ServiceRequest serviceRequest = null;
             try
             {
                 // resultCount is not checked here; a null entity or unparsable RequestStr lands in
                 // the catch and the method returns null.
-                DataHandler.DCService.Service_Request serviceRequestEntity = DataAssembly.Service.QueryService_Request(requestId, key, out resultCount);
+                DataHandler.OnlineService.Service_Request serviceRequestEntity = DataAssembly.Service.QueryService_Request(requestId, key, out resultCount);
                 agsXMPP.Xml.Dom.Document document = new agsXMPP.Xml.Dom.Document();
                 document.LoadXml(serviceRequestEntity.RequestStr);
                 Element element = document.RootElement;
@@ -106,7 +103,7 @@ namespace DataHandler.Handler
                 // The stored XML root is placed under an IQ so SelectSingleElement can find the
                 // ServiceRequest child element; null comes back when the root is not that type.
                 iq.AddChild(element);
-                serviceRequest = iq.SelectSingleElement<Model.ServiceRequest>();
+                serviceRequest = iq.SelectSingleElement<global::Model.ServiceRequest>();
             }
             catch (Exception ex)
             {
@@ -123,19 +120,19 @@ namespace DataHandler.Handler
         public HistoryRecord GetHistoryRecoed(string requestId)
         {
             int resultCount = 0;
-            Model.ServiceRequest serviceRequest = null;
+            global::Model.ServiceRequest serviceRequest = null;
             HistoryRecord historyRecord = null;
             try
             {
                 // Dashes are stripped from the id, so a GUID-style id with dashes finds the same
                 // record as the bare form.
-                DataHandler.DCService.Service_Request serviceRequestEntity = DataAssembly.Service.QueryService_Request(requestId.Replace("-", ""), key, out resultCount);
+                DataHandler.OnlineService.Service_Request serviceRequestEntity = DataAssembly.Service.QueryService_Request(requestId.Replace("-", ""), key, out resultCount);
                 agsXMPP.Xml.Dom.Document document = new agsXMPP.Xml.Dom.Document();
                 document.LoadXml(serviceRequestEntity.RequestStr);
                 Element element = document.RootElement;
                 IQ iq = new IQ();
                 iq.AddChild(element);
-                serviceRequest = iq.SelectSingleElement<Model.ServiceRequest>();
+                serviceRequest = iq.SelectSingleElement<global::Model.ServiceRequest>();
                 // Wait and service times come from the stored entity, not from the parsed XML.
                 historyRecord = new HistoryRecord(serviceRequest, serviceRequestEntity.WaitTime, serviceRequestEntity.ServiceTime);
             }
@@ -157,7 +154,7 @@ namespace DataHandler.Handler
             try
             {
                 string json = AgsConnection.CurrentAgsConnection.MyJid.ToString();
-                DataHandler.DCService.Service_Request[] serviceRequests = DataAssembly.Service.QueryService_Request_NoArchive(Util.CheckIsWebJid(json), key, out resultCount);
+                DataHandler.OnlineService.Service_Request[] serviceRequests = DataAssembly.Service.QueryService_Request_NoArchive(Util.CheckIsWebJid(json), key, out resultCount);
                 // Any non-zero resultCount is shown to the agent in a message box and yields an
                 // empty list, not null.
                 if (resultCount != 0)
@@ -168,14 +165,14 @@ namespace DataHandler.Handler
                 // Entries whose XML does not parse into a ServiceRequest are skipped; one
                 // malformed entry throws and ends the loop, and the list keeps what was added
                 // before it.
-                foreach (DataHandler.DCService.Service_Request serviceRequestEntity in serviceRequests)
+                foreach (DataHandler.OnlineService.Service_Request serviceRequestEntity in serviceRequests)
                 {
                     agsXMPP.Xml.Dom.Document document = new agsXMPP.Xml.Dom.Document();
                     document.LoadXml(serviceRequestEntity.RequestStr);
                     Element element = document.RootElement;
                     IQ iq = new IQ();
                     iq.AddChild(element);
-                    ServiceRequest serviceRequest = iq.SelectSingleElement<Model.ServiceRequest>();
+                    ServiceRequest serviceRequest = iq.SelectSingleElement<global::Model.ServiceRequest>();
                     if (serviceRequest != null)
                     {
                         requestList.Add(serviceRequest);
@@ -189,16 +186,13 @@ namespace DataHandler.Handler
             return requestList;
         }
 
-        public DataHandler.DCService.Service_Request[] GetServiceRequestList(string userId, string agentJid, string bDate, string eDate)
+        public DataHandler.OnlineService.Service_Request[] GetServiceRequestList(string userId, string agentJid, string bDate, string eDate)
         {
 
             int resultCount = 0;
             try
             {
-                DataHandler.DCService.Service_Request[] List = DataAssembly.Service.QueryServiceRequestList_BindJID(agentJid, bDate, eDate, ref resultCount, key);
-                // The indexer throws when agentJid is not in AgentAll, which turns the call into a
-                // logged failure returning null.
-                eeeUser eUser = Util.AgentAll[agentJid];
+                DataHandler.OnlineService.Service_Request[] List = DataAssembly.Service.QueryServiceRequestList_BindJID(agentJid, bDate, eDate, ref resultCount, key);
                 // A non-zero resultCount means failure and gives null, so callers must tell null
                 // from an empty array.
                 if (resultCount != 0)

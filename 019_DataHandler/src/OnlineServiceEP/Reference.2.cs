@@ -92,4 +92,10 @@ namespace DataHandler.OnlineServiceEP {
             }
         }
     }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public delegate void GetWebchatSrvCompletedEventHandler(object sender, GetWebchatSrvCompletedEventArgs e);
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public delegate void GetLabelIconListCompletedEventHandler(object sender, GetLabelIconListCompletedEventArgs e);
 }

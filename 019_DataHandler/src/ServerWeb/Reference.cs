@@ -2,6 +2,8 @@ namespace DataHandler.ServerWeb {
     using System.Diagnostics;
     using System.Xml.Serialization;
     using System;
+    using System.Web.Services;
+    using System.Web.Services.Description;
     using System.Web.Services.Protocols;
     using System.ComponentModel;
     
@@ -540,6 +542,76 @@ namespace DataHandler.ServerWeb {
             set {
                 this.descriptionField = value;
             }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [WebServiceBinding(Name="EprivateSoap", Namespace="http://tempuri.org/")]
+    public partial class Eprivate : SoapHttpClientProtocol {
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/GetOneEmployeeInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public ModEmployee GetOneEmployeeInfo(string AgentID, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("GetOneEmployeeInfo", new object[] {AgentID, TimeStamp, Hash});
+            return ((ModEmployee)(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/GetOneEmployeeInfoByJID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public ModEmployee GetOneEmployeeInfoByJID(string JID, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("GetOneEmployeeInfoByJID", new object[] {JID, TimeStamp, Hash});
+            return ((ModEmployee)(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/GetEmployeeSkill", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public ModSkill[] GetEmployeeSkill(string AgentID, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("GetEmployeeSkill", new object[] {AgentID, TimeStamp, Hash});
+            return ((ModSkill[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/GetAllSkill", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public ModSkill[] GetAllSkill(string CompanyID, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("GetAllSkill", new object[] {CompanyID, TimeStamp, Hash});
+            return ((ModSkill[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/SelDep", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public ModDepartment[] SelDep(string CompanyID, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("SelDep", new object[] {CompanyID, TimeStamp, Hash});
+            return ((ModDepartment[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/SelEmployee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public ModEmployee[] SelEmployee(string CompanyID, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("SelEmployee", new object[] {CompanyID, TimeStamp, Hash});
+            return ((ModEmployee[])(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/ModifyEmployee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public string ModifyEmployee(string CompanyID, int AgentID, string Name, string NickName, string DepartID, string JobID, string Tel, string Mobile, string QQ, string Msn, string Skype, string Email, string Province, string Country, string City, string Address, bool IsAgent, bool IsAdmin, string AgentDisplayName, string Description, int MaxServiceCount, bool Sex, string PhoneExt, string Ipphone, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("ModifyEmployee", new object[] {CompanyID, AgentID, Name, NickName, DepartID, JobID, Tel, Mobile, QQ, Msn, Skype, Email, Province, Country, City, Address, IsAgent, IsAdmin, AgentDisplayName, Description, MaxServiceCount, Sex, PhoneExt, Ipphone, TimeStamp, Hash});
+            return ((string)(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/ChangeEmployeePW", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public string ChangeEmployeePW(string CompanyID, string JID, string OldPW, string NewPW, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("ChangeEmployeePW", new object[] {CompanyID, JID, OldPW, NewPW, TimeStamp, Hash});
+            return ((string)(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/SystimeStamp", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public string SystimeStamp() {
+            object[] results = this.Invoke("SystimeStamp", new object[] {});
+            return ((string)(results[0]));
         }
     }
 }
