@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP;
 using System.Xml;
 using Model;

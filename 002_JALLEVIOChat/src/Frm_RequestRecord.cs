@@ -14,7 +14,7 @@ namespace JALLEVIO.Chat
         /// </summary>
         private int state=-1;
         private string userid = "";
-        private int companyID = ((Model.Agent)JALLEVIO_AgsXmpp.Util.MyUser).CompanyID;
+        private int companyID = ((Model.Agent)IxdaVia.Util.MyUser).CompanyID;
         /// <summary>
         /// Opens the record view for one user, or with an empty userId and s == 0 for the current
         /// agent's own sessions. The filter radios and the assessment button are hidden, and the
@@ -119,13 +119,13 @@ namespace JALLEVIO.Chat
                 SetDataTable(tb,false);
                 if (rbThree.Checked)
                 {
-                    DataHandler.OnlineService.SessionList[] lstAll = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByJid(JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToString(), sbeginTime, sentTime);
+                    DataHandler.OnlineService.SessionList[] lstAll = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByJid(IxdaVia.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToString(), sbeginTime, sentTime);
                     this.Text = "会话评估 (所有记录 " + (lstAll == null ? "0" : lstAll.Length.ToString()) + " 条)";
                     BindDataSource(lstAll, tb,false,false,isShowTips);
                 }
                 else if (rbOne.Checked)
                 {
-                    DataHandler.OnlineService.SessionList[] lstAll = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByJid(JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToString(), sbeginTime, sentTime);
+                    DataHandler.OnlineService.SessionList[] lstAll = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByJid(IxdaVia.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToString(), sbeginTime, sentTime);
                     List<DataHandler.OnlineService.SessionList> lstTemp = new List<DataHandler.OnlineService.SessionList>();
                     if (lstAll != null && lstAll.Length > 0)
                     {
@@ -148,7 +148,7 @@ namespace JALLEVIO.Chat
                 }
                 else
                 {
-                    DataHandler.OnlineService.SessionList[] lstAll = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByJid(JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToString(), sbeginTime, sentTime);
+                    DataHandler.OnlineService.SessionList[] lstAll = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByJid(IxdaVia.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToString(), sbeginTime, sentTime);
                     List<DataHandler.OnlineService.SessionList> lstTemp = new List<DataHandler.OnlineService.SessionList>();
                     string count = "0";
                     if (lstAll != null && lstAll.Length > 0)
@@ -179,7 +179,7 @@ namespace JALLEVIO.Chat
                 // In the record view, an empty userid with state 0 lists the current agent's
                 // sessions by JID. Otherwise the sessions are looked up by web user and company.
                 if (string.IsNullOrEmpty(userid) && state == 0)
-                    lst = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByJid(JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToString(), sbeginTime, sentTime);
+                    lst = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByJid(IxdaVia.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToString(), sbeginTime, sentTime);
                 else
                     lst = DataHandler.DataAssembly.OnlineServiceHandler.GetSessionListByWebID(userid, companyID, sbeginTime, sentTime);
                 BindDataSource(lst, tb, true,false,isShowTips);

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DevExpress.XtraEditors.Controls;
 using Model;
 using System.Xml;

@@ -14,14 +14,14 @@ using DevExpress.Utils;
 using Microsoft.Win32.SafeHandles;
 using DevExpress.XtraGrid.Views.Grid;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DataHandler;
 using JALLEVIO_Contact;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using JALLEVIO.Login.Control;
 using JALLEVIO_Form;
-using JALLEVIO_AgsXmpp.LogInOutBLL;
+using IxdaVia.LogInOutBLL;
 using JALLEVIO.Login;
 namespace JALLEVIO.Chat
 {

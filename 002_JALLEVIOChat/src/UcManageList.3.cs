@@ -8,7 +8,7 @@ using System.Text;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DataHandler.VisitControl;
 using DevExpress.XtraGrid.Views.Layout.Events;
 using agsXMPP.protocol.client;

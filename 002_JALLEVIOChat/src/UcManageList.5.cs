@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using JALLEVIO.Login;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DataHandler;
 
 namespace JALLEVIO.Chat

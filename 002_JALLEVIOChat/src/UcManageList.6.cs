@@ -1,5 +1,5 @@
 using System.Data;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using JALLEVIO_Contact;
 using System.Windows.Forms;
 using Model;

@@ -233,7 +233,7 @@ namespace JALLEVIO.Chat
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog("ManageList :: gridView1_CustomDrawCell   " + ex.Message + "  " + DateTime.Now.ToString(), "jalleVio.chat.log");
+                IxdaVia.Util.WriterLog("ManageList :: gridView1_CustomDrawCell   " + ex.Message + "  " + DateTime.Now.ToString(), "jalleVio.chat.log");
             }
         }
 
@@ -252,9 +252,9 @@ namespace JALLEVIO.Chat
         public void RemoveUserRequest(string jid, bool informServiceAgent, bool isArchive)
         {
             // The "Request" notify entry is cleared before the row is deleted.
-            if (JALLEVIO_AgsXmpp.Util.NotifyMove["Request"] != null)
+            if (IxdaVia.Util.NotifyMove["Request"] != null)
             {
-                JALLEVIO_AgsXmpp.Util.NotifyMove.Remove("Request");
+                IxdaVia.Util.NotifyMove.Remove("Request");
             }
             del_List_FriendEventArgs(jid, informServiceAgent, isArchive);
             lblMatchedClient.Enabled = false;
@@ -272,9 +272,9 @@ namespace JALLEVIO.Chat
                 DataRow dr = gv_ManageList.GetDataRow(i);
                 // Both sides go through CheckIsWebJid, so the stored jid and the passed jid
                 // compare in the same normalized form. Only the first matching row is sent.
-                if (JALLEVIO_AgsXmpp.Util.CheckIsWebJid(dr[12].ToString()).Equals(JALLEVIO_AgsXmpp.Util.CheckIsWebJid(userJid.ToString())))
+                if (IxdaVia.Util.CheckIsWebJid(dr[12].ToString()).Equals(IxdaVia.Util.CheckIsWebJid(userJid.ToString())))
                 {
-                    string requestId = GetRequestByJid(JALLEVIO_AgsXmpp.Util.CheckIsWebJid(userJid.ToString()));
+                    string requestId = GetRequestByJid(IxdaVia.Util.CheckIsWebJid(userJid.ToString()));
                     // The history goes to the agent as a result-type IQ carrying the AgentHistory
                     // type and the requestId attribute.
                     agsXMPP.protocol.client.IQ iqRes = new agsXMPP.protocol.client.IQ(agsXMPP.protocol.client.IqType.result);
@@ -290,7 +290,7 @@ namespace JALLEVIO.Chat
                     {
                         iqRes.AddChild(history.ServiceRequestInfo);
                     }
-                    JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.Send(iqRes);
+                    IxdaVia.AgsConnection.CurrentAgsConnection.Send(iqRes);
                     break;
                 }
             }
@@ -309,7 +309,7 @@ namespace JALLEVIO.Chat
         {
             try
             {
-            Model.Agent myUser = (Model.Agent)JALLEVIO_AgsXmpp.Util.MyUser;
+            Model.Agent myUser = (Model.Agent)IxdaVia.Util.MyUser;
             if (myUser.IsAgent)
             {
                 //判断webchat的邀请列表
@@ -401,7 +401,7 @@ namespace JALLEVIO.Chat
                             // hyphens are stripped from the stored jid column value before
                             // comparing.
                             Model.HistoryRecord hr = listAgemt.Find(item => { return item.ServiceRequestInfo.RequestID.ToString("N").Equals(((DevExpress.XtraGrid.Views.Base.ColumnView)gv_ManageList).GetDataRow(i)[12].ToString().Replace("-","")); });
-                            Model.Agent ag = (Model.Agent)JALLEVIO_AgsXmpp.Util.MyUser;
+                            Model.Agent ag = (Model.Agent)IxdaVia.Util.MyUser;
                             DataHandler.DataAssembly.OnlineServiceHandler.AgentResponse(ag.CompanyID.ToString(), ag.AgentID, hr.ServiceRequestInfo.RequestID.ToString("N"), 1);
                             
                             DataHandler.DataAssembly.OnlineServiceURLHandler.ResponseOvertime(hr.ServiceRequestInfo.RequestID.ToString("N"),ag.Jid.Bare);
@@ -411,17 +411,17 @@ namespace JALLEVIO.Chat
                             iq.To = userJid;
                             iq.Attributes.Add(typeof(Model.FaqIqType).Name, Model.FaqIqType.SetAutoChat.ToString());
                             iq.Attributes.Add("RequestID", hr.ServiceRequestInfo.RequestID.ToString("N"));
-                            JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.Send(iq);
+                            IxdaVia.AgsConnection.CurrentAgsConnection.Send(iq);
                             // The "Request" entry is removed only when present, so a second
                             // removal in the same tick has nothing to do.
-                            if (JALLEVIO_AgsXmpp.Util.NotifyMove["Request"] != null)
+                            if (IxdaVia.Util.NotifyMove["Request"] != null)
                             {
-                                JALLEVIO_AgsXmpp.Util.NotifyMove.Remove("Request");
+                                IxdaVia.Util.NotifyMove.Remove("Request");
                             }
 
-                            if (JALLEVIO_AgsXmpp.Util.RequestUser[JALLEVIO_AgsXmpp.Util.CheckIsWebJid(userJid.ToString())] != null)
+                            if (IxdaVia.Util.RequestUser[IxdaVia.Util.CheckIsWebJid(userJid.ToString())] != null)
                             {
-                                JALLEVIO_AgsXmpp.Util.RequestUser.Remove(JALLEVIO_AgsXmpp.Util.CheckIsWebJid(userJid.ToString()));
+                                IxdaVia.Util.RequestUser.Remove(IxdaVia.Util.CheckIsWebJid(userJid.ToString()));
                             }
                             del_List_FriendEventArgs(((DevExpress.XtraGrid.Views.Base.ColumnView)gv_ManageList).GetDataRow(i)[12].ToString(), false, false);
                         }
@@ -480,7 +480,7 @@ namespace JALLEVIO.Chat
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog("ManageList :: timer1_Tick   " + ex.Message + "  " + DateTime.Now.ToString(), "jalleVio.chat.log");
+                IxdaVia.Util.WriterLog("ManageList :: timer1_Tick   " + ex.Message + "  " + DateTime.Now.ToString(), "jalleVio.chat.log");
             }
 
         }

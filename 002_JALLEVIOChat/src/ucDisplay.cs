@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using agsXMPP;
 using agsXMPP.protocol.client;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using JALLEVIO.Chat.ChatFace;
 using DataHandler.OnlineService;
 namespace JALLEVIO.Chat

@@ -8,7 +8,7 @@ using agsXMPP.protocol.client;
 using agsXMPP.Xml.Dom;
 using DataHandler;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using JALLEVIO;
 using DataHandler.DataAssembly;
 

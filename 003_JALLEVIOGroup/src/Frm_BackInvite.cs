@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using agsXMPP;
 using agsXMPP.Xml.Dom;
 using agsXMPP.protocol.client;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP.protocol.x.muc;
 
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP;
 using agsXMPP.protocol.x.muc;
 using agsXMPP.protocol.iq.disco;
@@ -415,7 +415,7 @@ namespace JALLEVIO.Group
             // Join stays off until a room list reply confirms the right; users of role WSMR skip
             // the rights check and keep the designer defaults for the other buttons.
             this.btnJoinChat.Enabled = false;
-            Agent user = (Agent)JALLEVIO_AgsXmpp.Util.MyUser;
+            Agent user = (Agent)IxdaVia.Util.MyUser;
             if (user != null && user.Role != Role.WSMR)
                 this.SetRights();
         }
@@ -424,7 +424,7 @@ namespace JALLEVIO.Group
         private void SetRights()
         {
             DataHandler.Handler.RightsOperation rights = new DataHandler.Handler.RightsOperation();
-            rights.GetRight(((agsXMPP.Jid)JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.MyJid).ToString());
+            rights.GetRight(((agsXMPP.Jid)IxdaVia.AgsConnection.CurrentAgsConnection.MyJid).ToString());
             // Without the join right both buttons are disabled, but the create check below can
             // turn creation back on.
             if (!rights.HaveJoinMeeting())
@@ -446,7 +446,7 @@ namespace JALLEVIO.Group
         private void HaveJoin()
         {
             DataHandler.Handler.RightsOperation rights = new DataHandler.Handler.RightsOperation();
-            rights.GetRight(((agsXMPP.Jid)JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.MyJid).ToString());
+            rights.GetRight(((agsXMPP.Jid)IxdaVia.AgsConnection.CurrentAgsConnection.MyJid).ToString());
             if (rights.HaveJoinMeeting())
             {
                 this.btnJoinChat.Enabled = true;

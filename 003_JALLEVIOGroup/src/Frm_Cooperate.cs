@@ -3,7 +3,7 @@ namespace JALLEVIO.Group {
     using agsXMPP.Net;
     using agsXMPP.protocol.x.muc;
     using JALLEVIO.Login;
-    using JALLEVIO_AgsXmpp;
+    using IxdaVia;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraTreeList;
@@ -42,9 +42,9 @@ namespace JALLEVIO.Group {
             this.tlsUser.ClearNodes();
             // First pass adds one unchecked root per distinct DeptName, so agents sharing a
             // department end up under a single node.
-            foreach (string str in JALLEVIO_AgsXmpp.Util.AgentAll.Keys)
+            foreach (string str in IxdaVia.Util.AgentAll.Keys)
             {
-                AgentStatus agentStatus = (Model.AgentStatus) JALLEVIO_AgsXmpp.Util.AgentAll[str];
+                AgentStatus agentStatus = (Model.AgentStatus) IxdaVia.Util.AgentAll[str];
                 bool flag = false;
                 for (int i = 0; i < this.tlsUser.Nodes.Count; i++)
                 {
@@ -62,9 +62,9 @@ namespace JALLEVIO.Group {
             // Second pass puts each agent under the first root with its department name. Values
             // follow the column order select, name, jid, and the AgentAll key is kept in tlcJid
             // for InviteUser.
-            foreach (string str in JALLEVIO_AgsXmpp.Util.AgentAll.Keys)
+            foreach (string str in IxdaVia.Util.AgentAll.Keys)
             {
-                AgentStatus agentStatus = (Model.AgentStatus) JALLEVIO_AgsXmpp.Util.AgentAll[str];
+                AgentStatus agentStatus = (Model.AgentStatus) IxdaVia.Util.AgentAll[str];
                 for (int i = 0; i < this.tlsUser.Nodes.Count; i++)
                 {
                     if (this.tlsUser.Nodes[i].GetDisplayText("tlcName").ToString() == agentStatus.DeptName)

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP;
 using agsXMPP.protocol.iq.disco;
 using JALLEVIO.Login ;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using agsXMPP;
 using agsXMPP.protocol.client;
 using agsXMPP.protocol.x.muc;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using JALLEVIO.Login;
 using DevExpress.XtraEditors;
 namespace JALLEVIO.Group
@@ -201,7 +201,7 @@ namespace JALLEVIO.Group
                 message.To = new Jid(this.roomJid + "/" + this.nick);
                 message.Body = this.txtSend.Text.Trim();
                 message.SetAttribute("time", DateTime.Now.ToLongTimeString());
-                JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.Send(message);
+                IxdaVia.AgsConnection.CurrentAgsConnection.Send(message);
                 // The own line is echoed locally with myNick because the private message is not
                 // expected back from the server.
                 this.txtMsg.AppendText("[" + DateTime.Now.ToString("HH:mm") + "] " + this.myNick + " 说： " + message.Body + "\r\n");
@@ -215,7 +215,7 @@ namespace JALLEVIO.Group
         {
             // The check mark is placed by swapping the leading space of the menu text for "√" and
             // back, so both item texts must keep exactly one leading marker character.
-            if (JALLEVIO_AgsXmpp.Util.CtrlEnter)
+            if (IxdaVia.Util.CtrlEnter)
             {
                 this.tsmiCtrlEnter.Text = this.tsmiCtrlEnter.Text.Replace(" ", "√");
                 this.tsmiEnter.Text = this.tsmiEnter.Text.Replace("√", " ");
@@ -250,7 +250,7 @@ namespace JALLEVIO.Group
                 switch (opertionType)
                 {
                     case 0://Enter发送
-                        JALLEVIO_AgsXmpp.Util.CtrlEnter = false;
+                        IxdaVia.Util.CtrlEnter = false;
                         this.tsmiEnter.Text = this.tsmiEnter.Text.Replace(" ", "√");
                         this.tsmiCtrlEnter.Text = this.tsmiCtrlEnter.Text.Replace("√", " ");
                         // The setting is stored per user under the application path, in a folder
@@ -258,7 +258,7 @@ namespace JALLEVIO.Group
                         XmlUpdate.SetXmlString(Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + @"\PersonalConfig.Data", "Enter", null, "0", false);
                         break;
                     case 1://Ctrl＋Enter发送
-                        JALLEVIO_AgsXmpp.Util.CtrlEnter = true;
+                        IxdaVia.Util.CtrlEnter = true;
                         this.tsmiCtrlEnter.Text = this.tsmiCtrlEnter.Text.Replace(" ", "√");
                         this.tsmiEnter.Text = this.tsmiEnter.Text.Replace("√", " ");
                         XmlUpdate.SetXmlString(Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + @"\PersonalConfig.Data", "Enter", null, "1", false);

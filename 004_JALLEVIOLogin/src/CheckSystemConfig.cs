@@ -53,14 +53,14 @@ namespace JALLEVIO.Login
 
                 if (modelList == null || modelList.Count <= 0)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog("["+DateTime.Now.ToString() +"]EPR.Data，配置文损坏！", "未处理异常.log");
+                    IxdaVia.Util.WriterLog("["+DateTime.Now.ToString() +"]EPR.Data，配置文损坏！", "未处理异常.log");
                     return null;
                 }
 
                 return modelList;
             }
             else {
-                JALLEVIO_AgsXmpp.Util.WriterLog("[" + DateTime.Now.ToString() + "]EPR.Data，配置文件不存在！", "未处理异常.log");
+                IxdaVia.Util.WriterLog("[" + DateTime.Now.ToString() + "]EPR.Data，配置文件不存在！", "未处理异常.log");
                 return null;
             }
         }
@@ -81,7 +81,7 @@ namespace JALLEVIO.Login
 
                 if (modelList == null || modelList.Count <= 0)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog("[" + DateTime.Now.ToString() + "]EP.Data，配置文损坏！", "未处理异常.log");
+                    IxdaVia.Util.WriterLog("[" + DateTime.Now.ToString() + "]EP.Data，配置文损坏！", "未处理异常.log");
                     return null;
                 }
 
@@ -89,7 +89,7 @@ namespace JALLEVIO.Login
             }
             else
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog("[" + DateTime.Now.ToString() + "]EP.Data，配置文件不存在！", "未处理异常.log");
+                IxdaVia.Util.WriterLog("[" + DateTime.Now.ToString() + "]EP.Data，配置文件不存在！", "未处理异常.log");
                 return null;
             }
         }

@@ -1,6 +1,6 @@
 using agsXMPP.Xml.Dom;
-using JALLEVIO_AgsXmpp;
-using JALLEVIO_AgsXmpp.UI;
+using IxdaVia;
+using IxdaVia.UI;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
@@ -522,7 +522,8 @@ namespace JALLEVIO.Login
             {
                 string auth_userName = ToolBox.GetProxyElement().GetTag("AutoLoginUserName").Trim();
                 string[] authuser;
-                authuser = auth_userName.Split('_');
+                // Staff id, then company id (which may itself hold '_'), as btnLogin_Click joins them.
+                authuser = auth_userName.Split(new char[] { '_' }, 2);
                 if (authuser != null && authuser.Length == 2)
                 {
                     txtCJID.Text = authuser[1];
@@ -1108,7 +1109,7 @@ namespace JALLEVIO.Login
             //如果是强制登录，则特殊处理界面信息
             if (Util.CloseType == Close_Type.强制登录)
             {
-                new JALLEVIO_AgsXmpp.UI.MessageInfo("下线提示", "服务项目已离线\n无法再提供服务", AgsConnection.CurrentAgsConnection.MyJid, RemindType.None).Show();
+                new IxdaVia.UI.MessageInfo("下线提示", "服务项目已离线\n无法再提供服务", AgsConnection.CurrentAgsConnection.MyJid, RemindType.None).Show();
                 m_LoginCounter = 30;
             }
             Visible = true;

@@ -1,7 +1,7 @@
 using System;
 using agsXMPP.Xml.Dom;
 using System.Windows.Forms;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace JALLEVIO.Login
 {

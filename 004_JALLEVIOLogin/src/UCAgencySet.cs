@@ -67,7 +67,7 @@ namespace JALLEVIO.Login
         /// </summary>
         public void ReadInfo()
         {
-            string path = JALLEVIO_AgsXmpp.Util.AppPath;      
+            string path = IxdaVia.Util.AppPath;      
             Document doc = new Document();
             Element element = new Element();
             doc.LoadFile(path+ ProxyConfigName);
@@ -119,7 +119,7 @@ namespace JALLEVIO.Login
         /// </summary>
         public bool SaveInfo()
         {
-            string path = JALLEVIO_AgsXmpp.Util.AppPath;
+            string path = IxdaVia.Util.AppPath;
             if (cmbProxy.SelectedIndex == 1 || cmbProxy.SelectedIndex == 2)
             {
                 if (this.txtProxyServer.Text.Trim()== "")

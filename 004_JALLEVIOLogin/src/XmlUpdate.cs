@@ -1,4 +1,4 @@
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP.Xml.Dom;
 using System.IO;
 

@@ -15,7 +15,7 @@ using agsXMPP.protocol.client;
 using agsXMPP.protocol.iq;
 
 using JALLEVIO;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using JALLEVIO_Info;
 using JALLEVIO_Info.AdvancedQuery;
 using JALLEVIO.Login;
@@ -280,8 +280,8 @@ namespace MineTia
             }
 
             // The login is logged with the current time and the connection's user name.
-            Util.WriterLog("登录，请求获取身份， " + DateTime.Now.ToString() + " ，座席：" + JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.UserName+" ");
-            string userNameTmp = JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.UserName;
+            Util.WriterLog("登录，请求获取身份， " + DateTime.Now.ToString() + " ，座席：" + IxdaVia.AgsConnection.CurrentAgsConnection.UserName+" ");
+            string userNameTmp = IxdaVia.AgsConnection.CurrentAgsConnection.UserName;
             {
                 // Records the signed-in user name as a known account.
                 AccountHandler ah = new AccountHandler();

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using JALLEVIO_Info;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP;
 using agsXMPP.protocol.client;
 using agsXMPP.Xml.Dom;

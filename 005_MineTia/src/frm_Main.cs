@@ -15,7 +15,7 @@ using agsXMPP.protocol.iq.roster;
 using JALLEVIO_Form;
 using JALLEVIO.Group;
 using JALLEVIO.Login;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using MineTia.Operation;
 using System.Threading;
 

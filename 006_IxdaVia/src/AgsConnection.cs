@@ -518,6 +518,8 @@ namespace IxdaVia
         /// <param name="sender"></param>
         private void OnLogin(object sender)
         {
+            // Web visitors come in through the platform's account, one resource each.
+            Util.WebAccUser = PlatJid.User;
             if (OnLoginOk != null)
             {
                 OnLoginOk(sender);

@@ -15,5 +15,13 @@ namespace IxdaVia
         ReLogon,
         TimeOut,
         CloseAll,
+        程序退出,
+        强制登录,
+        未活动下线,
+        关机,
+        取消,
+        打烊,
+        退出,
+        重启,
     }
 }

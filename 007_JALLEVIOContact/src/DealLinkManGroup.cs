@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using Model;
 
 namespace JALLEVIO.Contact

@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using agsXMPP;
 using JALLEVIO;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using Model;
 
 namespace JALLEVIO.Contact

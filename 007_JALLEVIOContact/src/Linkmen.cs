@@ -10,7 +10,7 @@ using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using System.Text.RegularExpressions;
 using System.IO;
 
@@ -192,7 +192,7 @@ namespace JALLEVIO.Contact
                 cmbFullname.Text = string.IsNullOrEmpty(info.FullName) ? "" : info.FullName;
                 if (info.Photo != null)
                 {
-                    System.Drawing.Image img = JALLEVIO_AgsXmpp.Util.ConvertBytesToImage(info.Photo);
+                    System.Drawing.Image img = IxdaVia.Util.ConvertBytesToImage(info.Photo);
                     picPhoto.Image = img;
                 }
                 // Shows only the first non-empty address in Hashtable enumeration order, which is

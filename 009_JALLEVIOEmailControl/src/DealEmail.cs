@@ -6,7 +6,7 @@ using Db4objects.Db4o;
 using Db4objects.Db4o.Query;
 
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using OpenPOP.MIMEParser;
 
 namespace JALLEVIO.EmailControl

@@ -3,7 +3,7 @@ using System.Net.Mail;
 using System.IO;
 using System.Collections.Generic;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace JALLEVIO.EmailControl
  {

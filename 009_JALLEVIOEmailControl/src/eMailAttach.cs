@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using System.IO;
 using System.Drawing;
 

@@ -37,7 +37,7 @@ namespace JALLEVIO.EmailControl
         private LabelControl lblIsOutTime;
         private LabelControl lblDealedTime;
         private LabelControl lblDealTime;
-        private JALLEVIO_AgsXmpp.UserControl.ExWebBrowser exWBeMailinfo;
+        private IxdaVia.UserControl.ExWebBrowser exWBeMailinfo;
         private PanelControl pnlLine2;
 
         private string m_emailid = "";
@@ -82,7 +82,7 @@ namespace JALLEVIO.EmailControl
             lblDealedTime = new LabelControl();
             lblDealTime = new LabelControl();
             pnlLine2 = new PanelControl();
-            exWBeMailinfo = new JALLEVIO_AgsXmpp.UserControl.ExWebBrowser();
+            exWBeMailinfo = new IxdaVia.UserControl.ExWebBrowser();
             ((ISupportInitialize)pnlAttachment).BeginInit();
             ((ISupportInitialize)pnlNomalInfo).BeginInit();
             pnlNomalInfo.SuspendLayout();
@@ -466,7 +466,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(
+                IxdaVia.Util.WriterLog(
                     DateTime.Now.ToString() + "处理要显示的邮件信息，出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
@@ -558,7 +558,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(
+                IxdaVia.Util.WriterLog(
                     DateTime.Now.ToString() + "处理要显示的邮件的归档信息，出错：　" + ex.Message.ToString(),
                     "userinfo.log");
             }
@@ -587,7 +587,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (Exception dx)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(
+                IxdaVia.Util.WriterLog(
                     DateTime.Now.ToString() + "显示邮件附件，出错：　" + dx.Message.ToString(), "userinfo.log");
             }
         }
@@ -616,7 +616,7 @@ namespace JALLEVIO.EmailControl
             {
                 if (fileName.Equals(""))
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(
+                    IxdaVia.Util.WriterLog(
                         DateTime.Now.ToString() + "保存邮件附件到临时文件夹，但附件文件名为空",
                         "userinfo.log");
                     return;
@@ -642,7 +642,7 @@ namespace JALLEVIO.EmailControl
                                 if (string.IsNullOrEmpty(name) ||
                                     !Path.GetFullPath(path).StartsWith(fullFolder, StringComparison.OrdinalIgnoreCase))
                                 {
-                                    JALLEVIO_AgsXmpp.Util.WriterLog(
+                                    IxdaVia.Util.WriterLog(
                                         DateTime.Now.ToString() + "保存邮件附件到临时文件夹，附件文件名无效：　" + a.ContentFileName,
                                         "userinfo.log");
                                     continue;
@@ -668,7 +668,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(
+                IxdaVia.Util.WriterLog(
                     DateTime.Now.ToString() + "保存邮件附件到临时文件夹，出错：　" + ex.Message.ToString(),
                     "userinfo.log");
             }
@@ -680,7 +680,7 @@ namespace JALLEVIO.EmailControl
             {
                 if (fileName.Equals(""))
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(
+                    IxdaVia.Util.WriterLog(
                         DateTime.Now.ToString() + "保存邮件附件到用户所选文件夹，但附件文件名为空",
                         "userinfo.log");
                     return;
@@ -719,7 +719,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(
+                IxdaVia.Util.WriterLog(
                     DateTime.Now.ToString() + "保存邮件附件到用户所选文件夹，出错：　" + ex.Message.ToString(),
                     "userinfo.log");
             }
@@ -737,7 +737,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(
+                IxdaVia.Util.WriterLog(
                     DateTime.Now.ToString() + "保存邮件附件数据，出错：　" + ex.Message.ToString(), "userinfo.log");
                 return false;
             }

@@ -1,7 +1,7 @@
 namespace JALLEVIO.EmailControl
 {
-    using JALLEVIO_AgsXmpp;
-    using JALLEVIO_AgsXmpp.UI;
+    using IxdaVia;
+    using IxdaVia.UI;
     using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.XtraBars;

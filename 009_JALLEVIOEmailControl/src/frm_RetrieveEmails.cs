@@ -12,7 +12,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using System.Data;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace JALLEVIO.EmailControl
 {

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Card;
 using JALLEVIO.Contact;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DevExpress.XtraEditors.Controls;
 
 namespace JALLEVIO.EmailControl

@@ -354,7 +354,7 @@ namespace JALLEVIO.EmailControl
             {
                 // Errors while preparing the send are only logged. The form stays open with no
                 // message to the user.
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "准备发送邮件数据，出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "准备发送邮件数据，出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
 
@@ -394,7 +394,7 @@ namespace JALLEVIO.EmailControl
             {
                 // An exception becomes a false result, so the caller reports it as an ordinary
                 // send failure.
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "发送邮件数据，出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "发送邮件数据，出错：　" + ex.Message.ToString(), "userinfo.log");
                 return false;
             }
         }
@@ -426,7 +426,7 @@ namespace JALLEVIO.EmailControl
                 eMail.EmailTitle = txtSubject.Text;
                 // The size is computed from the body's character count only. Attachments are not
                 // counted.
-                eMail.EmailSize = JALLEVIO_AgsXmpp.Util.HRSize(rtbEmailBody.Text.Length);
+                eMail.EmailSize = IxdaVia.Util.HRSize(rtbEmailBody.Text.Length);
                 eMail.EmailType = EmailType.Ordinary;
                 eMail.EmailReceivedTime = DateTime.Now;
                 eMail.EmailType = EmailType.Ordinary;
@@ -440,7 +440,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (System.Exception exc)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "保存发送后的邮件，出错：　" + exc.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "保存发送后的邮件，出错：　" + exc.Message.ToString(), "userinfo.log");
             }
         }
 
@@ -598,7 +598,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (System.Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "发送邮件，列出所有账户信息，出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "发送邮件，列出所有账户信息，出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
 
@@ -627,7 +627,7 @@ namespace JALLEVIO.EmailControl
             }
             catch (System.Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "发送邮件，修改启用发送邮件的账户，出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "发送邮件，修改启用发送邮件的账户，出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
 

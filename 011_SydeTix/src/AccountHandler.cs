@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using System.Xml;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace SydeTix
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DataHandler;
 using System.Data;
 using agsXMPP.protocol.client;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace SydeTix {
 	public partial class Frm_Bulletin : DevExpress.XtraEditors.XtraForm {
@@ -19,7 +19,7 @@ namespace SydeTix {
 		/// The company id is read once, when the form is built, from the current user, which is
 		/// cast to Model.Agent; every query and action on this form uses it.
 		/// </summary>
-		private string CompanyID = ((Model.Agent)JALLEVIO_AgsXmpp.Util.MyUser).CompanyID.ToString();
+		private string CompanyID = ((Model.Agent)IxdaVia.Util.MyUser).CompanyID.ToString();
 		private static int PageSize = 20;
 		private int PageCount = 1;
 		/// <summary>

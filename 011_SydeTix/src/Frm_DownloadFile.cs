@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using JALLEVIO_DownloadFile;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace SydeTix
 {
@@ -236,7 +236,7 @@ namespace SydeTix
             }
             else
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(DateTime.Now.ToString() + "  URL Error:" + m_downloadUrl, "FileDownload.log");
+                IxdaVia.Util.WriterLog(DateTime.Now.ToString() + "  URL Error:" + m_downloadUrl, "FileDownload.log");
             }
         }
 
@@ -279,7 +279,7 @@ namespace SydeTix
         private void DownloadFileThread(object o)
         {
             DataHandler.DataAssembly.Upload.StartDownloadFile(int.Parse(m_fID));
-            JALLEVIO_AgsXmpp.Util.WriterLog(DateTime.Now.ToString() + "  StartDownloadFile url:" + m_downloadUrl + ",savepath:" + m_localPath, "FileDownload.log");
+            IxdaVia.Util.WriterLog(DateTime.Now.ToString() + "  StartDownloadFile url:" + m_downloadUrl + ",savepath:" + m_localPath, "FileDownload.log");
             m_df = new HttpDownloadFile(m_downloadUrl, m_localPath, m_md5, "");
             m_df.onValidateMD5Error += new HttpDownloadFile.ValidateMD5ErrorHandler(df_onValidateMD5Error);
             m_df.onDownloadEnd += new HttpDownloadFile.DownloadEndHandler(df_onDownloadEnd);
@@ -293,7 +293,7 @@ namespace SydeTix
             // TopMost is dropped so the error box is not hidden behind this form.
             this.TopMost = false;
             MessageBox.Show("文件下载失败:" + e.Info.ToString(), "下载失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            JALLEVIO_AgsXmpp.Util.WriterLog(DateTime.Now.ToString() + e.Info.ToString() + ":" + e.Ex.ToString(), "FileDownload.log");
+            IxdaVia.Util.WriterLog(DateTime.Now.ToString() + e.Info.ToString() + ":" + e.Ex.ToString(), "FileDownload.log");
             if (m_df != null)
                 m_df.StopDownloadFile();
             this.Close();

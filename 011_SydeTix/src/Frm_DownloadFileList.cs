@@ -9,7 +9,7 @@ using System.IO;
 using System.Diagnostics;
 using DataHandler.Model;
 using DevExpress.XtraGrid.Views.Base;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace SydeTix
 {

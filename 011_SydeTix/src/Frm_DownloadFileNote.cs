@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DevExpress.XtraGrid.Columns;
 using DataHandler.DataAssembly;
 using DataHandler.Model;
@@ -502,13 +502,13 @@ namespace SydeTix
         /// </summary>
         private void SetAgents()
         {
-            foreach (Model.AgentStatus status in JALLEVIO_AgsXmpp.Util.AgentAll.Values)
+            foreach (Model.AgentStatus status in IxdaVia.Util.AgentAll.Values)
             {
                 TreeNode node = new TreeNode();
                 node.Text = status.NickName;
                 // The node Name holds the agent JID and the Text holds the nickname. SelectAgent
                 // reads both back from the selected node.
-                node.Name = JALLEVIO_AgsXmpp.Util.CheckIsWebJid(status.AgentJid.ToString());
+                node.Name = IxdaVia.Util.CheckIsWebJid(status.AgentJid.ToString());
                 this.treeAgentList.Nodes.Add(node);
             }
         }
@@ -577,7 +577,7 @@ namespace SydeTix
                     // and a name without a dot gives an empty string.
                     int dotIndex = download.FileName.LastIndexOf('.');
                     string type = dotIndex >= 0 ? download.FileName.Substring(dotIndex) : string.Empty;
-                    newrow["Img"] = JALLEVIO_AgsXmpp.Util.GetImageByFileType(type, false);
+                    newrow["Img"] = IxdaVia.Util.GetImageByFileType(type, false);
                     newrow["FileSender"] = download.FileSender;
                     newrow["FileName"] = download.FileName;
                     newrow["FileSize"] = download.FileSize;
@@ -607,7 +607,7 @@ namespace SydeTix
                     // empty if there is none.
                     int dotIndex = download.FileName.LastIndexOf('.');
                     string type = dotIndex >= 0 ? download.FileName.Substring(dotIndex) : string.Empty;
-                    newrow["Img"] = JALLEVIO_AgsXmpp.Util.GetImageByFileType(type, false);
+                    newrow["Img"] = IxdaVia.Util.GetImageByFileType(type, false);
                     newrow["FileSender"] = download.FileSender;
                     newrow["FileName"] = download.FileName;
                     newrow["FileSize"] = download.FileSize;
@@ -637,7 +637,7 @@ namespace SydeTix
             {
                 // This updates m_jid and m_agentNick together, then reloads both tabs for the
                 // agent.
-                m_jid = JALLEVIO_AgsXmpp.Util.CheckIsWebJid(node.Name);
+                m_jid = IxdaVia.Util.CheckIsWebJid(node.Name);
                 m_agentNick = node.Text;
                 RestBindData();
                 this.RestDownloadedFilesBindData();
@@ -656,7 +656,7 @@ namespace SydeTix
             if (row[4].ToString()==null || row[4].ToString().Length <= 0 || !TryGetWebUri(row[4].ToString() + "/" + row[2].ToString(), out downloadUri))
             {
                 MessageBox.Show("下载地址错误,无法下载此文件!");
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString()+"  下载地址错误,无法下载此文件!", "FileDownload.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString()+"  下载地址错误,无法下载此文件!", "FileDownload.log");
                 return;
             }
             System.Diagnostics.Process.Start(downloadUri.AbsoluteUri);
@@ -683,7 +683,7 @@ namespace SydeTix
             if (row[6].ToString() == null || row[6].ToString().Length <= 0 || !TryGetWebUri(row[6].ToString(), out downloadUri))
             {
                 MessageBox.Show("下载地址错误,无法下载此文件!");
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "  下载地址错误,无法下载此文件!", "FileDownload.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "  下载地址错误,无法下载此文件!", "FileDownload.log");
                 return;
             }
             System.Diagnostics.Process.Start(downloadUri.AbsoluteUri);

@@ -205,7 +205,7 @@ namespace SydeTix
             lstSR = _lstSR;
         }
         private List<DataHandler.SNSSInfoMan.SubjectRoom> lstSR = null;
-        int companyID = JALLEVIO_AgsXmpp.Util.MyUser.CompanyID;
+        int companyID = IxdaVia.Util.MyUser.CompanyID;
         List<int> lstExistInRoom = new List<int>();
 
         /// <summary>
@@ -525,12 +525,12 @@ namespace SydeTix
                 // The help address comes from the "UCDeskServiceURL" entry of the EP.Data file
                 // under the application path. A failure to read it or to open it is only logged to
                 // error.log, and the user sees no message.
-                downloadAddress = JALLEVIO.Login.XmlUpdate.GetXmlString(JALLEVIO_AgsXmpp.Util.AppPath + "EP.Data", "UCDeskServiceURL", null, false);
+                downloadAddress = JALLEVIO.Login.XmlUpdate.GetXmlString(IxdaVia.Util.AppPath + "EP.Data", "UCDeskServiceURL", null, false);
                 System.Diagnostics.Process.Start(downloadAddress);
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog("[" + DateTime.Now.ToString() + "]打开在线服务网址失败！网址：" + downloadAddress + "。错误信息：" + ex.Message, "error.log");
+                IxdaVia.Util.WriterLog("[" + DateTime.Now.ToString() + "]打开在线服务网址失败！网址：" + downloadAddress + "。错误信息：" + ex.Message, "error.log");
             }
         }
     }

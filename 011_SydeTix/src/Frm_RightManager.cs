@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DataHandler;
 using DataHandler.Handler;
 using DataHandler.RightManage;

@@ -1,7 +1,7 @@
 namespace SydeTix
 {
     using System;
-    using JALLEVIO_AgsXmpp;
+    using IxdaVia;
     using agsXMPP;
     using agsXMPP.protocol.client;
     using agsXMPP.protocol.Base;
@@ -76,7 +76,7 @@ namespace SydeTix
                     agsXMPP.protocol.client.IQ element;
                     // Agents are looked up by the CheckIsWebJid form of their Jid, which is the
                     // same key used for node Names throughout this form.
-                    AgentStatus status = (AgentStatus) JALLEVIO_AgsXmpp.Util.AgentAll[JALLEVIO_AgsXmpp.Util.CheckIsWebJid(node4.Tag.ToString())];
+                    AgentStatus status = (AgentStatus) IxdaVia.Util.AgentAll[IxdaVia.Util.CheckIsWebJid(node4.Tag.ToString())];
                     if (((status != null) && (status.PresenceType == PresenceType.available)) && (status.Role != Model.Role.Superviser))
                     {
                         TreeNode node5 = (TreeNode) node4.Clone();
@@ -105,10 +105,10 @@ namespace SydeTix
             TreeNode node = new TreeNode();
             // Node Name holds the lookup key used by the ContainsKey searches, and Tag holds the
             // Jid used for addressing IQs.
-            node.Name = JALLEVIO_AgsXmpp.Util.CheckIsWebJid(status.AgentJid.ToString());
+            node.Name = IxdaVia.Util.CheckIsWebJid(status.AgentJid.ToString());
             node.Tag = status.AgentJid;
             node.Text = status.NickName;
-            JALLEVIO_AgsXmpp.Util.GetRosterImageIndex(node, status.PresenceType, status.ShowType);
+            IxdaVia.Util.GetRosterImageIndex(node, status.PresenceType, status.ShowType);
             node.Text = node.Text + "[0]";
             bool flag = false;
             foreach (TreeNode node2 in this.treeAgentList.Nodes)
@@ -148,7 +148,7 @@ namespace SydeTix
                 {
                     foreach (TreeNode node2 in node.Nodes)
                     {
-                        if (node2.Name.Equals(JALLEVIO_AgsXmpp.Util.CheckIsWebJid(status.AgentJid.ToString())))
+                        if (node2.Name.Equals(IxdaVia.Util.CheckIsWebJid(status.AgentJid.ToString())))
                         {
                             node2.Remove();
                             break;
@@ -237,9 +237,9 @@ namespace SydeTix
         {
             foreach (TreeNode node in this.treeAgentList.Nodes)
             {
-                if (node.Nodes.ContainsKey(JALLEVIO_AgsXmpp.Util.CheckIsWebJid(agentJid.ToString())))
+                if (node.Nodes.ContainsKey(IxdaVia.Util.CheckIsWebJid(agentJid.ToString())))
                 {
-                    return node.Nodes[JALLEVIO_AgsXmpp.Util.CheckIsWebJid(agentJid.ToString())];
+                    return node.Nodes[IxdaVia.Util.CheckIsWebJid(agentJid.ToString())];
                 }
             }
             return null;
@@ -255,9 +255,9 @@ namespace SydeTix
             {
                 foreach (TreeNode node2 in node.Nodes)
                 {
-                    if (node2.Nodes.ContainsKey(JALLEVIO_AgsXmpp.Util.CheckIsWebJid(userJid.ToString())))
+                    if (node2.Nodes.ContainsKey(IxdaVia.Util.CheckIsWebJid(userJid.ToString())))
                     {
-                        return node2.Nodes[JALLEVIO_AgsXmpp.Util.CheckIsWebJid(userJid.ToString())];
+                        return node2.Nodes[IxdaVia.Util.CheckIsWebJid(userJid.ToString())];
                     }
                 }
             }
@@ -345,10 +345,10 @@ namespace SydeTix
             {
                 // A customer already listed under this agent is skipped, which keeps duplicate
                 // replies from adding a second node or raising the count.
-                if (!nodeByAgentJid.Nodes.ContainsKey(JALLEVIO_AgsXmpp.Util.CheckIsWebJid(user.UserJid.ToString())))
+                if (!nodeByAgentJid.Nodes.ContainsKey(IxdaVia.Util.CheckIsWebJid(user.UserJid.ToString())))
                 {
                     TreeNode node3 = new TreeNode(user.NickName + "[" + user.NetworkType + "]");
-                    node3.Name = JALLEVIO_AgsXmpp.Util.CheckIsWebJid(user.UserJid.ToString());
+                    node3.Name = IxdaVia.Util.CheckIsWebJid(user.UserJid.ToString());
                     node3.Tag = user.UserJid;
                     // Value is parsed as a boolean, and true shows the session as monitored. Text
                     // other than "true" or "false" throws.

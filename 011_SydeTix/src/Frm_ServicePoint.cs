@@ -1,7 +1,7 @@
 namespace SydeTix
 {
     using JALLEVIO.Login;
-    using JALLEVIO_AgsXmpp;
+    using IxdaVia;
     using DataHandler;
     using DataHandler.OnlineServiceEP;
     using DataHandler.ServerWeb;
@@ -1256,7 +1256,7 @@ namespace SydeTix
             }
             this.preLabel.Clear();
             this.modifyLabel.Clear();
-            DataHandler.ServicePointManage.LabelIcon[] companyIcons = DataHandler.DataAssembly.ServicePoint.GetIconList(((Agent) JALLEVIO_AgsXmpp.Util.MyUser).CompanyID);
+            DataHandler.ServicePointManage.LabelIcon[] companyIcons = DataHandler.DataAssembly.ServicePoint.GetIconList(((Agent) IxdaVia.Util.MyUser).CompanyID);
             if ((companyIcons != null) && (companyIcons.Length > 0))
             {
                 foreach (DataHandler.ServicePointManage.LabelIcon icon2 in companyIcons)
@@ -1318,7 +1318,7 @@ namespace SydeTix
         {
             // Only employees with IsAgent == 1 appear. Each entry's Key is the display name and
             // its Value is the AgentID, which the Display and Value members below rely on.
-            ModEmployee[] employeeArray = DataHandler.DataAssembly.ServersHandler.SelEmployee(((Agent)JALLEVIO_AgsXmpp.Util.MyUser).CompanyID.ToString());
+            ModEmployee[] employeeArray = DataHandler.DataAssembly.ServersHandler.SelEmployee(((Agent)IxdaVia.Util.MyUser).CompanyID.ToString());
             if ((employeeArray != null) && (employeeArray.Length > 0))
             {
                 ArrayList list = new ArrayList();
@@ -1494,7 +1494,7 @@ namespace SydeTix
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            int companyID = ((Agent)JALLEVIO_AgsXmpp.Util.MyUser).CompanyID;
+            int companyID = ((Agent)IxdaVia.Util.MyUser).CompanyID;
             // Custom images apply only to a JavaScript point with a fixed label, and both URLs are
             // required before anything else is checked.
             if ((this.rdBtnPointType_JS.Checked && this.rdBtnLabelType1.Checked) && this.rdBtnCustomImg.Checked)
@@ -1622,7 +1622,7 @@ namespace SydeTix
                             }
                             else
                             {
-                                int num10 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(((Agent) JALLEVIO_AgsXmpp.Util.MyUser).CompanyID, 1, icon2.OfflineIconURL, icon2.OnlineIconURL, icon2.Description);
+                                int num10 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(((Agent) IxdaVia.Util.MyUser).CompanyID, 1, icon2.OfflineIconURL, icon2.OnlineIconURL, icon2.Description);
                                 if (num10 > 0)
                                 {
                                     this.IconID = num10;
@@ -1648,7 +1648,7 @@ namespace SydeTix
                         lRMargin = -1;
                         if ((this.rdBtnCustomImg.Checked && (this.txtCustomOnURL.Text.Trim() != "")) && (this.txtCustomOffImg.Text.Trim() != ""))
                         {
-                            int num11 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(((Agent) JALLEVIO_AgsXmpp.Util.MyUser).CompanyID, 2, this.txtCustomOffImg.Text.Trim(), this.txtCustomOnURL.Text.Trim(), "");
+                            int num11 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(((Agent) IxdaVia.Util.MyUser).CompanyID, 2, this.txtCustomOffImg.Text.Trim(), this.txtCustomOnURL.Text.Trim(), "");
                             // The new custom icon replaces IconID only when AddLabelIcon returns a
                             // positive ID.
                             this.IconID = (num11 > 0) ? num11 : this.IconID;
@@ -1821,7 +1821,7 @@ namespace SydeTix
                     else
                     {
                         MessageBox.Show("操作失败！", "失败");
-                        JALLEVIO_AgsXmpp.Util.WriterLog("新增或修改URL服务点失败，错误代码：" + num13.ToString(), "warning.log");
+                        IxdaVia.Util.WriterLog("新增或修改URL服务点失败，错误代码：" + num13.ToString(), "warning.log");
                     }
                 }
                 // After a custom image is saved, the icon lists are reloaded so the newly
@@ -2070,12 +2070,12 @@ namespace SydeTix
             {
                 // The help URL is read from EP.Data in the application folder. A failure to read
                 // or open it is only logged.
-                url = XmlUpdate.GetXmlString(JALLEVIO_AgsXmpp.Util.AppPath + "EP.Data", "UCDeskServiceURL", null, false);
+                url = XmlUpdate.GetXmlString(IxdaVia.Util.AppPath + "EP.Data", "UCDeskServiceURL", null, false);
                 Process.Start(url);
             }
             catch (Exception exception)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog("[" + DateTime.Now.ToString() + "]打开在线服务网址失败！网址：" + url + "。错误信息：" + exception.Message, "error.log");
+                IxdaVia.Util.WriterLog("[" + DateTime.Now.ToString() + "]打开在线服务网址失败！网址：" + url + "。错误信息：" + exception.Message, "error.log");
             }
         }
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DataHandler;
 using System.Collections;
 using DataHandler.SNSSInfoMan;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using JALLEVIO.Login;
 using Model;
 namespace SydeTix
@@ -79,7 +79,7 @@ namespace SydeTix
         /// <summary>
         /// 公司ID
         /// </summary>
-        private int companyID = JALLEVIO_AgsXmpp.Util.MyUser.CompanyID;
+        private int companyID = IxdaVia.Util.MyUser.CompanyID;
         private TextBox txtTip;
         private Label label6;
 

@@ -33,10 +33,10 @@ namespace SydeTix
 			InitializeComponent();
             // Without this file the three URLs stay empty strings, and each row's script code is
             // built from the empty invite URL.
-            if (System.IO.File.Exists(JALLEVIO_AgsXmpp.Util.AppPath + "InviteConfig.Data"))
+            if (System.IO.File.Exists(IxdaVia.Util.AppPath + "InviteConfig.Data"))
             {
                 agsXMPP.Xml.Dom.Document doc = new agsXMPP.Xml.Dom.Document();
-                doc.LoadFile(JALLEVIO_AgsXmpp.Util.AppPath + "InviteConfig.Data");
+                doc.LoadFile(IxdaVia.Util.AppPath + "InviteConfig.Data");
 
                 //将配置文件不完整的补上去
                 if (!doc.RootElement.HasTag("InviteServerUrl"))
@@ -44,17 +44,17 @@ namespace SydeTix
                     doc.RootElement.AddTag("InviteServerUrl", "http://192.168.11.222/WebInvite/InvitInterface.aspx");
                     // Each missing tag is written back at once, so the file carries all three tags
                     // after the form first opens.
-                    doc.Save(JALLEVIO_AgsXmpp.Util.AppPath + "InviteConfig.Data");
+                    doc.Save(IxdaVia.Util.AppPath + "InviteConfig.Data");
                 }
                 if (!doc.RootElement.HasTag("InvitePreviewCSS"))
                 {
                     doc.RootElement.AddTag("InvitePreviewCSS", "http://192.168.11.222/WebInvite/DialogWinForm.css");
-                    doc.Save(JALLEVIO_AgsXmpp.Util.AppPath + "InviteConfig.Data");
+                    doc.Save(IxdaVia.Util.AppPath + "InviteConfig.Data");
                 }
                 if (!doc.RootElement.HasTag("PicURL"))
                 {
                     doc.RootElement.AddTag("PicURL", "http://192.168.11.222/WebInvite/images/invite_bg.gif");
-                    doc.Save(JALLEVIO_AgsXmpp.Util.AppPath + "InviteConfig.Data");
+                    doc.Save(IxdaVia.Util.AppPath + "InviteConfig.Data");
                 }
                
                 // These reads come after the fills above, so every tag being read exists in the
@@ -220,7 +220,7 @@ namespace SydeTix
 		private void Bind()
 		{
 			this.SetLstViewHeader();
-            DataHandler.OnlineService.InvitePoints[] lst = DataHandler.DataAssembly.OnlineServiceHandler.SelInvitePoints(((Model.Agent)JALLEVIO_AgsXmpp.Util.MyUser).CompanyID);
+            DataHandler.OnlineService.InvitePoints[] lst = DataHandler.DataAssembly.OnlineServiceHandler.SelInvitePoints(((Model.Agent)IxdaVia.Util.MyUser).CompanyID);
 			// Bind runs again after every add, edit and delete. Clearing first keeps rows from
 			// doubling. A null or empty result leaves the list empty.
 			lstvwInvitePointList.Items.Clear();
@@ -231,7 +231,7 @@ namespace SydeTix
 				{
                     // With inviteURL "U", company 5 and point 12 this gives: <script
                     // src=U?cid=5&ipid=12 ></script>
-                    string JavascriptCode = "<script src=" + inviteURL + "?cid=" + ((Model.Agent)JALLEVIO_AgsXmpp.Util.MyUser).CompanyID.ToString()+"&ipid=" + ip.InvitePointID.ToString() + " ></script>";
+                    string JavascriptCode = "<script src=" + inviteURL + "?cid=" + ((Model.Agent)IxdaVia.Util.MyUser).CompanyID.ToString()+"&ipid=" + ip.InvitePointID.ToString() + " ></script>";
 					item = new System.Windows.Forms.ListViewItem();
 					item.Text = ip.InvitePointsName;
 					// Edit and delete read the point back from Tag, so the whole object is kept
@@ -299,7 +299,7 @@ namespace SydeTix
 					int invitePointsID = ((DataHandler.OnlineService.InvitePoints)item.Tag).InvitePointID;
 					if(System.Windows.Forms.MessageBox.Show("你确定要删除此邀请点吗?", "删除邀请点", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk)== System.Windows.Forms.DialogResult.Yes)
 					{
-                        string ret = DataHandler.DataAssembly.OnlineServiceHandler.DelInvitePoints(invitePointsID, ((Model.Agent)JALLEVIO_AgsXmpp.Util.MyUser).CompanyID);
+                        string ret = DataHandler.DataAssembly.OnlineServiceHandler.DelInvitePoints(invitePointsID, ((Model.Agent)IxdaVia.Util.MyUser).CompanyID);
 						// Only "0" counts as a successful delete. Any other reply keeps the list
 						// as it is.
 						if(ret == "0")
@@ -337,12 +337,12 @@ namespace SydeTix
             {
                 // serviceurl stays empty if reading EP.Data fails. The log line then shows no
                 // address.
-                serviceurl = JALLEVIO.Login.XmlUpdate.GetXmlString(JALLEVIO_AgsXmpp.Util.AppPath + "EP.Data", "UCDeskServiceURL", null, false);
+                serviceurl = JALLEVIO.Login.XmlUpdate.GetXmlString(IxdaVia.Util.AppPath + "EP.Data", "UCDeskServiceURL", null, false);
                 System.Diagnostics.Process.Start(serviceurl);
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog("[" + DateTime.Now.ToString() + "]打开在线服务网址失败！网址：" + serviceurl + "。错误信息：" + ex.Message, "error.log");
+                IxdaVia.Util.WriterLog("[" + DateTime.Now.ToString() + "]打开在线服务网址失败！网址：" + serviceurl + "。错误信息：" + ex.Message, "error.log");
             }
         }
 	}

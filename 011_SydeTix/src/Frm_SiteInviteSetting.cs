@@ -131,7 +131,7 @@ namespace SydeTix
         private void BindAgentAndSkill()
         {
             //获取所有座席
-            DataHandler.ServerWeb.ModEmployee[] employees = DataHandler.DataAssembly.ServersHandler.SelEmployee(JALLEVIO_AgsXmpp.Util.MyUser.CompanyID.ToString());
+            DataHandler.ServerWeb.ModEmployee[] employees = DataHandler.DataAssembly.ServersHandler.SelEmployee(IxdaVia.Util.MyUser.CompanyID.ToString());
             if (employees != null && employees.Length > 0)
             {
                 ArrayList arrList = new ArrayList();
@@ -295,7 +295,7 @@ namespace SydeTix
 
                 // Example snippet for company 12 and point 34: <script
                 // src="{inviteURL}?cid=12&ipid=34"></script>.
-                txtRes.Text = "<script src=\"" + inviteURL + "?cid=" + JALLEVIO_AgsXmpp.Util.MyUser.CompanyID.ToString() + "&ipid=" + oldIP.InvitePointID.ToString() + "\"></script>";
+                txtRes.Text = "<script src=\"" + inviteURL + "?cid=" + IxdaVia.Util.MyUser.CompanyID.ToString() + "&ipid=" + oldIP.InvitePointID.ToString() + "\"></script>";
             }
         }
 
@@ -316,7 +316,7 @@ namespace SydeTix
                 
                 try
                 {
-                    comboAgentID.SelectedValue = int.Parse(JALLEVIO_AgsXmpp.Util.MyUser.AgentID);
+                    comboAgentID.SelectedValue = int.Parse(IxdaVia.Util.MyUser.AgentID);
                 }
                 catch
                 { }
@@ -394,7 +394,7 @@ namespace SydeTix
                 return;
             }
             
-            int cid = JALLEVIO_AgsXmpp.Util.MyUser.CompanyID;
+            int cid = IxdaVia.Util.MyUser.CompanyID;
             string projectName = txtProjectName.Text.Trim();
             string inviteName = txtInvitePointsName.Text.Trim();
             string desc = txtDescription.Text.Trim();

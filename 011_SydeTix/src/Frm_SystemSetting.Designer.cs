@@ -1654,7 +1654,7 @@ namespace SydeTix
         /// <summary>
         /// 当前用户配置文件夹名称
         /// </summary>
-        private string m_MyFolder = "\\" + JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.UserName;
+        private string m_MyFolder = "\\" + IxdaVia.AgsConnection.CurrentAgsConnection.UserName;
 
         #endregion
 
@@ -1666,7 +1666,7 @@ namespace SydeTix
         public Frm_SystemSetting(bool isUserFaq)
         {
             InitializeComponent();
-            m_SystemPath = JALLEVIO_AgsXmpp.Util.AppPath;
+            m_SystemPath = IxdaVia.Util.AppPath;
             if (!isUserFaq)
             {
                 this.xtraTabControlSystemConfig.TabPages.Remove(xtraTabPageRepository);
@@ -1708,7 +1708,7 @@ namespace SydeTix
                 #endregion
 
                 {//权限设置 限制部分按钮权限
-                    Model.Agent tempAgent = JALLEVIO_AgsXmpp.Util.MyUser;
+                    Model.Agent tempAgent = IxdaVia.Util.MyUser;
                     if (tempAgent != null && tempAgent.Role != Model.Role.TECH)
                     {
                         this.SetRights();
@@ -2144,7 +2144,7 @@ namespace SydeTix
                 this.checkOfflineTime.Checked = false;
                 this.txtOfflineTime.Enabled = false;
             }
-            Model.Agent myUser = JALLEVIO_AgsXmpp.Util.MyUser;
+            Model.Agent myUser = IxdaVia.Util.MyUser;
             if (!myUser.IsAgent)
             {
                 this.chkShowInviteTip.Enabled = false;
@@ -2152,7 +2152,7 @@ namespace SydeTix
             }
             this.chkShowInviteTip.Enabled = true;
             //弹出邀请客户对话窗口
-            string inviteSetConfig = JALLEVIO.Login.XmlUpdate.GetXmlString(JALLEVIO_AgsXmpp.Util.AppPath + "InviteConfig.Data", "IsShowTip", null, false);
+            string inviteSetConfig = JALLEVIO.Login.XmlUpdate.GetXmlString(IxdaVia.Util.AppPath + "InviteConfig.Data", "IsShowTip", null, false);
             if (!string.IsNullOrEmpty(inviteSetConfig) && inviteSetConfig.ToLower() == "true")
             {
                 this.chkShowInviteTip.Checked = true;
@@ -2228,7 +2228,7 @@ namespace SydeTix
         {
             //保存快捷键
             JALLEVIO.Login.XmlUpdate.SetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "Enter", null, radioCtrlAndEnter.Checked ? "1" : "0", false);
-            JALLEVIO_AgsXmpp.Util.CtrlEnter = radioCtrlAndEnter.Checked;
+            IxdaVia.Util.CtrlEnter = radioCtrlAndEnter.Checked;
 
             if (radioWindowsDf.Checked)
             {
@@ -2293,8 +2293,8 @@ namespace SydeTix
         /// </summary>
         private void SaveSound()
         {
-            JALLEVIO_AgsXmpp.FaqLocalDBHelper.Current.DeleteObjects<Model.SoundList>(delegate(Model.SoundList soundList) { return soundList.GetName().Equals("声音设置"); });
-            JALLEVIO_AgsXmpp.FaqLocalDBHelper.Current.StoreObject<Model.SoundList>(ToolBox.cruuSoundList);
+            IxdaVia.FaqLocalDBHelper.Current.DeleteObjects<Model.SoundList>(delegate(Model.SoundList soundList) { return soundList.GetName().Equals("声音设置"); });
+            IxdaVia.FaqLocalDBHelper.Current.StoreObject<Model.SoundList>(ToolBox.cruuSoundList);
         }
         /// <summary>
         /// 保存皮肤配置
@@ -2319,7 +2319,7 @@ namespace SydeTix
             string strCommonUser = "";
             if (this.comboBoxUser.Text.Equals("与BPFAQ{坐席端}用户名相同"))
             {
-                strCommonUser = JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.UserName;
+                strCommonUser = IxdaVia.AgsConnection.CurrentAgsConnection.UserName;
                 strCommonUser = strCommonUser.Substring(0, strCommonUser.IndexOf('_'));
             }
             else
@@ -2395,8 +2395,8 @@ namespace SydeTix
             }
             if (IsSave)
             {
-                JALLEVIO_AgsXmpp.FaqLocalDBHelper.Current.DeleteObjects<OtherSetItem>(delegate(OtherSetItem otsTemp) { return otsTemp.GetName().Equals("其它设置"); });
-                JALLEVIO_AgsXmpp.FaqLocalDBHelper.Current.StoreObject<OtherSetItem>(ToolBox.CruuOther);
+                IxdaVia.FaqLocalDBHelper.Current.DeleteObjects<OtherSetItem>(delegate(OtherSetItem otsTemp) { return otsTemp.GetName().Equals("其它设置"); });
+                IxdaVia.FaqLocalDBHelper.Current.StoreObject<OtherSetItem>(ToolBox.CruuOther);
             }
 
             JALLEVIO.Login.XmlUpdate.SetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "SaveFileDir", null, lblSavePath.Text, false);
@@ -2424,11 +2424,11 @@ namespace SydeTix
             {
                 if (this.chkShowInviteTip.Checked)
                 {
-                    JALLEVIO.Login.XmlUpdate.SetXmlString(JALLEVIO_AgsXmpp.Util.AppPath + "InviteConfig.Data", "IsShowTip", null, "true", false);
+                    JALLEVIO.Login.XmlUpdate.SetXmlString(IxdaVia.Util.AppPath + "InviteConfig.Data", "IsShowTip", null, "true", false);
                 }
                 else
                 {
-                    JALLEVIO.Login.XmlUpdate.SetXmlString(JALLEVIO_AgsXmpp.Util.AppPath + "InviteConfig.Data", "IsShowTip", null, "false", false);
+                    JALLEVIO.Login.XmlUpdate.SetXmlString(IxdaVia.Util.AppPath + "InviteConfig.Data", "IsShowTip", null, "false", false);
                 }
             }
         }
@@ -2655,7 +2655,7 @@ namespace SydeTix
         {
             if (MessageBox.Show("此操作将还原所有提示声音到系统默认设置，您确定要执行吗？", "还原默认置", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                JALLEVIO_AgsXmpp.FaqLocalDBHelper.Current.DeleteObjects<Model.SoundList>(ToolBox.cruuSoundList);
+                IxdaVia.FaqLocalDBHelper.Current.DeleteObjects<Model.SoundList>(ToolBox.cruuSoundList);
                 ToolBox.cruuSoundList = null;
                 InitDataSound();
             }
@@ -2668,56 +2668,56 @@ namespace SydeTix
         /// </summary>
         private void pictureSystem_Click(object sender, System.EventArgs e)
         {
-            JALLEVIO_AgsXmpp.Util.Play(this.labelSystemSound.ToolTip);
+            IxdaVia.Util.Play(this.labelSystemSound.ToolTip);
         }
         /// <summary>
         /// 试听【会话信息】提示
         /// </summary>
         private void pictureSession_Click(object sender, System.EventArgs e)
         {
-            JALLEVIO_AgsXmpp.Util.Play(this.lablelSessionSound.ToolTip);
+            IxdaVia.Util.Play(this.lablelSessionSound.ToolTip);
         }
         /// <summary>
         /// 试听【电话铃声】提示
         /// </summary>
         private void pictureTel_Click(object sender, System.EventArgs e)
         {
-            JALLEVIO_AgsXmpp.Util.Play(this.labelTelSound.ToolTip);
+            IxdaVia.Util.Play(this.labelTelSound.ToolTip);
         }
         /// <summary>
         /// 试听【新上线】提示
         /// </summary>
         private void pictureLogin_Click(object sender, System.EventArgs e)
         {
-            JALLEVIO_AgsXmpp.Util.Play(this.labelNewLoginSound.ToolTip);
+            IxdaVia.Util.Play(this.labelNewLoginSound.ToolTip);
         }
         /// <summary>
         /// 试听【新邮件】提示
         /// </summary>
         private void pictureMail_Click(object sender, System.EventArgs e)
         {
-            JALLEVIO_AgsXmpp.Util.Play(this.labelNewMailSound.ToolTip);
+            IxdaVia.Util.Play(this.labelNewMailSound.ToolTip);
         }
         /// <summary>
         /// 试听【新任务】提示
         /// </summary>
         private void pictureTask_Click(object sender, System.EventArgs e)
         {
-            JALLEVIO_AgsXmpp.Util.Play(this.labelNewTaskSound.ToolTip);
+            IxdaVia.Util.Play(this.labelNewTaskSound.ToolTip);
         }
         /// <summary>
         /// 试听【新请求】提示
         /// </summary>
         private void pictureRequest_Click(object sender, System.EventArgs e)
         {
-            JALLEVIO_AgsXmpp.Util.Play(this.labelRequestSound.ToolTip);
+            IxdaVia.Util.Play(this.labelRequestSound.ToolTip);
         }
         /// <summary>
         /// 试听【新留言】提示
         /// </summary>
         private void pictureNote_Click(object sender, System.EventArgs e)
         {
-            JALLEVIO_AgsXmpp.Util.Play(this.labelNoteSound.ToolTip);
+            IxdaVia.Util.Play(this.labelNoteSound.ToolTip);
         }
         #endregion
 
@@ -2828,7 +2828,7 @@ namespace SydeTix
         private void SetRights()
         {
             DataHandler.Handler.RightsOperation tempRightsObj = new DataHandler.Handler.RightsOperation();
-            tempRightsObj.GetRight(JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.MyJid.ToString());
+            tempRightsObj.GetRight(IxdaVia.AgsConnection.CurrentAgsConnection.MyJid.ToString());
             if (!tempRightsObj.HaveCustomCutis()) this.imageComboBoxSkinName.Enabled = false;//判断是否有自定义皮肤权限
             if (!tempRightsObj.HaveKnowledgeBase()) this.xtraTabControlSystemConfig.TabPages[4].PageVisible = false;//判断是否有使用知识库权限
         }

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using JALLEVIO.Login;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using Model;
 using Db4objects.Db4o;
 

@@ -11,7 +11,7 @@ namespace SydeTix {
       using DevExpress.XtraEditors.Controls;
       using DevExpress.XtraEditors.Repository;
       using Model;
-      using JALLEVIO_AgsXmpp;
+      using IxdaVia;
     #endregion
 
     public partial class Frm_TagCodeList : XtraForm {

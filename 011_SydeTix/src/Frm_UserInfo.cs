@@ -6,7 +6,7 @@ using System.Threading;
 using DevExpress.XtraEditors;
 using Model;
 using DataHandler.DataAssembly;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP;
 
 namespace SydeTix

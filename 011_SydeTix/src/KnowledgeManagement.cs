@@ -8,7 +8,7 @@ using System.IO;
 using System.Net.Sockets;
 using Model;
 using JALLEVIO.Login;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System.Collections;
 using SydeTix;

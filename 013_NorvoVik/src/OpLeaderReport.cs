@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP.protocol.client;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using Db4objects.Db4o;
 using Db4objects.Db4o.Query;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace JALLEVIO.SchedulerControl
 {

@@ -5,7 +5,7 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.UI;
 using System.Data;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace JALLEVIO.SchedulerControl
 {

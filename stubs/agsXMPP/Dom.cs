@@ -124,10 +124,10 @@ namespace agsXMPP.Xml.Dom
         public string Prefix { get; set; }
         public OrderedDictionary Attributes { get { return m_Attributes; } }
 
-        /// <summary>The text of the element (not that of its children).</summary>
+        /// <summary>The text of the element (not that of its children); empty when it has none.</summary>
         public override string Value
         {
-            get { return m_Value; }
+            get { return m_Value ?? ""; }
             set { m_Value = value; }
         }
 

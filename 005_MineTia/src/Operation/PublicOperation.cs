@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Web;
 using System.Windows.Forms;
 
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP;
 using agsXMPP.protocol;
 using agsXMPP.protocol.client;
 using System.Runtime.InteropServices;
 using JALLEVIO_Form;
-using JALLEVIO_AgsXmpp.UI;
+using IxdaVia.UI;
 using DevExpress.XtraNavBar;
 using DevExpress.LookAndFeel;
 using Model;
@@ -147,7 +147,7 @@ namespace MineTia.Operation
                     //闪图片设置    
                     string userNickName = msg.GetAttribute("nickName") != null ? msg.GetAttribute("nickName").ToString() : Util.CheckReplaceJid(msg.From.User);
                     MessageInfo msgInfo = Util.DisplayInfo("收到新的消息", userNickName + "说：\n" + secnBody, null, 3, msg.From, RemindType.Chat);                 
-                    msgInfo.onClientInfo += new JALLEVIO_AgsXmpp.UI.MessageInfo.MyEventHandler(m_Frm_Main.m_AgsOperation.msgInfo_onClientInfo);
+                    msgInfo.onClientInfo += new IxdaVia.UI.MessageInfo.MyEventHandler(m_Frm_Main.m_AgsOperation.msgInfo_onClientInfo);
                 }
             }
         }
@@ -448,7 +448,7 @@ namespace MineTia.Operation
                             {
                                 //闪图片设置  
                                 MessageInfo nlMsgInfo = Util.DisplayInfo("上线通知", "你的好友：\n\n" + nodeText + " \n\n刚刚上线了", userPhoto, 5, jid, RemindType.Clinet);                                   
-                                nlMsgInfo.onClientInfo += new JALLEVIO_AgsXmpp.UI.MessageInfo.MyEventHandler(m_Frm_Main.m_AgsOperation.msgInfo_onClientInfo);
+                                nlMsgInfo.onClientInfo += new IxdaVia.UI.MessageInfo.MyEventHandler(m_Frm_Main.m_AgsOperation.msgInfo_onClientInfo);
                             }                                                        
                         }
                         break;

@@ -1,9 +1,9 @@
 using JALLEVIO.Chat;
 using MineTia.UserControl;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using System;
-using JALLEVIO_AgsXmpp.Session;
-using JALLEVIO_AgsXmpp.protocol.extensions.filetransfer;
+using IxdaVia.Session;
+using IxdaVia.protocol.extensions.filetransfer;
 using JALLEVIO_Form.ToolBox;
 using agsXMPP.protocol.client;
 using Model;

@@ -1,8 +1,8 @@
 using JALLEVIO.Chat;
 using Model;
 using System.Windows.Forms;
-using JALLEVIO_AgsXmpp;
-using JALLEVIO_AgsXmpp.UI;
+using IxdaVia;
+using IxdaVia.UI;
 
 namespace MineTia.com
 {

@@ -5,7 +5,7 @@ using agsXMPP.protocol.client;
 using JALLEVIO_QQ.UserControl;
 using MineTia.Operation;
 using agsXMPP.Xml.Dom;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using LumaQQ.NET;
 
 namespace MineTia.com

@@ -49,6 +49,11 @@ namespace IxdaVia.UI
             SetContent(title, content, image, jid, remindType);
         }
 
+        public MessageInfo(string title, string content, Jid jid, RemindType remindType)
+            : this(title, content, null, 5, jid, remindType)
+        {
+        }
+
         /// <summary>
         /// 链接到最近窗口的左侧
         /// </summary>

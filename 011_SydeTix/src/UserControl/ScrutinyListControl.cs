@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 using agsXMPP;
 using agsXMPP.protocol.client;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace SydeTix.UserControl
 {

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using BRILETOR.Controls;
 using agsXMPP.protocol.extensions.featureneg;
 using DevExpress.XtraTab;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using agsXMPP.protocol.iq.agent;
 using agsXMPP.protocol.x.data;
 using agsXMPP.Xml.Dom;
@@ -484,7 +484,7 @@ namespace BRILETOR.UserControl
                 sNode = treeGroup.Nodes["defultgroup"];
             }
             int imageIndex = GetImageIndex(imtype);
-            agsXMPP.Jid jid = new agsXMPP.Jid(friend.Replace("@", "\\40") + "@" + imtype.ToString() + "." + JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.Server);
+            agsXMPP.Jid jid = new agsXMPP.Jid(friend.Replace("@", "\\40") + "@" + imtype.ToString() + "." + IxdaVia.AgsConnection.CurrentAgsConnection.Server);
             // The key is lowercased, so an existing node counts as a match only if its key matches
             // the lowercase JID. A contact whose group has no node is not shown.
             if (sNode != null&& sNode.Nodes[jid.ToString().ToLower()]==null)

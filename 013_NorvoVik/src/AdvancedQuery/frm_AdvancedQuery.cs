@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using DataHandler;
 using System.Data;
 using System.Collections;

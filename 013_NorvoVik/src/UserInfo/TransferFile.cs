@@ -16,7 +16,7 @@ using agsXMPP.protocol.Base;
 using System.IO;
 using Model;
 using JALLEVIO.Login;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 namespace NorvoVik.UserInfo
 {
     /// <summary>

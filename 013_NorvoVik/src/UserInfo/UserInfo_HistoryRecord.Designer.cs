@@ -86,7 +86,7 @@ namespace NorvoVik.UserInfo
             this.pnlVAtime = new DevExpress.XtraEditors.PanelControl();
             this.lblAVTime = new System.Windows.Forms.Label();
             this.btnStopVA = new DevExpress.XtraEditors.SimpleButton();
-            this.exWBVideo = new JALLEVIO_AgsXmpp.UserControl.ExWebBrowser();
+            this.exWBVideo = new IxdaVia.UserControl.ExWebBrowser();
             this.ScrolCtl = new DevExpress.XtraEditors.XtraScrollableControl();
             this.tpHistory = new DevExpress.XtraTab.XtraTabPage();
             this.wbbHistory = new System.Windows.Forms.WebBrowser();
@@ -1155,7 +1155,7 @@ namespace NorvoVik.UserInfo
         private DevExpress.XtraEditors.LabelControl lblFNickName;
         private DevExpress.XtraEditors.LabelControl lblAccountC;
         private DevExpress.XtraEditors.SplitContainerControl spCCAV_F;
-        private JALLEVIO_AgsXmpp.UserControl.ExWebBrowser exWBVideo;
+        private IxdaVia.UserControl.ExWebBrowser exWBVideo;
         private DevExpress.XtraEditors.PanelControl pnlVAtime;
         private System.Windows.Forms.Label lblAVTime;
         private DevExpress.XtraEditors.SimpleButton btnStopVA;

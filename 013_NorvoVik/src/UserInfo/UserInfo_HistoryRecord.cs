@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using agsXMPP.protocol.client;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using System.Net;
 using System.IO;
 using DataHandler;
@@ -172,7 +172,7 @@ namespace NorvoVik.UserInfo
             }
             catch(Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "用户信息控件装载出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "用户信息控件装载出错：　" + ex.Message.ToString(), "userinfo.log");
             }
             splitContainerCtrl.SplitterPosition = 170;
             
@@ -263,7 +263,7 @@ namespace NorvoVik.UserInfo
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "控制是否打开KBS出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "控制是否打开KBS出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
         private delegate void ShowRegisterAccountInfo(RegisterAccount rAccount);
@@ -322,7 +322,7 @@ namespace NorvoVik.UserInfo
                 }
                 catch(Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "显示用户详细信息出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "显示用户详细信息出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
             }
 
@@ -450,7 +450,7 @@ namespace NorvoVik.UserInfo
                 }
                 catch(Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "显示座席详细信息出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "显示座席详细信息出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
             }
         }
@@ -627,7 +627,7 @@ namespace NorvoVik.UserInfo
             }
             catch(Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "显示聊天历史记录出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "显示聊天历史记录出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
 
@@ -662,7 +662,7 @@ namespace NorvoVik.UserInfo
             }
             catch(Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "请求方打开语音视频出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "请求方打开语音视频出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
 
@@ -690,7 +690,7 @@ namespace NorvoVik.UserInfo
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "停止语音视频出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "停止语音视频出错：　" + ex.Message.ToString(), "userinfo.log");
             }
 
         }
@@ -707,7 +707,7 @@ namespace NorvoVik.UserInfo
                 }
                 catch (Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "断线处理：停止语音视频出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "断线处理：停止语音视频出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
                 
                 try
@@ -738,7 +738,7 @@ namespace NorvoVik.UserInfo
                 }
                 catch (Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "断线处理：关文件传输出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "断线处理：关文件传输出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
                 try
                 {
@@ -747,12 +747,12 @@ namespace NorvoVik.UserInfo
                 }
                 catch (Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "断线处理：关文件、视频窗口出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "断线处理：关文件、视频窗口出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "还原语音、视频、传文件窗口出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "还原语音、视频、传文件窗口出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
         /// <summary>
@@ -770,7 +770,7 @@ namespace NorvoVik.UserInfo
                 }
                 catch (Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "个人断线处理：停止语音视频出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "个人断线处理：停止语音视频出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
                
                 try
@@ -820,7 +820,7 @@ namespace NorvoVik.UserInfo
                 }
                 catch (Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "个人断线处理：关文件传输出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "个人断线处理：关文件传输出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
                 try
                 {
@@ -833,12 +833,12 @@ namespace NorvoVik.UserInfo
                 }
                 catch (Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "个人断线处理：关文件、视频窗口出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "个人断线处理：关文件、视频窗口出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
             }
             catch (Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "还原语音、视频、传文件窗口出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "还原语音、视频、传文件窗口出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
         /// <summary>
@@ -914,7 +914,7 @@ namespace NorvoVik.UserInfo
             }
             catch(Exception ex)
             {
-                JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "初始化发送文件对象出错：　" + ex.Message.ToString(), "userinfo.log");
+                IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "初始化发送文件对象出错：　" + ex.Message.ToString(), "userinfo.log");
             }
         }
 
@@ -1102,7 +1102,7 @@ namespace NorvoVik.UserInfo
                         iq.Attributes.Add(typeof(FaqIqType).Name, FaqIqType.CancelReceiveFileIQ.ToString());
                         iq.Attributes.Add("CancelType", "HasReceiveTransferFileIQ");
                         iq.Attributes.Add("Sid", sid);
-                        JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.Send(iq);  
+                        IxdaVia.AgsConnection.CurrentAgsConnection.Send(iq);  
 
                         m_TFile = new TransferFile(jid, nick, receiveIQ);
                         if (m_TFile != null)
@@ -1141,7 +1141,7 @@ namespace NorvoVik.UserInfo
                 }
                 catch(Exception ex)
                 {
-                    JALLEVIO_AgsXmpp.Util.WriterLog(System.DateTime.Now.ToString() + "初始化接收文件对象出错：　" + ex.Message.ToString(), "userinfo.log");
+                    IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "初始化接收文件对象出错：　" + ex.Message.ToString(), "userinfo.log");
                 }
             }
 
@@ -2137,7 +2137,7 @@ namespace NorvoVik.UserInfo
             }
             
                 RightsOperation rls = new RightsOperation();
-                rls.GetRight(JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.MyJid.ToString());
+                rls.GetRight(IxdaVia.AgsConnection.CurrentAgsConnection.MyJid.ToString());
                 #region 访问 知识库 的权限判断
                 if (rls.HaveKnowledgeBase())
                 {
@@ -2172,7 +2172,7 @@ namespace NorvoVik.UserInfo
                 dci.Value = "服务记录";
                 cmbPerson.Properties.Items.Add(dci);
                 Hashtable HtUsers = new Hashtable();
-                JALLEVIO_AgsXmpp.Faq800RosterManager rosterManager = new JALLEVIO_AgsXmpp.Faq800RosterManager();
+                IxdaVia.Faq800RosterManager rosterManager = new IxdaVia.Faq800RosterManager();
                 HtUsers = rosterManager.SynchGetRosterItems();
                 if (HtUsers.Count > 0)
                 {
@@ -2353,7 +2353,7 @@ namespace NorvoVik.UserInfo
                         m_currPage = 0;
                         if (m_currSearchJid.Equals("服务记录"))
                         {
-                            m_currSearchJid = m_currSearchJid + "@" + JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.Server;
+                            m_currSearchJid = m_currSearchJid + "@" + IxdaVia.AgsConnection.CurrentAgsConnection.Server;
                         }
                         m_currDataType = DataHandler.DataAssembly.GetDataType(new agsXMPP.Jid(m_currSearchJid));
                     }

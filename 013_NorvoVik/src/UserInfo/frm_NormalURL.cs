@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using System.Collections;
 using System.Diagnostics;
 using Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 namespace NorvoVik.UserInfo
 {

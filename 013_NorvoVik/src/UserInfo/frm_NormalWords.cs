@@ -5,7 +5,7 @@ using System.Collections;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using DevExpress.Utils.Design;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 using Model;
 using System.Xml;
@@ -586,7 +586,7 @@ namespace NorvoVik.UserInfo
             this.Text = FORM_TITLE;
             // The agent name recorded on phrases is the login user name up to the first '_'. For
             // example, "1001_abc" gives "1001", and a name with no '_' is kept whole.
-            m_ModifyAgent = JALLEVIO_AgsXmpp.AgsConnection.CurrentAgsConnection.UserName.Split('_')[0].ToString();
+            m_ModifyAgent = IxdaVia.AgsConnection.CurrentAgsConnection.UserName.Split('_')[0].ToString();
             m_Dealdb = new NormalWordGroup();
         }
 

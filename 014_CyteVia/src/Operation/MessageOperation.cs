@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using Db4objects.Db4o.Query;
 using CyteVia.Model;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using System.Net;
 using System.Web;
 using System.Xml;

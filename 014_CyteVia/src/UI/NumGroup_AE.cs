@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using System.IO;
 
 namespace CyteVia.UI

@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using CyteVia.UserControl;
 
 namespace CyteVia.UI

@@ -23,7 +23,7 @@ using CyteVia.Model;
 using CyteVia.Operation;
 using CyteVia.UI;
 using System.Text.RegularExpressions;
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 
 #endregion
 

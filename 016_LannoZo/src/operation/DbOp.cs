@@ -1,4 +1,4 @@
-using JALLEVIO_AgsXmpp;
+using IxdaVia;
 using LannoZo.model;
 using Db4objects.Db4o.Query;
 using Db4objects.Db4o;
