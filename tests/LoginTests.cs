@@ -19,6 +19,7 @@ namespace Tests
         private readonly Dictionary<string, string> m_Saved = new Dictionary<string, string>();
         private readonly List<string> m_Dialogs = new List<string>();
         private Frm_Login m_Form;
+        private Timer m_Timer;
         private bool m_LoggedIn;
 
         public LoginTests()
@@ -44,7 +45,7 @@ namespace Tests
             m_Form = new Frm_Login(new NotifyIcon(), null);
             m_Form.onLoginOk += () => m_LoggedIn = true;
             // Message boxes are read and closed as the user would.
-            Timer t = new Timer { Interval = 100 };
+            Timer t = m_Timer = new Timer { Interval = 100 };
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
@@ -61,6 +62,9 @@ namespace Tests
 
         private void Close()
         {
+            // The message boxes of later tests are theirs to read.
+            if (m_Timer != null) m_Timer.Dispose();
+            m_Timer = null;
             if (m_Form == null) return;
             AgsConnection con = AgsConnection.CurrentAgsConnection;
             con.OnLoginOk -= m_Form._faqCon_OnLogin;

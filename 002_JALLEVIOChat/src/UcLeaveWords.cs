@@ -16,7 +16,7 @@ using System.Drawing;
 using JALLEVIO_Form;
 using System.Runtime.Remoting.Channels;
 using System.Threading;
-using JALLEVIO_Contact;
+using JALLEVIO.Contact;
 
 
 namespace JALLEVIO.Chat

@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Model;
 using IxdaVia;
 using DataHandler;
-using JALLEVIO_Contact;
+using JALLEVIO.Contact;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using JALLEVIO.Login.Control;

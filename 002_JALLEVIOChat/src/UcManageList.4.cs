@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using JALLEVIO_Contact;
+using JALLEVIO.Contact;
 using JALLEVIO_Form;
 using DataHandler;
 using DataHandler.DataAssembly;

@@ -1,6 +1,6 @@
 using System.Data;
 using IxdaVia;
-using JALLEVIO_Contact;
+using JALLEVIO.Contact;
 using System.Windows.Forms;
 using Model;
 using DataHandler;

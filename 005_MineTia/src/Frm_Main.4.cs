@@ -22,7 +22,7 @@ using MineTia.UserControl.Instant;
 using agsXMPP.protocol.iq.muc;
 
 using System.Runtime.InteropServices;
-using JALLEVIO_Contact.LinkmenList;
+using JALLEVIO.Contact.LinkmenList;
 using CyteVia;
 using CyteVia.UserControl;
 using JALLEVIO.Group;

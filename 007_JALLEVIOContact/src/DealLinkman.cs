@@ -687,8 +687,8 @@ namespace JALLEVIO.Contact
                     // InitDataTable. Adding, removing or reordering a column there means changing
                     // these indexes too.
                     object[] objValue = new object[21];
-                    objValue[0] = info.Name == null ? "" : info.Name;
-                    objValue[1] = info.Surname == null ? "" : info.Surname;
+                    objValue[0] = info.Surname == null ? "" : info.Surname;
+                    objValue[1] = info.Name == null ? "" : info.Name;
                     objValue[2] = info.Unit == null ? "" : info.Unit;
                     objValue[3] = info.DepartMent == null ? "" : info.DepartMent;
                     objValue[4] = info.Duty == null ? "" : info.Duty;

@@ -8,7 +8,6 @@ using agsXMPP;
 using Db4objects.Db4o;
 using DevExpress.Data;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using Model;
 using IxdaVia;
 using DevExpress.XtraGrid.Views.Base;

@@ -43,6 +43,18 @@ namespace Model
             set { SetTag("BusinessTelSub", value); }
         }
 
+        public string PrivateTel
+        {
+            get { return GetTag("PrivateTel"); }
+            set { SetTag("PrivateTel", value); }
+        }
+
+        public string Fax
+        {
+            get { return GetTag("Fax"); }
+            set { SetTag("Fax", value); }
+        }
+
         public string IpPhone
         {
             get { return GetTag("IpPhone"); }
@@ -71,6 +83,26 @@ namespace Model
         {
             get { return GetTag("Address"); }
             set { SetTag("Address", value); }
+        }
+
+        public string PostCode
+        {
+            get { return GetTag("PostCode"); }
+            set { SetTag("PostCode", value); }
+        }
+
+        /// <summary>
+        /// 生日; DateTime.MinValue when never set.
+        /// </summary>
+        public DateTime Birthday
+        {
+            get
+            {
+                string tag = GetTag("Birthday");
+                if (string.IsNullOrEmpty(tag)) return DateTime.MinValue;
+                return DateTime.Parse(tag, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
+            }
+            set { SetTag("Birthday", value.ToString("o")); }
         }
 
         public string Comment

@@ -1,9 +1,12 @@
 // Stand-in for the DevExpress WinForms controls (DevExpress.XtraEditors.Controls), written from
-// the program's calls: editor border styles, the buttons of a button editor (kept, no effect: a
-// combo box already has its drop-down button), and the item lists of the combo box editors. An
-// item list that belongs to an editor is that editor's own list of items.
+// the program's calls: editor border styles, the buttons of a button editor (shown by ButtonEdit;
+// kept with no effect by a combo box, which already has its drop-down button), and the item lists
+// of the combo box editors. An item list that belongs to an editor is that editor's own list of
+// items.
 using System;
 using System.Collections;
+using System.Drawing;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
@@ -27,7 +30,42 @@ namespace DevExpress.XtraEditors.Controls
             Kind = kind;
         }
 
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance,
+            string toolTip, object tag) : this(kind, caption, width, enabled, visible, isLeft, imageLocation, image, shortcut, toolTip, tag) { }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image, KeyShortcut shortcut, string toolTip, object tag)
+        {
+            Kind = kind;
+            Caption = caption;
+            Enabled = enabled;
+            Visible = visible;
+            IsLeft = isLeft;
+            Image = image;
+            Tag = tag;
+        }
+
         public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; } = "";
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public bool IsLeft { get; set; }
+        public Image Image { get; set; }
+        public object Tag { get; set; }
+    }
+
+    /// <summary>Raised when the user clicks a button of a button editor.</summary>
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        public EditorButton Button { get; }
     }
 
     /// <summary>The buttons of a button editor.</summary>
@@ -88,6 +126,8 @@ namespace DevExpress.XtraEditors.Controls
 
         public int IndexOf(object item) => list.IndexOf(item);
 
+        public bool Contains(object item) => list.Contains(item);
+
         public IEnumerator GetEnumerator() => list.GetEnumerator();
     }
 
@@ -95,6 +135,8 @@ namespace DevExpress.XtraEditors.Controls
     /// index of its picture in the editor's image list.</summary>
     public class ImageComboBoxItem
     {
+        public ImageComboBoxItem() : this(null, null, -1) { }
+
         public ImageComboBoxItem(string description, object value, int imageIndex)
         {
             Description = description;

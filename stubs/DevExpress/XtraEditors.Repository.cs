@@ -18,6 +18,8 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public BorderStyles BorderStyle { get; set; }
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
 
         /// <summary>The editor these settings belong to (null for a stand-alone item).</summary>
         internal Control OwnerEdit { get; private set; }
@@ -74,6 +76,24 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+    }
+
+    /// <summary>Settings of a time editor (kept, no further effect).</summary>
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
+    {
+    }
+
+    /// <summary>Settings of a date editor; VistaTimeProperties are those of its time part.</summary>
+    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
+    {
+        public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
+    }
+
+    /// <summary>Settings of a picture editor (kept, no further effect).</summary>
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        public bool AllowFocused { get; set; } = true;
+        public bool ShowMenu { get; set; } = true;
     }
 
     /// <summary>Settings of a combo box editor.</summary>

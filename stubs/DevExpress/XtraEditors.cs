@@ -1,8 +1,10 @@
 // Stand-in for the DevExpress WinForms controls (DevExpress.XtraEditors), written from the
 // program's calls. Each control is the closest Windows Forms control (XtraForm: Form, SimpleButton:
-// Button, TextEdit: TextBox, CheckEdit: CheckBox, ComboBoxEdit: ComboBox, ImageComboBoxEdit: a
-// ComboBox drawing the items' pictures, GroupControl: a Panel with a caption bar, LabelControl:
-// Label), with the DevExpress members the program uses: `Properties` (Repository), `EditValue` and
+// Button, TextEdit: TextBox, ButtonEdit: a TextBox with buttons at its side, DateEdit: a ButtonEdit
+// dropping down a MonthCalendar, MemoEdit: a multi-line TextBox, CheckEdit: CheckBox, ComboBoxEdit:
+// ComboBox, ImageComboBoxEdit: a ComboBox drawing the items' pictures, PictureEdit: PictureBox,
+// PanelControl: Panel, GroupControl: a Panel with a caption bar, LabelControl: Label), with the
+// DevExpress members the program uses: `Properties` (Repository), `EditValue` and
 // `EditValueChanged`. Appearance settings are kept and have no further effect.
 using System;
 using System.ComponentModel;
@@ -26,18 +28,103 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    /// <summary>A push button.</summary>
+    /// <summary>Where a button shows its picture.</summary>
+    public enum ImageLocation { Default, MiddleCenter, MiddleRight }
+
+    /// <summary>How a label sizes itself: None keeps the size it is given.</summary>
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+    /// <summary>A push button; the picture goes where ImageLocation says (border style kept, no effect).</summary>
     public class SimpleButton : Button
     {
+        ImageLocation imageLocation;
+
+        public BorderStyles ButtonStyle { get; set; }
+        public bool ShowToolTips { get; set; } = true;
+
+        public ImageLocation ImageLocation
+        {
+            get => imageLocation;
+            set { imageLocation = value; ImageAlign = value == ImageLocation.MiddleRight ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter; }
+        }
     }
 
-    /// <summary>A text label; it sizes itself to its text, as the DevExpress one does.</summary>
+    /// <summary>A text label; it sizes itself to its text, as the DevExpress one does, unless
+    /// AutoSizeMode is None. With LineVisible a line is drawn after the text (a separator).</summary>
     public class LabelControl : Label
     {
+        LabelAutoSizeMode autoSizeMode;
+        bool lineVisible;
+
         public LabelControl()
         {
             AutoSize = true;
         }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public new BorderStyles BorderStyle { get; set; }
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get => autoSizeMode;
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+        }
+
+        public bool LineVisible
+        {
+            get => lineVisible;
+            set { lineVisible = value; Invalidate(); }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!lineVisible) return;
+            int x = Text.Length == 0 ? 0 : TextRenderer.MeasureText(Text, Font).Width + 2;
+            using (var pen = new Pen(SystemColors.ControlDark))
+                e.Graphics.DrawLine(pen, x, Height / 2, Width, Height / 2);
+        }
+    }
+
+    /// <summary>A panel with a single border (none when BorderStyle is NoBorder).</summary>
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        BorderStyles borderStyle;
+
+        public PanelControl()
+        {
+            base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+
+        public new BorderStyles BorderStyle
+        {
+            get => borderStyle;
+            set
+            {
+                borderStyle = value;
+                base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle;
+            }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>A picture; EditValue is the picture shown (settings kept, no further effect).</summary>
+    public class PictureEdit : PictureBox
+    {
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+
+        public object EditValue
+        {
+            get => Image;
+            set => Image = value as Image;
+        }
+    }
+
+    /// <summary>The record navigator a grid may show (never shown by the stand-in).</summary>
+    public class ControlNavigator : Control
+    {
     }
 
     /// <summary>A panel with a caption bar and a border (neither when BorderStyle is NoBorder).</summary>
@@ -100,18 +187,28 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>A one-line text editor. EditValue is the text.</summary>
+    /// <summary>A one-line text editor. EditValue is the text; ToolTip is shown over the box.</summary>
     public class TextEdit : TextBox
     {
+        static readonly ToolTip tips = new ToolTip();
         object editValue;
+        string toolTip;
 
         public TextEdit()
         {
-            Properties = new RepositoryItemTextEdit();
+            Properties = CreateProperties();
             Properties.Attach(this);
         }
 
+        protected virtual RepositoryItemTextEdit CreateProperties() => new RepositoryItemTextEdit();
+
         public RepositoryItemTextEdit Properties { get; }
+
+        public string ToolTip
+        {
+            get => toolTip;
+            set { toolTip = value; tips.SetToolTip(this, value); }
+        }
 
         /// <summary>The value last given, while the text still shows it; otherwise the text.</summary>
         public object EditValue
@@ -124,7 +221,8 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        static string ShownAs(object value) => value == null || value is DBNull ? "" : value.ToString();
+        /// <summary>The text a value is shown as.</summary>
+        protected virtual string ShownAs(object value) => value == null || value is DBNull ? "" : value.ToString();
 
         public event EventHandler EditValueChanged;
 
@@ -132,6 +230,88 @@ namespace DevExpress.XtraEditors
         {
             base.OnTextChanged(e);
             EditValueChanged?.Invoke(this, e);
+        }
+    }
+
+    /// <summary>A multi-line text editor.</summary>
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit()
+        {
+            Multiline = true;
+            AcceptsReturn = true;
+            ScrollBars = ScrollBars.Vertical;
+        }
+    }
+
+    /// <summary>
+    /// A text editor with the visible Properties.Buttons at its side (a button shows its caption,
+    /// its picture, "..." for an ellipsis button or an arrow for a drop-down one); a click on one
+    /// raises ButtonClick.
+    /// </summary>
+    public class ButtonEdit : TextEdit
+    {
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemButtonEdit();
+
+        public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
+
+        public event ButtonPressedEventHandler ButtonClick;
+
+        protected virtual void OnClickButton(ButtonPressedEventArgs e)
+        {
+            ButtonClick?.Invoke(this, e);
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            foreach (EditorButton b in Properties.Buttons)
+            {
+                if (!b.Visible) continue;
+                string text = b.Caption != "" ? b.Caption : b.Kind == ButtonPredefines.Ellipsis ? "..." : "";
+                var button = new SideButton { Dock = b.IsLeft ? DockStyle.Left : DockStyle.Right, Width = 20, Text = text, Image = b.Image,
+                    Enabled = b.Enabled, TabStop = false, Cursor = Cursors.Default, FlatStyle = FlatStyle.Flat };
+                button.Click += delegate { OnClickButton(new ButtonPressedEventArgs(b)); };
+                if (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown)
+                    button.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, button.ClientRectangle, ButtonState.Flat);
+                Controls.Add(button);
+            }
+        }
+    }
+
+    /// <summary>A button of a ButtonEdit: clicking it puts the focus in the editor.</summary>
+    class SideButton : Button
+    {
+        public SideButton()
+        {
+            SetStyle(ControlStyles.Selectable, false);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Parent?.Focus();
+            base.OnMouseDown(e);
+        }
+    }
+
+    /// <summary>A date editor: its button drops down a calendar; the date picked is the EditValue,
+    /// shown as a short date.</summary>
+    public class DateEdit : ButtonEdit
+    {
+        protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemDateEdit();
+
+        public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
+
+        protected override string ShownAs(object value) => value is DateTime d ? d.ToShortDateString() : base.ShownAs(value);
+
+        protected override void OnClickButton(ButtonPressedEventArgs e)
+        {
+            var calendar = new MonthCalendar { MaxSelectionCount = 1 };
+            var drop = new ToolStripDropDown { Padding = Padding.Empty };
+            drop.Items.Add(new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty });
+            calendar.DateSelected += (s, a) => { EditValue = a.Start.Date; drop.Close(); };
+            drop.Show(this, 0, Height);
+            base.OnClickButton(e);
         }
     }
 

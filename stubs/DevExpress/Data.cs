@@ -1,0 +1,13 @@
+// Stand-in for the DevExpress WinForms controls (DevExpress.Data), written from the program's
+// calls: the selection-changed event of the grid views.
+using System;
+
+namespace DevExpress.Data
+{
+    /// <summary>Raised by a grid view when its selected rows change.</summary>
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+
+    public class SelectionChangedEventArgs : EventArgs
+    {
+    }
+}
