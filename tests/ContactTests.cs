@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using agsXMPP;
 using DevExpress.XtraBars;
@@ -13,6 +12,7 @@ using IxdaVia;
 using JALLEVIO.Contact;
 using Model;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -33,15 +33,7 @@ namespace Tests
             FaqLocalDBHelper.Current.DeleteObjects<PupGroupList<LinkmanGroup>>(g => true);
             Linkmen.Groups.Clear();
             // Message boxes are read and answered as the user would: Yes to a question, OK otherwise.
-            m_Timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    m_Dialogs.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes") ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
+            m_Timer.Tick += delegate { AnswerMessageBoxes(m_Dialogs); };
             m_Timer.Start();
             m_Host.Controls.Add(m_Linkmen);
             m_Host.Show();
@@ -54,16 +46,6 @@ namespace Tests
                 f.Dispose();
             m_Host.Dispose();
             m_Timer.Dispose();
-        }
-
-        private static T Get<T>(object owner, string name) where T : class
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         private static string Id(string caption)

@@ -8,6 +8,7 @@ using agsXMPP.Xml.Dom;
 using IxdaVia;
 using JALLEVIO.Login;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -66,29 +67,9 @@ namespace Tests
             if (m_Timer != null) m_Timer.Dispose();
             m_Timer = null;
             if (m_Form == null) return;
-            AgsConnection con = AgsConnection.CurrentAgsConnection;
-            con.OnLoginOk -= m_Form._faqCon_OnLogin;
-            con.OnUserPassWordError -= m_Form._faqCon_OnAuthError;
-            con.OnNetWorkError -= m_Form._faqCon_OnSocketError;
-            m_Form.Dispose();
+            Release(m_Form);
             m_Form = null;
-            con.InitConnection();
-        }
-
-        private static bool Pump(Func<bool> done, int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
-
-        private T Get<T>(object owner, string name) where T : class
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            AgsConnection.CurrentAgsConnection.InitConnection();
         }
 
         private void Fill(string company, string staff, string password)

@@ -28,6 +28,8 @@ namespace Tests
             lock (typeof(Servers))
             {
                 if (s_Started) return;
+                if (!Directory.Exists("/dev/snd"))
+                    Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(Root, "stubs", "alsa.conf"));
                 Process p = Process.Start(new ProcessStartInfo("bash", Path.Combine(Root, "stubs", "start")) { UseShellExecute = false });
                 p.WaitForExit();
                 if (p.ExitCode != 0) throw new InvalidOperationException("stubs/start failed");

@@ -13,6 +13,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using agsXMPP;
+using JALLEVIO.Chat.ChatFace;
 using JALLEVIO.Login;
 using IxdaVia;
 using IxdaVia.UserControl;
@@ -147,7 +148,7 @@ namespace JALLEVIO.Chat
 
 		private PanelControl panelControl2;
 
-		private WebBrowser webBrow_Disp;
+		private ExWebBrowser webBrow_Disp;
 
 		private BarButtonItem btnItem_copy;
 
@@ -769,7 +770,11 @@ namespace JALLEVIO.Chat
 			ImageFormat imageFormat = ImageFormat.Jpeg;
 			try
 			{
-				image.Save(picPath, imageFormat);
+				// Through a stream: the managed file calls take the Windows path under Mono too.
+				using (FileStream stream = global::System.IO.File.Create(picPath))
+				{
+					image.Save(stream, imageFormat);
+				}
 				return true;
 			}
 			catch
@@ -1100,27 +1105,27 @@ namespace JALLEVIO.Chat
 				string text3 = rtx_InfoDisp.Text;
 				if (isFlag)
 				{
-					if (text3.IndexOf(global::JALLEVIO.Chat.Properties.Resources.www) != -1 || text3.IndexOf(global::JALLEVIO.Chat.Properties.Resources.http) != -1 || text3.IndexOf(global::JALLEVIO.Chat.Properties.Resources.https) != -1)
+					if (text3.IndexOf(global::SydeTix.Properties.Resources.www) != -1 || text3.IndexOf(global::SydeTix.Properties.Resources.http) != -1 || text3.IndexOf(global::SydeTix.Properties.Resources.https) != -1)
 					{
 						string[] array = text3.Split(' ');
 						for (int i = 0; i < array.Length; i++)
 						{
 							global::System.Windows.Forms.Application.DoEvents();
-							if (array[i].IndexOf(global::JALLEVIO.Chat.Properties.Resources.www) == 0)
+							if (array[i].IndexOf(global::SydeTix.Properties.Resources.www) == 0)
 							{
-								text2 = text2 + global::JALLEVIO.Chat.Properties.Resources.space + global::JALLEVIO.Chat.Properties.Resources.href_http + array[i] + global::JALLEVIO.Chat.Properties.Resources.target + GetFormatInfo(array[i], Util.CruuFont.ToFont(), Util.CruuFont.FontColor) + global::JALLEVIO.Chat.Properties.Resources.endhref + global::JALLEVIO.Chat.Properties.Resources.space;
+								text2 = text2 + global::SydeTix.Properties.Resources.space + global::SydeTix.Properties.Resources.href_http + array[i] + global::SydeTix.Properties.Resources.target + GetFormatInfo(array[i], Util.CruuFont.ToFont(), Util.CruuFont.FontColor) + global::SydeTix.Properties.Resources.endhref + global::SydeTix.Properties.Resources.space;
 							}
-							else if (array[i].IndexOf(global::JALLEVIO.Chat.Properties.Resources.http) == 0 || array[i].IndexOf(global::JALLEVIO.Chat.Properties.Resources.https) == 0)
+							else if (array[i].IndexOf(global::SydeTix.Properties.Resources.http) == 0 || array[i].IndexOf(global::SydeTix.Properties.Resources.https) == 0)
 							{
-								text2 = text2 + global::JALLEVIO.Chat.Properties.Resources.space + global::JALLEVIO.Chat.Properties.Resources.href + array[i] + global::JALLEVIO.Chat.Properties.Resources.target + GetFormatInfo(array[i], Util.CruuFont.ToFont(), Util.CruuFont.FontColor) + global::JALLEVIO.Chat.Properties.Resources.endhref + global::JALLEVIO.Chat.Properties.Resources.space;
+								text2 = text2 + global::SydeTix.Properties.Resources.space + global::SydeTix.Properties.Resources.href + array[i] + global::SydeTix.Properties.Resources.target + GetFormatInfo(array[i], Util.CruuFont.ToFont(), Util.CruuFont.FontColor) + global::SydeTix.Properties.Resources.endhref + global::SydeTix.Properties.Resources.space;
 							}
 							else if (array[i].Equals(""))
 							{
-								text2 += global::JALLEVIO.Chat.Properties.Resources.space;
+								text2 += global::SydeTix.Properties.Resources.space;
 							}
 							else
 							{
-								text2 = text2 + global::JALLEVIO.Chat.Properties.Resources.space + GetFormatInfo(array[i], Util.CruuFont.ToFont(), Util.CruuFont.FontColor);
+								text2 = text2 + global::SydeTix.Properties.Resources.space + GetFormatInfo(array[i], Util.CruuFont.ToFont(), Util.CruuFont.FontColor);
 							}
 						}
 						message2.Body = text2;
@@ -1454,7 +1459,7 @@ namespace JALLEVIO.Chat
 
 		private void btnGetURL_Click(object sender, EventArgs e)
 		{
-			JALLEVIO_Form.Frm_InputText frm_InputText = new JALLEVIO_Form.Frm_InputText("请输入对方昵称:");
+			SydeTix.Frm_InputText frm_InputText = new SydeTix.Frm_InputText("请输入对方昵称:");
 			frm_InputText.ShowDialog();
 			string text = frm_InputText.text;
 			string uploadURL = DataAssembly.Upload.GetUploadURL(text);
@@ -1492,12 +1497,12 @@ namespace JALLEVIO.Chat
 
 		private void toolStripMenuItem_Scn2Tcn_Click(object sender, EventArgs e)
 		{
-			Util.ToTraditionalChinese(rtx_InfoDisp.Text);
+			rtx_InfoDisp.Text = Util.ToTraditionalChinese(rtx_InfoDisp.Text);
 		}
 
 		private void toolStripMenuItem_Tcn2Scn_Click(object sender, EventArgs e)
 		{
-			Util.ToSimplifiedChinese(rtx_InfoDisp.Text);
+			rtx_InfoDisp.Text = Util.ToSimplifiedChinese(rtx_InfoDisp.Text);
 		}
 
 		private void toolStripMenuItem_Scn2En_Click(object sender, EventArgs e)
@@ -1626,7 +1631,7 @@ namespace JALLEVIO.Chat
 			toolStripSeparator1 = new ToolStripSeparator();
 			全部复制ToolStripMenuItem = new ToolStripMenuItem();
 			popMenu_TextOperation = new PopupMenu(components);
-			webBrow_Disp = new WebBrowser();
+			webBrow_Disp = new ExWebBrowser();
 			panelControl2 = new PanelControl();
 			popMenu_SendInfo = new PopupMenu(components);
 			((ISupportInitialize)panelControl8).BeginInit();

@@ -8,12 +8,11 @@ using IxdaVia;
 using DevExpress.XtraEditors.Controls;
 using Model;
 using System.Xml;
-using DataHandler.DataAssembly;
+using static DataHandler.DataAssembly;
 using DevExpress.XtraGrid.Views.Grid;
-using agsXMPP.protocol.extensions.agentstatus;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing;
-using JALLEVIO_Form;
+using SydeTix;
 using System.Runtime.Remoting.Channels;
 using System.Threading;
 using JALLEVIO.Contact;
@@ -161,7 +160,7 @@ namespace JALLEVIO.Chat
                 // Rows are bold by the grid's row appearance. Read (status "1") and answered
                 // (status "2") rows are redrawn in regular weight, so only unread rows stay bold.
                 if (rows[0].ToString() == "1" || rows[0].ToString() == "2")
-                    e.Appearance.Font = new Font("Tahoma", 9, FontStyle.Regular);
+                    e.Appearance.Font = new Font("Tahoma", 9, System.Drawing.FontStyle.Regular);
                 //是否显示分页块
                 if (gv_UcLeaverword.ScrollStyle != ScrollStyleFlags.None)
                 {
@@ -279,7 +278,7 @@ namespace JALLEVIO.Chat
                 // primary key as G_dTable, and ImportRow copies rows, so edits to this copy do not
                 // reach G_dTable.
                 DataTable dtResult = this.InitData();
-                string filter = Properties.Resources.filter_title + buttonEdit1.Text + Properties.Resources.endfilter;
+                string filter = global::SydeTix.Properties.Resources.filter_title + buttonEdit1.Text + global::SydeTix.Properties.Resources.endfilter;
                 DataRow[] result = G_dTable.Select(filter);
                 for (int i = 0; i < result.Length; i++)
                 {
@@ -708,7 +707,7 @@ namespace JALLEVIO.Chat
                     if (this.isSearch)
                     {
                         DataRow[] resultDay = null;
-                        resultDay = G_dTable.Select(Properties.Resources.filter_guid + guid + "'");
+                        resultDay = G_dTable.Select(global::SydeTix.Properties.Resources.filter_guid + guid + "'");
                         // This assumes the guid exists in G_dTable. An empty result would throw on
                         // index 0.
                         resultDay[0][0] = "2";

@@ -10,7 +10,7 @@ using DataHandler;
 using Model;
 using IxdaVia;
 using JALLEVIO;
-using DataHandler.DataAssembly;
+using static DataHandler.DataAssembly;
 
 namespace JALLEVIO.Chat
 {

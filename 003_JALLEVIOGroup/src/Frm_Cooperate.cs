@@ -1,6 +1,5 @@
 namespace JALLEVIO.Group {
     using agsXMPP;
-    using agsXMPP.Net;
     using agsXMPP.protocol.x.muc;
     using JALLEVIO.Login;
     using IxdaVia;
@@ -146,9 +145,9 @@ namespace JALLEVIO.Group {
                     return false;
                 }
                 MucManager manager = new MucManager(AgsConnection.CurrentAgsConnection.XmppCon);
-                // The room JID is name + "_conference_" + service + "@" + server, e.g. "sales"
-                // gives "sales_conference_<service>@<server>".
-                GroupName = GroupName + "_conference_" + ToolBox.GetService() + "@" + ToolBox.GeGourpChatRoomServer();
+                // The room JID is name + "_cooperate_" + service + "@" + server, e.g. "sales"
+                // gives "sales_cooperate_<service>@<server>", the room the chat window enters.
+                GroupName = GroupName + "_cooperate_" + ToolBox.GetService() + "@" + ToolBox.GeGourpChatRoomServer();
                 manager.CreateReservedRoom(new Jid(GroupName));
                 return true;
             }

@@ -42,6 +42,9 @@ namespace JALLEVIO.Group
         {
             roomInfo = sr;
             this.Text = "聊天室：" + sr.RoomName;
+            // The window is made before the room list is asked for, so that the answer is handed to
+            // this thread (InvokeRequired) and the rooms' tabs are not made on the network's.
+            this.CreateHandle();
             //获得房间列表
             Init();
         } 

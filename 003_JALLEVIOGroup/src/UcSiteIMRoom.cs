@@ -64,6 +64,9 @@ namespace JALLEVIO.Group
 
             MyRoleIsNoAdmin();
 
+            // The control's window is made on this thread before the room answers, so that its
+            // answers are handed to this thread (InvokeRequired) rather than drawn from the network's.
+            CreateControl();
             Init();
         }
 
@@ -262,9 +265,9 @@ namespace JALLEVIO.Group
         /// </summary>
         private void PresenceCallback(object sender, Presence pres, object data)
         {
-            if (lstRoomUser.InvokeRequired)
+            if (this.InvokeRequired)
             {
-                lstRoomUser.BeginInvoke(new PresenceCB(PresenceCallback), new object[] { sender, pres, data });
+                this.BeginInvoke(new PresenceCB(PresenceCallback), new object[] { sender, pres, data });
                 return;
             }
 
@@ -639,7 +642,7 @@ namespace JALLEVIO.Group
 
                     // Kicking sets the occupant's role to none in the muc#admin namespace; the
                     // reply goes to OnKick.
-                    agsXMPP.protocol.iq.disco.DiscoItemsIq disco = new agsXMPP.protocol.iq.disco.DiscoItemsIq(IqType.get);
+                    agsXMPP.protocol.iq.disco.DiscoItemsIq disco = new agsXMPP.protocol.iq.disco.DiscoItemsIq(IqType.set);
                     disco.To = new Jid(roomJid);
 
                     disco.Query.Namespace = "http://jabber.org/protocol/muc#admin";

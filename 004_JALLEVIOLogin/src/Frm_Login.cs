@@ -671,7 +671,10 @@ namespace JALLEVIO.Login
         {
             Read = 1,
             Wrte = 2,
-            delete = 3
+            delete = 3,
+            // The names the system settings use.
+            set = Wrte,
+            remove = delete
         }
 
         #region 界面事件处理
@@ -849,12 +852,11 @@ namespace JALLEVIO.Login
         private void CheckPID()
         {
             List<int> list = new List<int>();
-            foreach (Process process in Process.GetProcesses())
+            // Asked by name: under Mono the name of a process that ends while the list is read
+            // throws, which lost the login now and then; GetProcessesByName passes over it.
+            foreach (Process process in Process.GetProcessesByName("Agent"))
             {
-                if (process.ProcessName.Equals("Agent"))
-                {
-                    list.Add(process.Id);
-                }
+                list.Add(process.Id);
             }
             if (list.Count < 2)//只有一个相同进程，表明没有重复登录
             {

@@ -17,6 +17,17 @@ namespace JALLEVIO.Login
         /// <param name="FatherElementName">子节点父亲的名称(如果为空则读取根节点元素的值)</param>
         /// <param name="IsEncrypt">是否解密元素值</param>
         /// <returns></returns>
+        public static string GetXmlString(string FilePath, string ElementName)
+        {
+            // A value of the root element, kept in plain text (the chat list's settings).
+            return GetXmlString(FilePath, ElementName, null, false);
+        }
+
+        public static bool SetXmlString(string FilePath, string ElementName, string FatherElementName, string Text)
+        {
+            return SetXmlString(FilePath, ElementName, FatherElementName, Text, false);
+        }
+
         public static string GetXmlString(string FilePath, string ElementName, string FatherElementName, bool IsEncrypt)
         {
             if (File.Exists(FilePath) == false)// 不存在则就返回空值

@@ -16,11 +16,11 @@ using agsXMPP.protocol.iq;
 
 using JALLEVIO;
 using IxdaVia;
-using JALLEVIO_Info;
-using JALLEVIO_Info.AdvancedQuery;
+using NorvoVik;
+using NorvoVik.AdvancedQuery;
 using JALLEVIO.Login;
-using JALLEVIO_Message.UI;
-using JALLEVIO_Form;
+using CyteVia.UI;
+using SydeTix;
 using JALLEVIO.Chat;
 
 namespace MineTia
@@ -840,7 +840,7 @@ namespace MineTia
                     case 56:
                         #region 绩效查看
 
-                        Frm_Assessment fs3 = Frm_Assessment.GetFrm();
+                        Frm_RequestRecord fs3 = Frm_RequestRecord.GetFrm();
                         fs3.Show();
                         #endregion
                         break;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using JALLEVIO_Info;
+using NorvoVik;
 using IxdaVia;
 using agsXMPP;
 using agsXMPP.protocol.client;
@@ -13,7 +13,7 @@ using Model;
 using DataHandler;
 using DataHandler.ServerWeb;
 using JALLEVIO_Email;
-using JALLEVIO_Form;
+using SydeTix;
 using System.Collections.Generic;
 using DevExpress.XtraReports;
 using DevExpress.XtraGrid.Columns;
@@ -529,19 +529,19 @@ namespace MineTia
             // belongs to.
             if (selectNode.Level == 0 && selectNode.Name.Equals("TreeNodeWork"))
             {
-                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(JALLEVIO_Form.Frm_multiInfo.MultipleType.CustomGroup, selectNode);
+                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType.CustomGroup, selectNode);
             }
             else if (selectNode.Level == 0 && selectNode.Name.Equals("TreeNodeService"))
             {
-                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(JALLEVIO_Form.Frm_multiInfo.MultipleType.AllAgent, selectNode);
+                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType.AllAgent, selectNode);
             }
             else if (selectNode.Level == 1 && selectNode.Parent.Name.Equals("TreeNodeWork"))
             {
-                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(JALLEVIO_Form.Frm_multiInfo.MultipleType.AgentGroup, selectNode);
+                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType.AgentGroup, selectNode);
             }
             else if (selectNode.Level == 1 && selectNode.Parent.Name.Equals("TreeNodeService"))
             {
-                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(JALLEVIO_Form.Frm_multiInfo.MultipleType.CustomerGroup, selectNode);
+                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType.CustomerGroup, selectNode);
             }
         }
 
@@ -582,7 +582,7 @@ namespace MineTia
 
         private void navBarItem2_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            JALLEVIO_Message.UI.frm_BindAccount frmBindAccount = new JALLEVIO_Message.UI.frm_BindAccount();
+            CyteVia.UI.frm_BindAccount frmBindAccount = new CyteVia.UI.frm_BindAccount();
             frmBindAccount.ShowDialog();
         }
 
@@ -718,7 +718,7 @@ namespace MineTia
 
         private void barButtonItem2_ItemClick_2(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            JALLEVIO_Form.frm_Account account = new JALLEVIO_Form.frm_Account();
+            SydeTix.frm_Account account = new SydeTix.frm_Account();
             account.StartPosition = FormStartPosition.CenterScreen;
             account.Show();
         }
@@ -731,7 +731,7 @@ namespace MineTia
 
         private void b500061_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            JALLEVIO.Chat.Frm_Assessment.GetFrm().Show();
+            JALLEVIO.Chat.Frm_RequestRecord.GetFrm().Show();
         }
 
         private void popuCheckUpdate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -742,7 +742,7 @@ namespace MineTia
 
         private void b50007_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            JALLEVIO_Form.Frm_KnowledgeManagement frm = JALLEVIO_Form.Frm_KnowledgeManagement.GetFrm();
+            SydeTix.Frm_KnowledgeManagement frm = SydeTix.Frm_KnowledgeManagement.GetFrm();
             frm.Show();
         }
 
@@ -756,7 +756,7 @@ namespace MineTia
 
         private void navBarItem6_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            JALLEVIO_Message.UI.frm_BindAccount frmbind = new JALLEVIO_Message.UI.frm_BindAccount();
+            CyteVia.UI.frm_BindAccount frmbind = new CyteVia.UI.frm_BindAccount();
             frmbind.Show();
         }
 
@@ -783,10 +783,10 @@ namespace MineTia
             // click opens a new one.
             if (frmSmsBindAcc == null)
             {
-                frmSmsBindAcc = new JALLEVIO_Message.UI.frm_BindAccount();
+                frmSmsBindAcc = new CyteVia.UI.frm_BindAccount();
                 // Changes to the SMS binding are pushed straight into
                 // m_ComOperation.GetBindSMSInfo.
-                frmSmsBindAcc.OnUpdateSetSMSInfo += new JALLEVIO_Message.UI.frm_BindAccount.UpdateSetSMSInfo(m_ComOperation.GetBindSMSInfo);
+                frmSmsBindAcc.OnUpdateSetSMSInfo += new CyteVia.UI.frm_BindAccount.UpdateSetSMSInfo(m_ComOperation.GetBindSMSInfo);
                 frmSmsBindAcc.onCloseWindow += new EventHandler(frmSmsBindAcc_onCloseWindow);
                 frmSmsBindAcc.Show();
             }

@@ -12,7 +12,7 @@ using agsXMPP;
 using agsXMPP.Xml.Dom;
 using agsXMPP.protocol.client;
 using agsXMPP.protocol.iq.roster;
-using JALLEVIO_Form;
+using SydeTix;
 using JALLEVIO.Group;
 using JALLEVIO.Login;
 using IxdaVia;

@@ -571,6 +571,12 @@ namespace IxdaVia
         #endregion
 
         #region 简体/繁体 转换
+        /// <summary>Strings.StrConv; where the platform has no Chinese mapping (Mono) OpenCC does it.</summary>
+        private static string StrConv(string s, VbStrConv conversion)
+        {
+            try { return Strings.StrConv(s, conversion, 0); }
+            catch (PlatformNotSupportedException) { return OpenCC.ChineseConverter.Convert(s, conversion == VbStrConv.SimplifiedChinese ? "t2s.json" : "s2t.json"); }
+        }
         /// <summary>
         /// 繁体转简体
         /// </summary>
@@ -579,7 +585,7 @@ namespace IxdaVia
         public static string ToSimplifiedChinese(string s)
         {
 
-            return Strings.StrConv(s, VbStrConv.SimplifiedChinese, 0);
+            return StrConv(s, VbStrConv.SimplifiedChinese);
 
         }
         /// <summary>
@@ -599,7 +605,7 @@ namespace IxdaVia
             try
             {
 
-                sw.Write(Strings.StrConv(sr.ReadToEnd(), VbStrConv.SimplifiedChinese, 0));
+                sw.Write(StrConv(sr.ReadToEnd(), VbStrConv.SimplifiedChinese));
 
                 sw.Flush();
 
@@ -624,7 +630,7 @@ namespace IxdaVia
 
 
 
-            return Strings.StrConv(s, VbStrConv.TraditionalChinese, 0);
+            return StrConv(s, VbStrConv.TraditionalChinese);
         }
         /// <summary>
         /// 简体转繁体
@@ -645,7 +651,7 @@ namespace IxdaVia
 
 
 
-                sw.Write(Strings.StrConv(sr.ReadToEnd(), VbStrConv.TraditionalChinese, 0));
+                sw.Write(StrConv(sr.ReadToEnd(), VbStrConv.TraditionalChinese));
 
                 sw.Flush();
 

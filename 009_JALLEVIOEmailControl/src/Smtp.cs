@@ -106,12 +106,16 @@ namespace JALLEVIO.EmailControl
                 {
                     smtpClient.EnableSsl = false;
                 }
-                // When the account requires authentication, the explicit Credentials set on the
-                // next line replace these defaults.
-                smtpClient.UseDefaultCredentials = true;
                 if (EmailAccount.EmailSendSecurityType != EmailServerSendConfigType.NoAuthenticate)
                 {
                     smtpClient.Credentials = new System.Net.NetworkCredential(EmailAccount.LoginUserName, EmailAccount.LoginPassword);
+                }
+                else
+                {
+                    // The default (logon) credentials count only where no explicit Credentials
+                    // replace them, so they are set only here: Mono's SmtpClient has none and
+                    // throws NotImplementedException on true, and then sends without them.
+                    try { smtpClient.UseDefaultCredentials = true; } catch (NotImplementedException) { }
                 }
                 smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                 System.Security.Cryptography.X509Certificates.X509Certificate2Collection certificates = new System.Security.Cryptography.X509Certificates.X509Certificate2Collection();

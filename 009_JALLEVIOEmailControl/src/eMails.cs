@@ -396,6 +396,12 @@ namespace JALLEVIO.EmailControl
         /// </summary>
         private void ClearEmailInfo()
         {
+            // The delete thread reaches this too; the read pane is changed on the UI thread only.
+            if (base.InvokeRequired)
+            {
+                base.BeginInvoke(new MethodInvoker(this.ClearEmailInfo));
+                return;
+            }
             this.m_Emailid = "";
             if (this.m_Mailinfo != null)
             {
@@ -1326,6 +1332,12 @@ namespace JALLEVIO.EmailControl
         /// </summary>
         private void SelectAnotherRow(int currentHandle)
         {
+            // The delete thread reaches this too; the grid is changed on the UI thread only.
+            if (base.InvokeRequired)
+            {
+                base.BeginInvoke(new Action<int>(this.SelectAnotherRow), new object[] { currentHandle });
+                return;
+            }
             if (this.gdVeMails.DataRowCount == 1)
             {
                 this.gdVeMails.FocusedRowHandle = 0;
@@ -2090,7 +2102,7 @@ namespace JALLEVIO.EmailControl
                 this.EmailNote,
                 this.Contents,
                 this.TimeOut});
-            styleFormatCondition1.Appearance.Font = new Font("Tahoma", 8.25F, FontStyle.Bold);
+            styleFormatCondition1.Appearance.Font = new Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             styleFormatCondition1.Appearance.Options.UseFont = true;
             styleFormatCondition1.ApplyToRow = true;
             styleFormatCondition1.Column = this.gridColumn2;

@@ -75,6 +75,7 @@ namespace JALLEVIO.EmailControl
         public enum ReceiveState :int
         {
             EmailCount = 0, //邮件总数和大小
+            Connect = EmailCount, //连接服务器后得到的邮件总数 (eMails)
             Over=1,//邮件收取结束
             Size=2//已经收取的大小
         }
@@ -378,6 +379,10 @@ namespace JALLEVIO.EmailControl
             try
             {
                 InitializeComponent();
+                // The receiving runs on a pool thread and hands its changes of this window to the
+                // UI thread when InvokeRequired says so, which it can only once the window has a
+                // handle: the window is hidden, not shown, until the user asks for it.
+                CreateHandle();
                 // With a null list, the fields stay null and the grid has no data source.
                 if (emailAccountList == null) return;
                 m_EmailAccountList = emailAccountList;

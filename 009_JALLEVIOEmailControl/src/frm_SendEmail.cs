@@ -410,9 +410,10 @@ namespace JALLEVIO.EmailControl
             try
             {
                 Email eMail = new Email();
-                // Reusing the loaded message id makes a save overwrite that record instead of
-                // adding one. A fresh form gets a new GUID.
-                if (m_Emailid != null && !m_Emailid.Equals(""))
+                // A draft opened for editing keeps its id, so saving it overwrites that record
+                // instead of adding one. A new mail gets a new GUID, and so does a reply or a
+                // forward: the id they hold is the original mail's, which must stay as it is.
+                if (m_Emailid != null && !m_Emailid.Equals("") && m_IsNewEmail)
                 {
                     eMail.MailId = m_Emailid;
                 }

@@ -313,7 +313,7 @@ namespace SydeTix
                 // bytes.
                 pbcJD.Properties.Maximum = (int)e.TotalFileSize;
                 pbcJD.Text = e.CurrFileSize.ToString();
-                lblBL.Text = "已下载:" + JALLEVIO_DownloadFile.Util.HRSize(e.DownloadFileSizeEd) + "/ 总大小:" + JALLEVIO_DownloadFile.Util.HRSize(e.TotalFileSize);
+                lblBL.Text = "已下载:" + IxdaVia.Util.HRSize(e.DownloadFileSizeEd) + "/ 总大小:" + IxdaVia.Util.HRSize(e.TotalFileSize);
             }
         }
 

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxdaVia;
 using DevExpress.XtraGrid.Columns;
-using DataHandler.DataAssembly;
+using static DataHandler.DataAssembly;
 using DataHandler.Model;
 
 namespace SydeTix

@@ -291,7 +291,7 @@ namespace SydeTix
                 tempSNSSInfo.DefaultActiveModule = cBoxDefaultUI.SelectedIndex;
                 tempSNSSInfo.DefaultShowType = cBoxLoadStyle.SelectedIndex;
                 tempSNSSInfo.MemberStr = "_site" + cBoxSiteID.SelectedValue.ToString() + "_" +
-                    ToolBox.GetService();
+                    JALLEVIO.Login.ToolBox.GetService();
 
                 string result = DataAssembly.SNSSInfoHandler.AddSNSSInfo(tempSNSSInfo);
                 string[] arrResult = DataAssembly.GetResultArray(result);
@@ -301,7 +301,7 @@ namespace SydeTix
                     {
                         snssID = int.Parse(arrResult[1]);
                         string webchatserviceAddr = string.Empty;
-                        OnlineServiceEP.WebchatAddr addr = DataAssembly.OnlineServiceEP.GetWebchatSrv(companyID);
+                        DataHandler.OnlineServiceEP.WebchatAddr addr = DataAssembly.OnlineServiceEP.GetWebchatSrv(companyID);
                         if (addr != null)
                         {
                             if (addr.Port == 80)
@@ -351,7 +351,7 @@ namespace SydeTix
                     (int)DataHandler.SNSSInfoMan.SNSSInfo.ModuleState.Disable;
                 snssInfo.DefaultActiveModule = cBoxDefaultUI.SelectedIndex;
                 snssInfo.DefaultShowType = cBoxLoadStyle.SelectedIndex;
-                snssInfo.MemberStr = "_site" + cBoxSiteID.SelectedValue.ToString() + "_" + ToolBox.GetService();
+                snssInfo.MemberStr = "_site" + cBoxSiteID.SelectedValue.ToString() + "_" + JALLEVIO.Login.ToolBox.GetService();
 
                 UpdateGroupRoomOrder();
                 DataAssembly.SNSSInfoHandler.ModifySNSSInfo(snssInfo);

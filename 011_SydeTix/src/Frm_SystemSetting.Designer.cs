@@ -1757,7 +1757,14 @@ namespace SydeTix
             SoundSet = 2,
             SkinSet = 3,
             KbsSet = 4,
-            OtherSet = 5
+            OtherSet = 5,
+            // The main window's menu names the same pages in the same order.
+            Generality = LoginSet,
+            RealTimeWeb = HotKeySet,
+            RealTimeChat = SoundSet,
+            ShanCommunication = SkinSet,
+            KBS = KbsSet,
+            OLServer = OtherSet
         }
         #endregion
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using IxdaVia;
 using Model;
 using JALLEVIO_DownloadFile;
-using SydeTix.TagCode;
 using System.Threading;
 using agsXMPP;
 using agsXMPP.protocol.client;
@@ -176,7 +175,7 @@ namespace SydeTix
             string ofServer = AgsConnection.CurrentAgsConnection.Server;
             string webServerName = AgsConnection.CurrentAgsConnection.ServiceJid.Bare;
 
-            TagCode.TagCode tc = new TagCode.TagCode();
+            IxdaVia.TagCode.TagCode tc = new IxdaVia.TagCode.TagCode();
             tc.Url = DataHandler.DataAssembly.QueryUrl("TagCode");
   
             string webServer = "";
@@ -397,7 +396,7 @@ namespace SydeTix
                 return;
             }
 
-            TagCode.TagCode tc = new TagCode.TagCode();
+            IxdaVia.TagCode.TagCode tc = new IxdaVia.TagCode.TagCode();
             tc.Url = DataHandler.DataAssembly.QueryUrl("TagCode");
             try
             {

@@ -94,7 +94,7 @@ namespace SydeTix {
             //第五个＝Web项目目录
             string Bare = AgsConnection.CurrentAgsConnection.ServiceJid.Bare;
             /////第五个= WEB端服务器访问地址
-            TagCode.TagCode tul = new TagCode.TagCode();
+            IxdaVia.TagCode.TagCode tul = new IxdaVia.TagCode.TagCode();
             tul.Url = DataHandler.DataAssembly.QueryUrl("TagCode");
             String jsUrl = "";
             string webDir; string webserver;
@@ -297,7 +297,7 @@ namespace SydeTix {
             if (InvokeRequired) {
                 BeginInvoke(new WaitCallback(GetImageURL), new object[] { o });
             } else {
-                TagCode.TagCode tc = new TagCode.TagCode();
+                IxdaVia.TagCode.TagCode tc = new IxdaVia.TagCode.TagCode();
                 tc.Url = DataHandler.DataAssembly.QueryUrl("TagCode");
                 try {
                     string[][] skillPath = tc.GetSkillImage();

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Threading;
 using DevExpress.XtraEditors;
 using Model;
-using DataHandler.DataAssembly;
+using static DataHandler.DataAssembly;
 using IxdaVia;
 using agsXMPP;
 
@@ -53,6 +53,10 @@ namespace SydeTix
         {
             InitializeComponent();
             m_jid = new Jid(UserJid);
+            // The window is made first: Frm_UserInfo_Load hands the lookup's answer to this thread
+            // through InvokeRequired, which is false while there is no window (the answer was then
+            // written from the lookup's thread while Load wrote it here, now and then twice).
+            CreateHandle();
             // The lookup runs on the thread pool so the form can show without waiting. Until it
             // finishes, labelJidUser keeps its "loading" text.
             ThreadPool.QueueUserWorkItem(new WaitCallback(GetUserByDBCallBack), UserJid);

@@ -26,7 +26,7 @@ namespace NorvoVik
         private DevExpress.XtraEditors.SimpleButton btnReport;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.PanelControl panelControl2;
-        private System.Windows.Forms.WebBrowser webBrowserReport;
+        private IxdaVia.UserControl.ExWebBrowser webBrowserReport;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
         private DevExpress.XtraBars.BarDockControl barDockControlBottom;
@@ -35,9 +35,9 @@ namespace NorvoVik
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.BarButtonItem barbtnPrint;
         private DevExpress.XtraBars.BarButtonItem barbtnSave;
-        private System.Windows.Forms.WebBrowser webBrowser1;
+        private IxdaVia.UserControl.ExWebBrowser webBrowser1;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.WebBrowser webBrowser2;
+        private IxdaVia.UserControl.ExWebBrowser webBrowser2;
         /// <summary>
         /// 坐席班长IM控件
         /// </summary>
@@ -89,7 +89,7 @@ namespace NorvoVik
             this.radioWeek = new DevExpress.XtraEditors.CheckEdit();
             this.radioToday = new DevExpress.XtraEditors.CheckEdit();
             panelControl2 = new DevExpress.XtraEditors.PanelControl();
-            webBrowserReport = new System.Windows.Forms.WebBrowser();
+            webBrowserReport = new IxdaVia.UserControl.ExWebBrowser();
             barManager1 = new DevExpress.XtraBars.BarManager(components);
             bar1 = new DevExpress.XtraBars.Bar();
             barbtnPrint = new DevExpress.XtraBars.BarButtonItem();
@@ -98,9 +98,9 @@ namespace NorvoVik
             barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            webBrowser1 = new System.Windows.Forms.WebBrowser();
+            webBrowser1 = new IxdaVia.UserControl.ExWebBrowser();
             panel1 = new System.Windows.Forms.Panel();
-            webBrowser2 = new System.Windows.Forms.WebBrowser();
+            webBrowser2 = new IxdaVia.UserControl.ExWebBrowser();
             ((System.ComponentModel.ISupportInitialize)(panelControl1)).BeginInit();
             panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.checkEditzd.Properties)).BeginInit();
@@ -495,7 +495,7 @@ namespace NorvoVik
             // Uses m_RRPtype, the type saved when the report was requested, not the current
             // RPtype. A reply that arrives after the user switches views still lands in the
             // browser it was requested for, and that browser becomes the visible one.
-            WebBrowser webbr = GetWebBrowser(m_RRPtype);
+            IxdaVia.UserControl.ExWebBrowser webbr = GetWebBrowser(m_RRPtype);
             webbr.DocumentText =("<center>" + report + "</center>");
         }
         #endregion
@@ -508,7 +508,7 @@ namespace NorvoVik
         /// except None to webBrowser2. None returns webBrowserReport but leaves every browser
         /// hidden. Every caller therefore changes which browser is visible as a side effect.
         /// </summary>
-        private WebBrowser GetWebBrowser(Model.AgentReportCriteria.ReportType RepType)
+        private IxdaVia.UserControl.ExWebBrowser GetWebBrowser(Model.AgentReportCriteria.ReportType RepType)
         {
             webBrowserReport.Visible = false;
             webBrowser1.Visible = false;

@@ -227,6 +227,10 @@ namespace JALLEVIO.SchedulerControl
         #region  事件定义
         private void schedulerControlAppointment_MouseUp(object sender, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right)
+            {
+                popMenuTask.ShowPopup(Control.MousePosition);
+            }
         }
         #region 弹出菜单
         

@@ -1,11 +1,6 @@
 using System;
 using agsXMPP;
 using agsXMPP.Xml;
-using agsXMPP.Protocol.iq.disco;
-using agsXMPP.Protocol.iq;
-using agsXMPP.Protocol.iq.last;
-using agsXMPP.Protocol.iq.time;
-using agsXMPP.Protocol.iq.vcard;
 using agsXMPP.Xml.Dom;
 namespace JALLEVIO.SchedulerControl
 {

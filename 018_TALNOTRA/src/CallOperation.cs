@@ -384,9 +384,10 @@ namespace TALNOTRA
                 ToolBox.CreeCallNote = new CallNote(System.DateTime.Now, CallType.Dial, CallNum, 1, ToolBox.CruuConfig.UserName);
                 m_userControlCall.SetRNum(CallNum);
                 // The ringback tone loops until OnConnected or a termination stops m_SoundPlayer.
-                // Play followed by PlayLooping restarts the stream.
+                // PlayLooping alone starts the stream from its beginning: a Play just before it
+                // would set up the same sound device at once on a second thread, which crashes
+                // the program under Mono.
                 m_SoundPlayer.Stream = Sound.GAudio_Call;
-                m_SoundPlayer.Play();
                 m_SoundPlayer.PlayLooping();
             }
             catch (System.Runtime.InteropServices.COMException Err)

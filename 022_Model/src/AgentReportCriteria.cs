@@ -146,7 +146,9 @@ namespace Model
             /// <summary>
             /// 工作量统计报表
             /// </summary>
-            Utility
+            Utility,
+            // The leader's report window (013) names its reports.
+            ATTEND, SERVICE, PERFORMANCE, None, InterReport, SoftphoneReport
         }
     }
 }

@@ -9,6 +9,9 @@ namespace Model
 		/// NoRead is -1, so an unset field defaults to 0, which is EndRead.
 		/// </summary>
 		NoRead = -1,
-		EndRead = 0
+		EndRead = 0,
+		Read = EndRead,
+		// A mail written here (sent, or kept as a draft).
+		Create = 1
 	}
 }

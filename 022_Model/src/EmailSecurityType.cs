@@ -12,5 +12,6 @@ namespace Model
 		SSL,
 		TLS,
 		Default,
+		NONE = None,
     }
 }

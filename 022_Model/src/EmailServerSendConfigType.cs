@@ -10,6 +10,10 @@ namespace Model
 		/// </summary>
 		None = 0,
 		AsRetrieve = 1,
-		AsSpecial = 2
+		AsSpecial = 2,
+		// The names 009 writes: no authentication, or the same as the receiving server.
+		NoAuthenticate = None,
+		NoSecurity = None,
+		uselearSecu = AsRetrieve
 	}
 }

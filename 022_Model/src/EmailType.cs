@@ -16,5 +16,6 @@ namespace Model
 		NeedAutoReply = 4,
 		SendFailed = 5,
 		CheckList = 6,
+		Ordinary = Default,
 	}
 }

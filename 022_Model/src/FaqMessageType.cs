@@ -34,6 +34,13 @@ namespace Model
         /// <summary>
         /// 存档监管数据
         /// </summary>
-        AgentSuperviseArchive
+        AgentSuperviseArchive,
+        /// <summary>
+        /// 系统通知坐席（知识库地址更改）
+        /// </summary>
+        ServerMessage,
+        ChatMessage,
+        TmpWordTokefu,
+        TmpWordResponseFinished
 	}
 }

@@ -7,6 +7,8 @@ namespace Model
     /// </summary>
     public enum ImType : int
     {
-        JALLEVIO = 0, MSN = 1, Yahoo = 2, GTalk = 3
+        JALLEVIO = 0, MSN = 1, Yahoo = 2, GTalk = 3,
+        // The kinds of the chat desk's faces (FaceOperation, UcChatTool).
+        BPM, Letter, Message, Default, qq
     }
 }

@@ -6,6 +6,6 @@ namespace Model
     /// </summary>
     public enum OfflineMsgGroupType
     {
-        InsideMsg = 0, ClientMsg = 1
+        InsideMsg = 0, ClientMsg = 1, OutLeaveMessage
     }
 }

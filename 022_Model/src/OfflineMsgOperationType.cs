@@ -6,6 +6,6 @@ namespace Model
     /// </summary>
     public enum OfflineMsgOperationType : int
     {
-        NoRead = 0, EndRead = 1, pigeonhole = 2
+        NoRead = 0, EndRead = 1, pigeonhole = 2, Complete
     }
 }

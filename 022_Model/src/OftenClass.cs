@@ -10,12 +10,20 @@ namespace Model
     /// </summary>
     public class OftenClass : Element
     {
+        public OftenClass()
+        {
+            this.TagName = "OftenClass";
+            this.Namespace = "Faq:OftenClass";
+        }
+
         public OftenClass(string caption,string paterClass,OftenType oftenType)
         {
             this.TagName = "OftenClass";
             this.Namespace = "Faq:OftenClass";
             this.SetTag("caption",caption);
-            this.SetTag("paterClass",paterClass);
+            // A root category has no paterClass tag, so PaterClass reads null.
+            if (paterClass != null)
+                this.SetTag("paterClass",paterClass);
             // The type is stored as the enum's name, and Often_Type parses it back.
             this.SetTag("oftentype",oftenType.ToString());
             this.SetTag("id",System.Guid.NewGuid().ToString());

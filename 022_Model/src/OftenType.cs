@@ -6,6 +6,10 @@ namespace Model
     /// </summary>
     public enum OftenType
     {
-        Unkown = -1, Phrase = 0, NetWorkStation = 1
+        Unkown = -1, Phrase = 0, NetWorkStation = 1,
+        // The chat pane's name for the network stations (UcChatTool).
+        NetWork = NetWorkStation,
+        // The phrase and URL editors' names (013).
+        TextWord = Phrase, otOftenPhrase = Phrase, TheURL = NetWorkStation, otNetworkStation = NetWorkStation
     }
 }

@@ -7,6 +7,11 @@ namespace Model
         /// All values are implicit, from UnKnow 0 to NoteInfo 8; inserting a member renumbers those
         /// after it.
         /// </summary>
-        UnKnow,SystemInfo,SessionInfo, TelInfo, LoginInfo, MailInfo, TaskInfo, RequestInfo, NoteInfo
+        UnKnow,SystemInfo,SessionInfo, TelInfo, LoginInfo, MailInfo, TaskInfo, RequestInfo, NoteInfo,
+        /// <summary>
+        /// The names the settings page uses for the same sounds.
+        /// </summary>
+        NewSessionInfo = SessionInfo, Telephone = TelInfo, UserLogin = LoginInfo, NewMailInfo = MailInfo,
+        PromptMessage = TaskInfo, SatisfactoryScore = RequestInfo, FormContent = NoteInfo
     }
 }

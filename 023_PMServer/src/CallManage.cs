@@ -11,7 +11,6 @@ using AxTMNC_OCX;
 using System.Runtime.InteropServices;
 using agsXMPP.protocol.iq.roster;
 using System.Collections.Generic;
-using agsXMPP.protocol.extensions.vcard;
 using agsXMPP.protocol.client;
 using PhoneManager.Util;
 using Message = agsXMPP.protocol.client.Message;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using agsXMPP;
 using agsXMPP.protocol.client;
-using agsXMPP.protocol.x.muc;
 using agsXMPP.protocol.iq.vcard;
 using agsXMPP.protocol.extensions.featureneg;
 using System.Threading;
@@ -386,7 +385,14 @@ namespace PMServer
             p.StartInfo.CreateNoWindow = true;
             p.StartInfo.RedirectStandardInput = true;
             p.StartInfo.RedirectStandardOutput = true;
-            p.Start();
+            try
+            {
+                p.Start();
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                return false;//没有cmd(不在Windows上), 控件没有注册
+            }
             System.IO.StreamWriter sIn = p.StandardInput;
             sIn.WriteLine("regsvr32 /s TMNC_OCX.ocx");//注册ocx  
             sIn.Close();

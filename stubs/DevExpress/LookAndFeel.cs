@@ -19,6 +19,9 @@ namespace DevExpress.LookAndFeel
         /// <summary>The skin's name ("Office 2007 Blue", "Caramel", ...).</summary>
         public string SkinName { get; set; } = "Caramel";
 
+        /// <summary>Whether the owner follows the program-wide look and feel.</summary>
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+
         /// <summary>Switches to the named skin.</summary>
         public void SetSkinStyle(string skinName)
         {

@@ -13,24 +13,63 @@ namespace DevExpress.Utils
     /// <summary>Where a layout item shows its text (kept, no further effect).</summary>
     public enum Locations { Default, Left, Top, Right, Bottom }
 
+    /// <summary>A setting that is on, off or left to the owner's default.</summary>
+    public enum DefaultBoolean { True, False, Default }
+
+    /// <summary>The kind of value a display format is for.</summary>
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    /// <summary>How an editor shows its value (kept, no further effect).</summary>
+    public class FormatInfo
+    {
+        public string FormatString { get; set; } = "";
+        public FormatType FormatType { get; set; }
+    }
+
     /// <summary>Where a group shows its expand button (kept, no further effect).</summary>
     public enum GroupElementLocation { Default, BeforeText, AfterText }
+
+    /// <summary>When a cell's editor opens (kept, no further effect).</summary>
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
 
     /// <summary>Which appearance settings override the look and feel's own.</summary>
     public class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseImage { get; set; }
+        public bool UseTextOptions { get; set; }
     }
+
+    public enum VertAlignment { Default, Top, Center, Bottom }
+
+    /// <summary>How the text is placed (kept, no further effect).</summary>
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+    }
+
+    public enum WordWrap { Default, Wrap, NoWrap }
 
     /// <summary>Colours and picture a control is painted with (kept, no further effect).</summary>
     public class AppearanceObject
     {
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public Color BackColor { get; set; } = Color.Empty;
+        public Color BorderColor { get; set; } = Color.Empty;
         public Color ForeColor { get; set; } = Color.Empty;
+        public Font Font { get; set; } = Control.DefaultFont;
         public Image Image { get; set; }
+        public Color BackColor2 { get; set; } = Color.Empty;
+        public ContentAlignment ImageAlign { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public object ImageList { get; set; }
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
     }
 
     /// <summary>Appearance settings kept with an editor button.</summary>
@@ -53,6 +92,11 @@ namespace DevExpress.Utils
     public class WaitDialogForm : Form
     {
         readonly Label label = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = BorderStyle.FixedSingle };
+
+        public WaitDialogForm(string caption) : this()
+        {
+            Caption = caption;
+        }
 
         public WaitDialogForm()
         {

@@ -3,7 +3,9 @@
 // Button, TextEdit: TextBox, ButtonEdit: a TextBox with buttons at its side, DateEdit: a ButtonEdit
 // dropping down a MonthCalendar, MemoEdit: a multi-line TextBox, CheckEdit: CheckBox, ComboBoxEdit:
 // ComboBox, ImageComboBoxEdit: a ComboBox drawing the items' pictures, PictureEdit: PictureBox,
-// PanelControl: Panel, GroupControl: a Panel with a caption bar, LabelControl: Label), with the
+// PanelControl: Panel, GroupControl: a Panel with a caption bar, LabelControl: Label, RadioGroup: a
+// Panel of RadioButtons, ProgressBarControl: ProgressBar, ListBoxControl: ListBox, TimeEdit:
+// DateTimePicker, SpinEdit: NumericUpDown), with the
 // DevExpress members the program uses: `Properties` (Repository), `EditValue` and
 // `EditValueChanged`. Appearance settings are kept and have no further effect.
 using System;
@@ -26,10 +28,25 @@ namespace DevExpress.XtraEditors
     public class XtraUserControl : UserControl
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
+    }
+
+    /// <summary>Where a label's picture stands beside its text (kept, no further effect).</summary>
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+
+    /// <summary>Where a label draws its line: none, or under the text (a link's underline).</summary>
+    public enum LineLocation { Default, None, Left, Right, Top, Bottom, Center }
+
+    /// <summary>A message box; the look-and-feel argument is kept for the call's shape.</summary>
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
+            MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, string text) => MessageBox.Show(text);
     }
 
     /// <summary>Where a button shows its picture.</summary>
-    public enum ImageLocation { Default, MiddleCenter, MiddleRight }
+    public enum ImageLocation { Default, MiddleCenter, MiddleRight, MiddleLeft }
 
     /// <summary>How a label sizes itself: None keeps the size it is given.</summary>
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
@@ -39,20 +56,45 @@ namespace DevExpress.XtraEditors
     {
         ImageLocation imageLocation;
 
+        static readonly ToolTip tips = new ToolTip();
+
         public BorderStyles ButtonStyle { get; set; }
         public bool ShowToolTips { get; set; } = true;
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
+
+        /// <summary>The text shown over the button.</summary>
+        public string ToolTip
+        {
+            get => tips.GetToolTip(this);
+            set => tips.SetToolTip(this, value);
+        }
+
+        /// <summary>Whether the button is tabbed to (a click still focuses it here).</summary>
+        public bool AllowFocus
+        {
+            get => TabStop;
+            set => TabStop = value;
+        }
 
         public ImageLocation ImageLocation
         {
             get => imageLocation;
             set { imageLocation = value; ImageAlign = value == ImageLocation.MiddleRight ? ContentAlignment.MiddleRight : ContentAlignment.MiddleCenter; }
         }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>The title of the button's tip (kept, no further effect).</summary>
+        public string ToolTipTitle { get; set; }
     }
 
     /// <summary>A text label; it sizes itself to its text, as the DevExpress one does, unless
     /// AutoSizeMode is None. With LineVisible a line is drawn after the text (a separator).</summary>
+    public enum LabelLineOrientation { Default, Horizontal, Vertical }
+
     public class LabelControl : Label
     {
+        public LabelLineOrientation LineOrientation { get; set; }
+        static readonly ToolTip tips = new ToolTip();
         LabelAutoSizeMode autoSizeMode;
         bool lineVisible;
 
@@ -63,6 +105,26 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
+        public ImageAlignToText ImageAlignToText { get; set; }
+        public Color LineColor { get; set; }
+
+        /// <summary>Bottom underlines the text (as a link under the mouse); the other places draw nothing.</summary>
+        public LineLocation LineLocation
+        {
+            get => Font.Underline ? LineLocation.Bottom : LineLocation.None;
+            set => Font = new Font(Font, value == LineLocation.Bottom ? Font.Style | FontStyle.Underline : Font.Style & ~FontStyle.Underline);
+        }
+
+        /// <summary>The title of the text shown over the label (kept, no further effect).</summary>
+        public string ToolTipTitle { get; set; }
+
+        /// <summary>The text shown over the label.</summary>
+        public string ToolTip
+        {
+            get => tips.GetToolTip(this);
+            set => tips.SetToolTip(this, value);
+        }
 
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -91,6 +153,9 @@ namespace DevExpress.XtraEditors
     {
         BorderStyles borderStyle;
 
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
+
         public PanelControl()
         {
             base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -106,6 +171,13 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>A picture shown in the panel (as its background).</summary>
+        public Image ContentImage
+        {
+            get => BackgroundImage;
+            set => BackgroundImage = value;
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -115,22 +187,51 @@ namespace DevExpress.XtraEditors
     {
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
 
+        public string ToolTip { get; set; }
+        public event EventHandler EditValueChanged;
+
         public object EditValue
         {
             get => Image;
-            set => Image = value as Image;
+            set { Image = value as Image; EditValueChanged?.Invoke(this, EventArgs.Empty); }
         }
     }
 
     /// <summary>The record navigator a grid may show (never shown by the stand-in).</summary>
     public class ControlNavigator : Control
     {
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+    }
+
+    /// <summary>A navigator's buttons (kept, no further effect).</summary>
+    public class NavigatorButton
+    {
+        public bool Visible { get; set; } = true;
+        public string Hint { get; set; }
+        public int ImageIndex { get; set; } = -1;
+    }
+
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton First { get; } = new NavigatorButton();
+        public NavigatorButton Last { get; } = new NavigatorButton();
+        public NavigatorButton Next { get; } = new NavigatorButton();
+        public NavigatorButton NextPage { get; } = new NavigatorButton();
+        public NavigatorButton Prev { get; } = new NavigatorButton();
+        public NavigatorButton PrevPage { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
     }
 
     /// <summary>A panel with a caption bar and a border (neither when BorderStyle is NoBorder).</summary>
     public class GroupControl : Panel, ISupportInitialize
     {
         BorderStyles borderStyle;
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
 
         public GroupControl()
         {
@@ -151,9 +252,18 @@ namespace DevExpress.XtraEditors
             set { base.Text = value; Invalidate(); }
         }
 
+        bool showCaption = true;
+
+        /// <summary>Whether the caption bar is shown.</summary>
+        public bool ShowCaption
+        {
+            get => showCaption;
+            set { showCaption = value; PerformLayout(); Invalidate(); }
+        }
+
         bool Framed => borderStyle != BorderStyles.NoBorder;
 
-        int CaptionHeight => Framed ? Font.Height + 6 : 0;
+        int CaptionHeight => Framed && showCaption ? Font.Height + 6 : 0;
 
         public override Rectangle DisplayRectangle
         {
@@ -174,8 +284,9 @@ namespace DevExpress.XtraEditors
             var caption = new Rectangle(0, 0, Width, CaptionHeight);
             using (var back = new SolidBrush(SystemColors.ControlLight))
                 g.FillRectangle(back, caption);
-            TextRenderer.DrawText(g, Text, Font, new Rectangle(5, 0, Math.Max(0, Width - 10), CaptionHeight), ForeColor,
-                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            if (showCaption)
+                TextRenderer.DrawText(g, Text, Font, new Rectangle(5, 0, Math.Max(0, Width - 10), CaptionHeight), ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
             using (var pen = new Pen(SystemColors.ControlDark))
             {
                 g.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
@@ -190,6 +301,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A one-line text editor. EditValue is the text; ToolTip is shown over the box.</summary>
     public class TextEdit : TextBox
     {
+        public bool EnterMoveNextControl { get; set; }
         static readonly ToolTip tips = new ToolTip();
         object editValue;
         string toolTip;
@@ -304,6 +416,22 @@ namespace DevExpress.XtraEditors
 
         protected override string ShownAs(object value) => value is DateTime d ? d.ToShortDateString() : base.ShownAs(value);
 
+        /// <summary>The date (EditValue), or the date typed; DateTime.MinValue for none.</summary>
+        public DateTime DateTime
+        {
+            get => EditValue is DateTime d ? d : DateTime.TryParse(Text, out DateTime t) ? t : DateTime.MinValue;
+            set => EditValue = value;
+        }
+
+        /// <summary>Raised as the date changes (with EditValueChanged).</summary>
+        public event EventHandler DateTimeChanged;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            DateTimeChanged?.Invoke(this, e);
+        }
+
         protected override void OnClickButton(ButtonPressedEventArgs e)
         {
             var calendar = new MonthCalendar { MaxSelectionCount = 1 };
@@ -339,6 +467,20 @@ namespace DevExpress.XtraEditors
         {
             base.OnCheckedChanged(e);
             EditValueChanged?.Invoke(this, e);
+        }
+
+        /// <summary>A radio-style box is checked by a click after its Click handlers have run.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            if (Properties.CheckStyle != CheckStyles.Radio)
+            {
+                base.OnClick(e);
+                return;
+            }
+            AutoCheck = false;
+            base.OnClick(e);
+            AutoCheck = true;
+            Checked = true;
         }
     }
 
@@ -488,6 +630,9 @@ namespace DevExpress.XtraEditors
 
         protected override object ValueOf(object item) => item is ImageComboBoxItem i ? i.Value : item;
 
+        /// <summary>The picked item's Value (the EditValue).</summary>
+        public object Value => EditValue;
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
@@ -517,6 +662,153 @@ namespace DevExpress.XtraEditors
             }
             e.DrawFocusRectangle();
             base.OnDrawItem(e);
+        }
+    }
+
+    /// <summary>
+    /// Radio buttons, one for each of Properties.Items; EditValue is the checked item's Value and
+    /// SelectedIndex its place (-1 for none).
+    /// </summary>
+    public class RadioGroup : Panel
+    {
+        object editValue;
+
+        public RadioGroup()
+        {
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
+
+        public object EditValue
+        {
+            get => editValue;
+            set { editValue = value; ShowItems(); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        public event EventHandler SelectedIndexChanged;
+
+        public int SelectedIndex
+        {
+            get
+            {
+                for (int i = 0; i < Properties.Items.Count; i++)
+                    if (Equals(Properties.Items[i].Value, editValue)) return i;
+                return -1;
+            }
+            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+        }
+
+        internal void ShowItems()
+        {
+            Controls.Clear();
+            for (int i = 0; i < Properties.Items.Count; i++)
+            {
+                RadioGroupItem item = Properties.Items[i];
+                var button = new RadioButton { Text = item.Description, AutoSize = true, Location = new Point(5, 5 + i * 24), Checked = Equals(item.Value, editValue) };
+                button.CheckedChanged += delegate { if (button.Checked) { editValue = item.Value; SelectedIndexChanged?.Invoke(this, EventArgs.Empty); } };
+                Controls.Add(button);
+            }
+        }
+    }
+
+    /// <summary>A progress bar; Position is kept between Properties.Minimum and Maximum (the title is not shown).</summary>
+    public class ProgressBarControl : ProgressBar
+    {
+        public ProgressBarControl()
+        {
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
+
+        public int Position
+        {
+            get => Value;
+            set => Value = Math.Max(Minimum, Math.Min(Maximum, value));
+        }
+
+        /// <summary>The position, as a number or its text.</summary>
+        public object EditValue
+        {
+            get => Position;
+            set => Position = Convert.ToInt32(value);
+        }
+
+        /// <summary>The position's text; setting it moves the bar.</summary>
+        public override string Text
+        {
+            get => Position.ToString();
+            set => EditValue = value;
+        }
+
+        /// <summary>Raised by DevExpress to format the title (never raised here: no title is drawn).</summary>
+        public event ConvertEditValueEventHandler FormatEditValue;
+    }
+
+    /// <summary>A list of items.</summary>
+    public enum HotTrackSelectMode { SelectItemOnClick, SelectItemOnHotTrack, SelectItemOnHotTrackEx }
+
+    public class ListBoxControl : ListBox, ISupportInitialize
+    {
+        /// <summary>Kept only: an item is selected by a click.</summary>
+        public HotTrackSelectMode HotTrackSelectMode { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>A time editor (a DateTimePicker with up-down buttons): Time is the value, shown as
+    /// HH:mm:ss, so its text always reads as a time.</summary>
+    public class TimeEdit : DateTimePicker
+    {
+        public TimeEdit()
+        {
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = "HH:mm:ss";
+            ShowUpDown = true;
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemTimeEdit Properties { get; } = new RepositoryItemTimeEdit();
+
+        public DateTime Time
+        {
+            get => Value;
+            set => Value = value;
+        }
+
+        public object EditValue
+        {
+            get => Value;
+            set => Value = value is DateTime d ? d : DateTime.Today;
+        }
+
+        public event EventHandler EditValueChanged;
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            EditValueChanged?.Invoke(this, e);
+        }
+    }
+
+    /// <summary>A number editor with up-down buttons (NumericUpDown); Properties set its step, range and decimals.</summary>
+    public class SpinEdit : NumericUpDown
+    {
+        public event ButtonPressedEventHandler ButtonClick;
+        public event EventHandler EditValueChanged;
+        protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); }
+        public SpinEdit()
+        {
+            Properties.Attach(this);
+        }
+
+        public RepositoryItemSpinEdit Properties { get; } = new RepositoryItemSpinEdit();
+
+        public object EditValue
+        {
+            get => Value;
+            set => Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToDecimal(value)));
         }
     }
 }

@@ -134,7 +134,8 @@ namespace agsXMPP.Xml.Dom
         public string Namespace
         {
             get { return GetAttribute("xmlns"); }
-            set { SetAttribute("xmlns", value); }
+            // An empty namespace writes none: the element is in its parent's.
+            set { SetAttribute("xmlns", value == "" ? null : value); }
         }
 
         public Element FirstChild
@@ -159,6 +160,8 @@ namespace agsXMPP.Xml.Dom
 
         #region attributes
         public bool HasAttribute(string name) { return m_Attributes.Contains(name); }
+
+        public string Attribute(string name) { return GetAttribute(name); }
 
         public string GetAttribute(string name)
         {

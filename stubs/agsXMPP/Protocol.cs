@@ -8,11 +8,25 @@ using agsXMPP.Xml.Dom;
 
 namespace agsXMPP.protocol.client
 {
+    public enum ErrorType { cancel, @continue, modify, auth, wait }
     public enum ErrorCode { BadRequest = 400, NotAuthorized = 401, Forbidden = 403, NotFound = 404, NotAllowed = 405, Conflict = 409, InternalServerError = 500, ServiceUnavailable = 503 }
 
-    public class Error : Element
+    public partial class Error : Element
     {
         public Error() { TagName = "error"; }
+
+        /// <summary>An error naming its condition (forbidden is the child forbidden, in the stanzas' namespace).</summary>
+        public Error(ErrorCondition condition) : this()
+        {
+            string name = System.Text.RegularExpressions.Regex.Replace(condition.ToString(), "(?<=[a-z])([A-Z])", "-$1").ToLower();
+            AddChild(new Element(name) { Namespace = "urn:ietf:params:xml:ns:xmpp-stanzas" });
+        }
+
+        public ErrorType Type
+        {
+            get { return (ErrorType)(ParseEnum(GetAttribute("type") ?? "cancel", typeof(ErrorType)) ?? ErrorType.cancel); }
+            set { SetAttribute("type", value.ToString()); }
+        }
 
         public ErrorCode Code
         {
@@ -179,7 +193,11 @@ namespace agsXMPP.protocol.client
             }
         }
 
-        public Error Error { get { return SelectSingleElement<Error>(); } }
+        public Error Error
+        {
+            get { return SelectSingleElement<Error>(); }
+            set { RemoveTag<Error>(); AddChild(value); }
+        }
     }
 }
 
@@ -284,6 +302,8 @@ namespace agsXMPP.protocol.extensions.filetransfer
     {
         public File() { TagName = "file"; Namespace = "http://jabber.org/protocol/si/profile/file-transfer"; }
         public File(string name, long size) : this() { Name = name; Size = size; }
+
+        public string Description { get { return GetTag("desc"); } set { SetTag("desc", value); } }
 
         public string Name { get { return GetAttribute("name"); } set { SetAttribute("name", value); } }
 

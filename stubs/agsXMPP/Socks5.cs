@@ -57,7 +57,9 @@ namespace agsXMPP.net
             Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             try
             {
-                IAsyncResult ar = s.BeginConnect(Address, Port, null, null);
+                // A name under .localhost (the proxy's, proxy.localhost) is this machine (RFC 6761).
+                string address = Address.EndsWith(".localhost", StringComparison.OrdinalIgnoreCase) ? "127.0.0.1" : Address;
+                IAsyncResult ar = s.BeginConnect(address, Port, null, null);
                 if (!ar.AsyncWaitHandle.WaitOne(ConnectTimeout)) throw new SocketException((int)SocketError.TimedOut);
                 s.EndConnect(ar);
                 s.ReceiveTimeout = ConnectTimeout;

@@ -32,8 +32,16 @@ namespace agsXMPP.protocol.Base
 
     public class Stanza : DirectionalElement
     {
+        private static int s_Id;
+
         public Stanza() { }
         public Stanza(string tag) : base(tag) { }
+
+        /// <summary>Gives the stanza a new id.</summary>
+        public void GenerateId()
+        {
+            Id = "agsXMPP_" + System.Threading.Interlocked.Increment(ref s_Id);
+        }
 
         public string Id
         {
@@ -48,23 +56,16 @@ namespace agsXMPP.protocol.client
     using agsXMPP.protocol.Base;
 
     public enum IqType { get, set, result, error }
-    public enum MessageType { normal = -1, error, chat, groupchat, headline }
+    public enum MessageType { NONE = -2, normal = -1, error, chat, groupchat, headline }
     public enum PresenceType { available = -1, subscribe, subscribed, unsubscribe, unsubscribed, unavailable, invisible, error, probe }
     public enum ShowType { NONE = -1, away, chat, dnd, xa }
 
     public partial class IQ : Stanza
     {
-        private static int s_Id;
-
         public IQ() : base("iq") { Namespace = "jabber:client"; GenerateId(); }
         public IQ(IqType type) : this() { Type = type; }
         public IQ(Jid from, Jid to) : this() { From = from; To = to; }
         public IQ(IqType type, Jid from, Jid to) : this(from, to) { Type = type; }
-
-        public void GenerateId()
-        {
-            Id = "agsXMPP_" + System.Threading.Interlocked.Increment(ref s_Id);
-        }
 
         public IqType Type
         {
@@ -84,7 +85,7 @@ namespace agsXMPP.protocol.client
         }
     }
 
-    public class Message : Stanza
+    public partial class Message : Stanza
     {
         public Message() : base("message") { Namespace = "jabber:client"; }
         public Message(Jid to) : this() { To = to; }
@@ -97,7 +98,7 @@ namespace agsXMPP.protocol.client
             get { return HasAttribute("type") ? (MessageType)GetAttributeEnum("type", typeof(MessageType)) : MessageType.normal; }
             set
             {
-                if (value == MessageType.normal) RemoveAttribute("type");
+                if (value == MessageType.normal || value == MessageType.NONE) RemoveAttribute("type");
                 else SetAttribute("type", value.ToString());
             }
         }
@@ -107,7 +108,7 @@ namespace agsXMPP.protocol.client
         public string Thread { get { return GetTag("thread"); } set { SetTag("thread", value); } }
     }
 
-    public class Presence : Stanza
+    public partial class Presence : Stanza
     {
         public Presence() : base("presence") { Namespace = "jabber:client"; }
         public Presence(ShowType show, string status) : this() { Show = show; Status = status; }

@@ -25,6 +25,8 @@ namespace agsXMPP.Factory
                 typeof(protocol.extensions.filetransfer.Range), typeof(protocol.extensions.si.SI),
                 typeof(protocol.extensions.bytestreams.ByteStream), typeof(protocol.extensions.bytestreams.StreamHost),
                 typeof(protocol.extensions.bytestreams.StreamHostUsed), typeof(protocol.extensions.bytestreams.Activate),
+                typeof(protocol.x.muc.User), typeof(protocol.x.muc.Item), typeof(protocol.x.muc.Status),
+                typeof(protocol.iq.disco.DiscoItems), typeof(protocol.iq.disco.DiscoItem), typeof(protocol.iq.disco.DiscoInfo),
             };
             foreach (Type t in types)
             {

@@ -73,4 +73,75 @@ public class RightManageService : WebService
         string[] ids = GroupItemIds(groupId);
         return new UserGroup { Groups = group, RightItems = Items.Where(i => ids.Contains(i.RightItemId)).ToArray() };
     }
+
+    [WebMethod]
+    public int AddGroup(string ServiceName, string GroupName, string TimeStamp, string Hash)
+    {
+        if (!Signed(ServiceName + GroupName + TimeStamp, Hash)) return -1;
+        List<Group> groups = Groups();
+        Group group = new Group { GroupId = groups.Max(g => g.GroupId) + 1, GroupName = GroupName };
+        groups.Add(group);
+        Store.Save("Groups", groups);
+        return group.GroupId;
+    }
+
+    /// <summary>Deletes a group that no user is in (group 1, the administrators, stays).</summary>
+    [WebMethod]
+    public bool DelGroup(int GroupId, string TimeStamp, string Hash)
+    {
+        if (!Signed(GroupId + TimeStamp, Hash) || GroupId == 1 || CountUsers(GroupId) > 0) return false;
+        List<Group> groups = Groups();
+        if (groups.RemoveAll(g => g.GroupId == GroupId) == 0) return false;
+        Store.Save("Groups", groups);
+        return true;
+    }
+
+    /// <summary>1 for the administrators' group, which can't be changed or deleted; 0 for others.</summary>
+    [WebMethod]
+    public int QueryGroupType(int GroupId, string TimeStamp, string Hash)
+    {
+        return Signed(GroupId + TimeStamp, Hash) ? (GroupId == 1 ? 1 : 0) : -1;
+    }
+
+    [WebMethod]
+    public int QueryUsersByGroupId(int GroupId, string TimeStamp, string Hash)
+    {
+        return Signed(GroupId + TimeStamp, Hash) ? CountUsers(GroupId) : -1;
+    }
+
+    static int CountUsers(int groupId)
+    {
+        List<UserInGroup> members = Store.Load<UserInGroup>("UserGroups");
+        int inGroup = members.Count(m => m.GroupId == groupId);
+        return groupId == 1 ? Store.Accounts.Keys.Count(a => !members.Any(m => m.Jid.Split('@')[0] == a)) + inGroup : inGroup;
+    }
+
+    [WebMethod]
+    public bool UpdateGroupItems(int GroupId, string[] ItemIds, string TimeStamp, string Hash)
+    {
+        if (!Signed(GroupId + TimeStamp, Hash) || !Groups().Any(g => g.GroupId == GroupId)) return false;
+        List<GroupItems> all = Store.Load<GroupItems>("GroupItems");
+        all.RemoveAll(g => g.GroupId == GroupId);
+        all.Add(new GroupItems { GroupId = GroupId, ItemIds = ItemIds ?? new string[0] });
+        Store.Save("GroupItems", all);
+        return true;
+    }
+
+    [WebMethod]
+    public bool ChangUserRight(string Jid, int GroupId, string TimeStamp, string Hash)
+    {
+        if (!Signed(Jid + GroupId + TimeStamp, Hash) || !Groups().Any(g => g.GroupId == GroupId)) return false;
+        List<UserInGroup> members = Store.Load<UserInGroup>("UserGroups");
+        members.RemoveAll(m => m.Jid == Jid);
+        members.Add(new UserInGroup { Jid = Jid, GroupId = GroupId });
+        Store.Save("UserGroups", members);
+        return true;
+    }
+
+    /// <summary>The service's users are known from the accounts; nothing to copy.</summary>
+    [WebMethod]
+    public bool SynchronizationUserRight(string ServiceName, string[] Users, string TimeStamp, string Hash)
+    {
+        return Signed(ServiceName + TimeStamp, Hash);
+    }
 }

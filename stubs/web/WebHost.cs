@@ -20,6 +20,8 @@ public class WebHost : MarshalByRefObject
     {
         HttpListener listener = new HttpListener();
         listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        // The client asks the XMPP server's presence plugin by the server's name (localhost) on this port.
+        listener.Prefixes.Add("http://localhost:" + port + "/");
         listener.Start();
         Console.WriteLine("listening");
         while (true)

@@ -9,10 +9,15 @@ data_path = run .. "/prosody"
 log = { info = run .. "/prosody.log"; error = run .. "/prosody.err" }
 
 interfaces = { "127.0.0.1" }
+-- Read up to 64 KB at a time, so that a large stanza (a phone manager's call list) is read whole:
+-- Debian's expat defers an element read in parts until much more data has come.
+network_default_read_size = 65536
 c2s_ports = { 5222 }
 s2s_ports = { }
 component_ports = { }
-http_ports = { }
+http_ports = { 5280 }
+http_interfaces = { "127.0.0.1" }
+http_default_host = "localhost"
 https_ports = { }
 proxy65_ports = { 7777 }
 certificates = "/etc/prosody/certs"
@@ -25,16 +30,25 @@ allow_registration = false
 
 modules_enabled = {
     "roster"; "saslauth"; "disco"; "private"; "vcard"; "register"; "ping"; "time"; "version";
-    "offline"; "posix"; "host_as_self";
+    "offline"; "posix"; "host_as_self"; "attribute_iq"; "presence_status";
 }
 modules_disabled = { "s2s"; "tls" }
 
 VirtualHost "localhost"
 
+-- Customers who are not the company's staff: the client reads their details from their vCard.
+VirtualHost "visitor.localhost"
+
 Component "conference.localhost" "muc"
     restrict_room_creation = false
+    muc_room_default_public = true
+    muc_room_default_public_jids = true
+    modules_enabled = { "muc_owner_items" }
 Component "siteroom.localhost" "muc"
     restrict_room_creation = false
+    muc_room_default_public = true
+    muc_room_default_public_jids = true
+    modules_enabled = { "muc_owner_items" }
 Component "proxy.localhost" "proxy65"
     proxy65_address = "127.0.0.1"
     proxy65_acl = { "localhost" }

@@ -8,7 +8,7 @@ using agsXMPP;
 using agsXMPP.protocol;
 using agsXMPP.protocol.client;
 using System.Runtime.InteropServices;
-using JALLEVIO_Form;
+using SydeTix;
 using IxdaVia.UI;
 using DevExpress.XtraNavBar;
 using DevExpress.LookAndFeel;

@@ -4,7 +4,7 @@ using IxdaVia;
 using System;
 using IxdaVia.Session;
 using IxdaVia.protocol.extensions.filetransfer;
-using JALLEVIO_Form.ToolBox;
+using SydeTix.ToolBox;
 using agsXMPP.protocol.client;
 using Model;
 using agsXMPP.Xml.Dom;
@@ -254,7 +254,7 @@ namespace MineTia.com
         {
             m_Frm_Main.m_reqestNum = Un_req_num;
             m_Frm_Main.m_SessionNum =req_num ;
-            if (m_Frm_Main.m_cullMenuType == JALLEVIO_Form.menuType.Exec)
+            if (m_Frm_Main.m_cullMenuType == SydeTix.menuType.Exec)
             {
                 m_Frm_Main.m_PublicOperation.SetStatus("等待应答：" + m_Frm_Main.m_reqestNum + "人", "正在通话：" + m_Frm_Main.m_SessionNum + "人", "");
             }

@@ -1,7 +1,7 @@
 using System;
 using System.Net;
-using JALLEVIO_Info.UserInfo;
-using JALLEVIO_Form;
+using NorvoVik.UserInfo;
+using SydeTix;
 using IxdaVia;
 using IxdaVia.UI;
 using agsXMPP.Xml.Dom;

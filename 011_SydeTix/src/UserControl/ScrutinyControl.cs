@@ -183,7 +183,7 @@ namespace SydeTix.UserControl
                 agsXMPP.protocol.client.Message msg = new agsXMPP.protocol.client.Message();
                 msg.GenerateId();
                 msg.Type = MessageType.NONE;
-                msg.Attributes.Add(typeof(FaqMessageType).Name, FaqMessageType.归档消息.ToString());
+                msg.Attributes.Add(typeof(FaqMessageType).Name, FaqMessageType.AgentSuperviseArchive.ToString());
                 msg.Attributes.Add("LeaderAgentNo", AgsConnection.CurrentAgsConnection.MyJid.ToString());
                 msg.Attributes.Add("LeaderAgentName", AgsConnection.CurrentAgsConnection.UserName);
                 msg.Attributes.Add("TargetAgentNo", this._agentJid.ToString());

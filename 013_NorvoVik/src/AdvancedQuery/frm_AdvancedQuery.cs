@@ -644,7 +644,7 @@ namespace NorvoVik.AdvancedQuery
             { }
         }
 
-        private void ServiceFindRecord(System.Windows.Forms.WebBrowser web, int pageIndex, string RequestID)
+        private void ServiceFindRecord(IxdaVia.UserControl.ExWebBrowser web, int pageIndex, string RequestID)
         {
             string content;
             int totalCount = 0;
@@ -673,7 +673,7 @@ namespace NorvoVik.AdvancedQuery
                 web.DocumentText = "<font color=blue face=宋体 size=2>没有符合条件的记录!</font>";
         }
 
-        private void IMFindRecord(string fromIM, int pageIndex, System.Windows.Forms.WebBrowser web)
+        private void IMFindRecord(string fromIM, int pageIndex, IxdaVia.UserControl.ExWebBrowser web)
         {
             int totalCount = 0;
             string content;
@@ -701,7 +701,7 @@ namespace NorvoVik.AdvancedQuery
                 web.DocumentText = "<font color=blue face=宋体 size=2>没有符合条件的记录!</font>";
         }
 
-        private void AgentFindRecord(string fromJid, int pageIndex, System.Windows.Forms.WebBrowser web)
+        private void AgentFindRecord(string fromJid, int pageIndex, IxdaVia.UserControl.ExWebBrowser web)
         {
             int totalCount = 0;
             string content;
@@ -725,7 +725,7 @@ namespace NorvoVik.AdvancedQuery
                 web.DocumentText = "<font color=blue face=宋体 size=2>没有符合条件的记录!</font>";
         }
 
-        private void QQFindRecord(string fromQQ, int pageIndex, System.Windows.Forms.WebBrowser web)
+        private void QQFindRecord(string fromQQ, int pageIndex, IxdaVia.UserControl.ExWebBrowser web)
         {
             int totalCount = 0;
             // Starts with the no-records message, so a node that is neither in the friend folder
@@ -763,7 +763,7 @@ namespace NorvoVik.AdvancedQuery
                 web.DocumentText = "<font color=blue face=宋体 size=2>没有符合条件的记录!</font>";
         }
 
-        private void SkypeFindRecord(string fromSkype, int pageIndex, System.Windows.Forms.WebBrowser web, DevExpress.XtraTab.XtraTabPage p)
+        private void SkypeFindRecord(string fromSkype, int pageIndex, IxdaVia.UserControl.ExWebBrowser web, DevExpress.XtraTab.XtraTabPage p)
         {
             int totalCount = 0;
             string content;
@@ -797,7 +797,7 @@ namespace NorvoVik.AdvancedQuery
         /// <summary>
         /// 保存到文件
         /// </summary>
-        private void SaveToFile(System.Windows.Forms.WebBrowser web, DevExpress.XtraTab.XtraTabPage p)
+        private void SaveToFile(IxdaVia.UserControl.ExWebBrowser web, DevExpress.XtraTab.XtraTabPage p)
         {
             string content = web.DocumentText;
             // Nothing has been loaded into this browser yet.

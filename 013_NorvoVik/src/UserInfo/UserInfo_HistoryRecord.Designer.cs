@@ -35,7 +35,7 @@ namespace NorvoVik.UserInfo
             this.nbgcKnowledge = new DevExpress.XtraNavBar.NavBarControl();
             this.nbgKnowledge = new DevExpress.XtraNavBar.NavBarGroup();
             this.nbgccontainKnowledge = new DevExpress.XtraNavBar.NavBarGroupControlContainer();
-            this.wbKnowlege = new System.Windows.Forms.WebBrowser();
+            this.wbKnowlege = new IxdaVia.UserControl.ExWebBrowser();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.在浏览器中打开ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.复制至输入框ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -89,7 +89,7 @@ namespace NorvoVik.UserInfo
             this.exWBVideo = new IxdaVia.UserControl.ExWebBrowser();
             this.ScrolCtl = new DevExpress.XtraEditors.XtraScrollableControl();
             this.tpHistory = new DevExpress.XtraTab.XtraTabPage();
-            this.wbbHistory = new System.Windows.Forms.WebBrowser();
+            this.wbbHistory = new IxdaVia.UserControl.ExWebBrowser();
             this.panelControl4 = new DevExpress.XtraEditors.PanelControl();
             this.cmbPages = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.btnGo = new DevExpress.XtraEditors.SimpleButton();
@@ -1116,11 +1116,11 @@ namespace NorvoVik.UserInfo
         private DevExpress.XtraNavBar.NavBarGroupControlContainer nbgccontainKnowledge;
         private DevExpress.XtraNavBar.NavBarControl nbgcOtherInfo;
         private DevExpress.XtraNavBar.NavBarGroup nbgOtherInfo;
-        private System.Windows.Forms.WebBrowser wbKnowlege;
+        private IxdaVia.UserControl.ExWebBrowser wbKnowlege;
         private DevExpress.XtraNavBar.NavBarGroupControlContainer nbgccontainOtherInfo;
         private DevExpress.XtraTab.XtraTabControl tcUserInfo;
         private DevExpress.XtraTab.XtraTabPage tpHistory;
-        private System.Windows.Forms.WebBrowser wbbHistory;
+        private IxdaVia.UserControl.ExWebBrowser wbbHistory;
         private DevExpress.XtraEditors.PanelControl panelControl4;
         private DevExpress.XtraEditors.LabelControl labelControl18;
         private DevExpress.XtraEditors.SimpleButton bntLast;

@@ -24,7 +24,7 @@ using DataHandler.Handler;
 using System.Runtime.InteropServices;
 using NorvoVik.AdvancedQuery;
 using System.Data.OleDb;
-using JALLEVIO_Form;
+using SydeTix;
 using JALLEVIO.Login;
 using WindowsApplication;
 using agsXMPP.Xml;
@@ -195,7 +195,7 @@ namespace NorvoVik.UserInfo
             {
                 string cid = ((Agent)Util.MyUser).CompanyID.ToString();
                 int total = 1;
-                m_listBulletin = DataAssembly.EPBulletinHandler.GetPublicBulletin(cid, 1, 100, out total);
+                m_listBulletin = DataAssembly.EPBulletinHandler.GetPublicBulletin(cid, 1, 100, ref total);
                 if (m_listBulletin != null)
                 {
                     this.nbgCompanyBulletin.Caption = "企业公告(1/" + m_listBulletin.Length + ")";
@@ -846,11 +846,11 @@ namespace NorvoVik.UserInfo
         /// </summary>
         /// <param name="mType"></param>
         /// <param name="tn"></param>
-        public void MultiSendMsg(JALLEVIO_Form.Frm_multiInfo.MultipleType mType,TreeNode tn)
+        public void MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType mType,TreeNode tn)
         {
             if (!m_IsOpGroupWindow)
             {
-                JALLEVIO_Form.Frm_multiInfo frm_group = new JALLEVIO_Form.Frm_multiInfo(mType, tn);
+                SydeTix.Frm_multiInfo frm_group = new SydeTix.Frm_multiInfo(mType, tn);
                 frm_group.onCloseWindow += new EventHandler(frm_onCloseWindow);
                 frm_group.Show();
                 m_IsOpGroupWindow = true;
@@ -2414,22 +2414,22 @@ namespace NorvoVik.UserInfo
                             if (m_currPage == 0)
                             {
                                 DataHandler.DataAssembly.AgentToAgent.GetChatContent(Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                    m_currSearchJid, m_currSearchKey, 1, out totalCount);
+                                    m_currSearchJid, m_currSearchKey, 1, ref totalCount);
                                 m_currPage = totalCount;
                             }
                             strRecord = DataHandler.DataAssembly.AgentToAgent.GetChatContent(Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                m_currSearchJid, m_currSearchKey, m_currPage, out pageSize);
+                                m_currSearchJid, m_currSearchKey, m_currPage, ref pageSize);
                         }
                         else
                         {
                             if (m_currPage == 0)
                             {
                                 DataHandler.DataAssembly.AgentToAgent.GetChatContent(Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                    m_currSearchJid, 1, out totalCount);
+                                    m_currSearchJid, 1, ref totalCount);
                                 m_currPage = totalCount;
                             }
                             strRecord = DataHandler.DataAssembly.AgentToAgent.GetChatContent(Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                m_currSearchJid, m_currPage, out pageSize);
+                                m_currSearchJid, m_currPage, ref pageSize);
                         }
                         break;
 
@@ -2439,22 +2439,22 @@ namespace NorvoVik.UserInfo
                             if (m_currPage == 0)
                             {
                                 DataHandler.DataAssembly.AgentToIm.GetChatContent(Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                    m_currSearchJid, m_currSearchKey, 1, out totalCount);
+                                    m_currSearchJid, m_currSearchKey, 1, ref totalCount);
                                 m_currPage = totalCount;
                             }
                             strRecord = DataHandler.DataAssembly.AgentToIm.GetChatContent(Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                m_currSearchJid, m_currSearchKey, m_currPage, out pageSize);
+                                m_currSearchJid, m_currSearchKey, m_currPage, ref pageSize);
                         }
                         else
                         {
                             if (m_currPage == 0)
                             {
                                 DataHandler.DataAssembly.AgentToIm.GetChatContent(Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                    m_currSearchJid, 1, out totalCount);
+                                    m_currSearchJid, 1, ref totalCount);
                                 m_currPage = totalCount;
                             }
                             strRecord = DataHandler.DataAssembly.AgentToIm.GetChatContent(Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                m_currSearchJid, m_currPage, out pageSize);
+                                m_currSearchJid, m_currPage, ref pageSize);
                         }
                         break;
 
@@ -2465,22 +2465,22 @@ namespace NorvoVik.UserInfo
                             if (m_currPage == 0)
                             {
                                 DataHandler.DataAssembly.AgentToQQ.GetChatContent(jid.Resource, jid.User, Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                    m_currSearchKey, 1, out totalCount);
+                                    m_currSearchKey, 1, ref totalCount);
                                 m_currPage = totalCount;
                             }
                             strRecord = DataHandler.DataAssembly.AgentToQQ.GetChatContent(jid.Resource, jid.User, Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                m_currSearchKey, m_currPage, out pageSize);
+                                m_currSearchKey, m_currPage, ref pageSize);
                         }
                         else
                         {
                             if (m_currPage == 0)
                             {
                                 DataHandler.DataAssembly.AgentToQQ.GetChatContent(jid.Resource, jid.User, Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                      1, out totalCount);
+                                      1, ref totalCount);
                                 m_currPage = totalCount;
                             }
                             strRecord = DataHandler.DataAssembly.AgentToQQ.GetChatContent(jid.Resource, jid.User, Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString()),
-                                m_currPage, out pageSize);
+                                m_currPage, ref pageSize);
                         }
                         break;
 
@@ -2490,22 +2490,22 @@ namespace NorvoVik.UserInfo
                             if (m_currPage == 0)
                             {
                                 DataHandler.DataAssembly.AgentToWebClient.GetChatContent(m_currSearchKey,
-                                    1, out totalCount);
+                                    1, ref totalCount);
                                 m_currPage = totalCount;
                             }
                             strRecord = DataHandler.DataAssembly.AgentToWebClient.GetChatContent(m_currSearchKey,
-                                m_currPage, out pageSize);
+                                m_currPage, ref pageSize);
                         }
                         else
                         {
                             if (m_currPage == 0)
                             {
                                 DataHandler.DataAssembly.AgentToWebClient.GetChatContent(
-                                    1, out totalCount);
+                                    1, ref totalCount);
                                 m_currPage = totalCount;
                             }
                             strRecord = DataHandler.DataAssembly.AgentToWebClient.GetChatContent(
-                                m_currPage, out pageSize);
+                                m_currPage, ref pageSize);
                         }
                         break;
                 }
@@ -2755,7 +2755,9 @@ namespace NorvoVik.UserInfo
         public enum RequestType
         {
             AcceptVA = 1,
-            RefuseVA = 2
+            RefuseVA = 2,
+            // The main window's name for an accepted request.
+            NormalAccept = AcceptVA
         }
         #endregion
 

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using System.Collections;
 using System.Diagnostics;
 using Model;
+using JALLEVIO.EmailControl;
 using IxdaVia;
 
 namespace NorvoVik.UserInfo

@@ -8,6 +8,7 @@ using DevExpress.Utils.Design;
 using IxdaVia;
 
 using Model;
+using JALLEVIO.EmailControl;
 using System.Xml;
 
 namespace NorvoVik.UserInfo

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Security.Cryptography;
 using DataHandler;
+using SendScheduleSMSMan = DataHandler.SendScheduleSMSMan;
 
 namespace CyteVia.Operation
 {
@@ -23,7 +24,7 @@ namespace CyteVia.Operation
         /// </summary>
         static string strSMSManager1URL = "";
 
-        JALLEVIO_Form.AccountHandler ah = new JALLEVIO_Form.AccountHandler();
+        SydeTix.AccountHandler ah = new SydeTix.AccountHandler();
 
         public static string SMSManager1URL
         {
@@ -361,8 +362,7 @@ namespace CyteVia.Operation
         /// <returns></returns>
         internal bool DelSendMsg(string MsgId)
         {
-
-            return false;
+            return m_DBoperation.DelSendMessage(MsgId);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace CyteVia.Operation
         /// <returns></returns>
         internal bool DelCycleMsg(string MsgId)
         {
-            return false;
+            return m_DBoperation.DelCvcleMessage(MsgId);
         }
 
         /// <summary>

@@ -291,9 +291,9 @@ namespace CyteVia.UI
                     // writing to it.
                     if (File.Exists(xmlFilePath))
                     {
-                        // A new group starts with empty text; numbers are appended to it later by
-                        // the phone number branches.
-                        AddNode("", xmlFilePath, groupName);
+                        // A new group starts with the numbers given (none from the group list, the
+                        // send list from AddNumGroup); more are appended by the phone number branches.
+                        AddNode(strNumName, xmlFilePath, groupName);
                         MessageBox.Show("已保存");
                         this.Close();
                     }

@@ -4,6 +4,13 @@ namespace CyteVia.UserControl
     {
         TabCycle,
         TabSend,
-        TabKind
+        TabKind,
+        // The list view reads the scheduled page as TimeSend and the main window names the pages
+        // TimeMsg, SendedMsg and Often: each is the page above of the same meaning.
+        TimeSend = TabCycle,
+        TimeMsg = TabCycle,
+        SendedMsg = TabSend,
+        Often = TabKind,
+        MessageList
     }
 }

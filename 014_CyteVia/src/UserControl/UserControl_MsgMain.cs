@@ -1118,6 +1118,8 @@ namespace CyteVia.UserControl
 
         private void ThreadSend(object o)
         {
+            string result = new MessageOperation().SendMsg(0, m_sendTels, m_msg, System.DateTime.Now, "0", "", "");
+            Util.WriterLog("[" + DateTime.Now.ToString() + "]快捷发送短信 " + m_sendTels + " 结果:" + result, "SMSLog.txt");
         }
         private DayOfWeek GetWeek()
         {

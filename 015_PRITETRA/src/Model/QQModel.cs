@@ -6,7 +6,7 @@ using LumaQQ.NET.Entities;
 using PRITETRA.UI;
 using PRITETRA.UserControl;
 
-using JALLEVIO_Info;
+using NorvoVik;
 
 using DataHandler;
 

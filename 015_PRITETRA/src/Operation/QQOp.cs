@@ -9,7 +9,7 @@ using LumaQQ.NET;
 using LumaQQ.NET.Packets.In;
 using LumaQQ.NET.Entities;
 
-using JALLEVIO_Info;
+using NorvoVik;
 
 using PRITETRA.Model;
 using PRITETRA.UI;

@@ -13,7 +13,7 @@ using PRITETRA.UserControl;
 using PRITETRA.Operation;
 using PRITETRA.AXCore;
 
-using JALLEVIO_Info;
+using NorvoVik;
 
 using DataHandler;
 using DevExpress.Skins;

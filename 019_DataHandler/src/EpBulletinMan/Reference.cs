@@ -88,5 +88,10 @@ namespace DataHandler.EpBulletinMan {
     /// <remarks/>
     [XmlType(Namespace="http://tempuri.org/")]
     public class BulletinOperateLog {
+        public int BulletinID { get; set; }
+        public string Topic { get; set; }
+        public string Operation { get; set; }
+        public string Operater { get; set; }
+        public DateTime OperateTime { get; set; }
     }
 }

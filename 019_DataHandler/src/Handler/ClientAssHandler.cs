@@ -53,6 +53,38 @@ namespace DataHandler.Handler
         /// <summary>
         /// 删除客户信息，大于0成功
         /// </summary>
+        /// <summary>Keeps a customer's card (new, or changed by its Uid); 0 when kept.</summary>
+        public int ModifyWebUser(WebUser webUser)
+        {
+            string time = DateTime.Now.ToString();
+            string md5 = DataAssembly.GetStrMd5(webUser.Uid + webUser.CompanyID.ToString() + time + DataAssembly.KEY);
+            try
+            {
+                return DataAssembly.clientAss.ModifyWebUser(webUser, time, md5);
+            }
+            catch (Exception ex)
+            {
+                Util.WriterLog("[" + DateTime.Now.ToString() + "]保存客户信息ModifyWebUser接口调用失败！详细信息：" + ex.Message, "warning.log");
+                return -1;
+            }
+        }
+
+        /// <summary>Keeps an agent's assessment of a session; 0 when kept.</summary>
+        public int AddServiceAssessment(ServiceAssessment assessment)
+        {
+            string time = DateTime.Now.ToString();
+            string md5 = DataAssembly.GetStrMd5(assessment.RequestId + assessment.CompanyID.ToString() + time + DataAssembly.KEY);
+            try
+            {
+                return DataAssembly.clientAss.AddServiceAssessment(assessment, time, md5);
+            }
+            catch (Exception ex)
+            {
+                Util.WriterLog("[" + DateTime.Now.ToString() + "]保存会话评估AddServiceAssessment接口调用失败！详细信息：" + ex.Message, "warning.log");
+                return -1;
+            }
+        }
+
         public int DelWebUser(string uid, int companyID)
         {
             string time = DateTime.Now.ToString();

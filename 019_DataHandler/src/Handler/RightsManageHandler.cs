@@ -208,5 +208,23 @@ namespace DataHandler.Handler
                 return false;
             }
         }
+
+        /// <summary>
+        /// 创建权限组: the new group's id, or -1.
+        /// </summary>
+        public int AddGroup(string serviceName, string groupName)
+        {
+            string time = DateTime.Now.ToString();
+            string md5 = DataAssembly.GetStrMd5(serviceName + groupName + time + DataAssembly.KEY);
+            try
+            {
+                return rm.AddGroup(serviceName, groupName, time, md5);
+            }
+            catch (Exception ex)
+            {
+                Util.WriterLog("[" + DateTime.Now.ToString() + "]权限管理AddGroup接口调用失败！详细信息：" + ex.Message, "warning.log");
+                return -1;
+            }
+        }
     }
 }

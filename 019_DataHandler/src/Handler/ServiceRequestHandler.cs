@@ -59,6 +59,14 @@ namespace DataHandler.Handler
             // pool thread.
             request.RequestTime = history.ServiceRequestInfo.RequestDatatime.Value;
             request.RequestStr = history.ServiceRequestInfo.ToString();
+            try
+            {
+                DataAssembly.Service.UpdateService_Request(request.RequestID, request.IsArchive.ToString(), null, null, null, request.RequestStr, key);
+            }
+            catch (Exception ex)
+            {
+                Util.WriterLog("[" + System.DateTime.Now.ToString() + "]聊天存储WebService调用失败！" + ex.Message, "未处理异常.log");
+            }
         }
 
         /// <summary>

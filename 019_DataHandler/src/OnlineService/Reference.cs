@@ -123,5 +123,19 @@ namespace DataHandler.OnlineService {
             object[] results = this.Invoke("DelWebUser", new object[] {Uid, CompanyID, TimeStamp, Hash});
             return ((int)(results[0]));
         }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/ModifyWebUser", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public int ModifyWebUser(WebUser User, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("ModifyWebUser", new object[] {User, TimeStamp, Hash});
+            return ((int)(results[0]));
+        }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/AddServiceAssessment", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public int AddServiceAssessment(ServiceAssessment Assessment, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("AddServiceAssessment", new object[] {Assessment, TimeStamp, Hash});
+            return ((int)(results[0]));
+        }
     }
 }

@@ -80,6 +80,13 @@ namespace DataHandler.RightManage {
             object[] results = this.Invoke("DelGroup", new object[] {GroupId, TimeStamp, Hash});
             return ((bool)(results[0]));
         }
+
+        /// <remarks/>
+        [SoapDocumentMethod("http://tempuri.org/AddGroup", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Wrapped)]
+        public int AddGroup(string ServiceName, string GroupName, string TimeStamp, string Hash) {
+            object[] results = this.Invoke("AddGroup", new object[] {ServiceName, GroupName, TimeStamp, Hash});
+            return ((int)(results[0]));
+        }
     }
 
     /// <remarks/>

@@ -31,11 +31,22 @@ public static class Store
     /// <summary>The client's signature: the hex MD5 of the UTF-8 text, upper case.</summary>
     public static string Md5(string text)
     {
+        return Md5Bytes(Encoding.UTF8.GetBytes(text ?? ""));
+    }
+
+    /// <summary>The hex MD5 of bytes, upper case.</summary>
+    public static string Md5Bytes(byte[] bytes)
+    {
         using (MD5 md5 = MD5.Create())
-        {
-            byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(text ?? ""));
-            return BitConverter.ToString(hash).Replace("-", "");
-        }
+            return BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "");
+    }
+
+    /// <summary>A folder of files kept under the data folder (made if missing).</summary>
+    public static string Folder(string name)
+    {
+        string folder = Path.Combine(Data, name);
+        Directory.CreateDirectory(folder);
+        return folder;
     }
 
     public static List<T> Load<T>(string name)

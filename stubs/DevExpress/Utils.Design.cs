@@ -1,0 +1,23 @@
+// Stand-in for the DevExpress WinForms controls (DevExpress.Utils.Design), written from the
+// program's calls: the tree view of the design-time library, a TreeView (its selection mode is
+// kept, one node is selected at a time).
+using System.Windows.Forms;
+
+namespace DevExpress.Utils.Design
+{
+    public enum DXTreeSelectionMode { SingleSelect, MultiSelect, MultiSelectSameLevel, MultiSelectSameRootBranch, Multiple, MultiSelectFollwingCheckBoxes }
+
+    /// <summary>A tree of nodes.</summary>
+    public class DXTreeView : TreeView
+    {
+        public DXTreeSelectionMode SelectionMode { get; set; }
+
+        /// <summary>Raised when the selected node changes.</summary>
+        public event System.EventHandler SelectionChanged;
+        protected override void OnAfterSelect(TreeViewEventArgs e)
+        {
+            base.OnAfterSelect(e);
+            SelectionChanged?.Invoke(this, e);
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Driving the program's windows as a user does: their controls, their events, their message boxes.</summary>
+    internal static class Ui
+    {
+        /// <summary>A field of a form or control (its controls are private fields).</summary>
+        public static T Get<T>(object owner, string name) where T : class
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Raises a control's event as Windows Forms does (OnClick, OnKeyDown, ...).</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>A login window lets go of the one connection, as the program's end does.</summary>
+        public static void Release(JALLEVIO.Login.Frm_Login login)
+        {
+            IxdaVia.AgsConnection con = IxdaVia.AgsConnection.CurrentAgsConnection;
+            con.OnLoginOk -= login._faqCon_OnLogin;
+            con.OnUserPassWordError -= login._faqCon_OnAuthError;
+            con.OnNetWorkError -= login._faqCon_OnSocketError;
+            login.Dispose();
+        }
+
+        /// <summary>Lets the windows work until done() holds or the time is up; returns done().</summary>
+        public static bool Pump(Func<bool> done, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        /// <summary>Reads the open message boxes into dialogs and answers them: Yes to a question, OK otherwise.</summary>
+        public static void AnswerMessageBoxes(List<string> dialogs)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+            {
+                dialogs.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f))));
+                f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes") ? DialogResult.Yes : DialogResult.OK;
+            }
+        }
+
+        /// <summary>
+        /// Does what opens a save dialog, with the dialog opening in a folder without pictures:
+        /// Mono's dialog opens in the working directory (then in the one last used) and makes
+        /// thumbnails of its pictures on a thread that deadlocks with a click on Save made meanwhile.
+        /// </summary>
+        public static void WithSaveDialog(Action open)
+        {
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "SettingsTests")).FullName;
+            try { open(); }
+            finally { Environment.CurrentDirectory = cwd; }
+        }
+
+        /// <summary>Saves to the path in Mono's save dialog; a save it refuses closes it, so that the test fails.</summary>
+        public static void SaveAs(Form dialog, string path)
+        {
+            List<Control> all = new List<Control>();
+            Action<Control> walk = null;
+            walk = c => { foreach (Control x in c.Controls) { all.Add(x); walk(x); } };
+            walk(dialog);
+            all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            if (dialog.DialogResult == DialogResult.None) dialog.DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>A line to the service stand-in's control port, answered once done.</summary>
+        public static void Service(string line)
+        {
+            using (UdpClient udp = new UdpClient())
+            {
+                udp.Client.ReceiveTimeout = 15000;
+                byte[] data = Encoding.UTF8.GetBytes(line);
+                udp.Send(data, data.Length, "127.0.0.1", 5072);
+                IPEndPoint from = null;
+                Assert.Equal("ok", Encoding.UTF8.GetString(udp.Receive(ref from)));
+            }
+        }
+    }
+}
