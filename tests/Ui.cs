@@ -61,13 +61,16 @@ namespace Tests
 
         /// <summary>
         /// Does what opens a save dialog, with the dialog opening in a folder without pictures:
-        /// Mono's dialog opens in the working directory (then in the one last used) and makes
-        /// thumbnails of its pictures on a thread that deadlocks with a click on Save made meanwhile.
+        /// Mono's dialog makes thumbnails of its pictures on a thread that deadlocks with a click on
+        /// Save made meanwhile. It opens in the folder last used (kept in ~/.mono/mwf_config), else
+        /// in the working directory; a folder last used that is gone since makes it refuse to save.
         /// </summary>
         public static void WithSaveDialog(Action open)
         {
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "SettingsTests")).FullName;
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Environment.CurrentDirectory });
             try { open(); }
             finally { Environment.CurrentDirectory = cwd; }
         }
