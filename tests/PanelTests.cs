@@ -342,7 +342,7 @@ namespace Tests
         }
     
         [Fact]
-        public void TheAdvancedQueryPagesQQAndIMChatsAndExportsThePage()
+        public void TheAdvancedQueryPagesQQIMAndWebVisitorChatsAndExportsThePage()
         {
             string me = XmppTests.User + "@localhost", qq = "q" + m_Tag, msn = "bob" + m_Tag + "@msn.localhost";
             DataHandler.DCService.IMData archive = (DataHandler.DCService.IMData)typeof(DataAssembly).GetField("Service", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
@@ -375,6 +375,18 @@ namespace Tests
             imTree.SelectedNode = imTree.Nodes["MSN"].Nodes[msn];
             Raise(imTree, "OnClick", EventArgs.Empty);
             Assert.Contains("发票" + m_Tag, Get<IxdaVia.UserControl.ExWebBrowser>(query, "webIM").DocumentText);
+            // A web visitor's request this agent took, and what was said in it.
+            string request = "r" + m_Tag;
+            Util.AgentAll[me] = new AgentStatus { AgentJid = new Jid(me), AgentID = "1001", NickName = "1001" };
+            DataAssembly.OnlineServiceHandler.AgentResponse("800", "1001", request, 0);
+            archive.SaveMsgA2W(new DataHandler.DCService.IMAgent2WebClient { RequestID = request, Content = "<p>退货" + m_Tag + "</p>" }, "YOUR_SERVICE_KEY");
+            Get<CheckEdit>(query, "chkSerivce").Checked = true;
+            Get<DevExpress.XtraTab.XtraTabControl>(query, "xtraTabControl1").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(query, "ServicePage");
+            DevExpress.XtraGrid.Views.Grid.GridView requests = Get<DevExpress.XtraGrid.Views.Grid.GridView>(query, "gridView1");
+            int row = Enumerable.Range(0, requests.RowCount).Single(i => requests.GetDataRow(i)["RequestID"].ToString() == request);
+            requests.FocusedRowHandle = row;
+            Raise(Get<Control>(query, "gridControl1"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Assert.Contains("退货" + m_Tag, Get<IxdaVia.UserControl.ExWebBrowser>(query, "webService").DocumentText);
             query.Close();
         }
     
