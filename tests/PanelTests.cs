@@ -63,6 +63,10 @@ namespace Tests
                 }
                 else if (save != null && !m_Saving)
                     save.DialogResult = DialogResult.Cancel;
+                // The print dialog: the default printer (the printer's stand-in).
+                Form print = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == "Print");
+                if (print != null)
+                    print.BeginInvoke(new Action(All(print).OfType<Button>().Single(b => b.Text == "OK").PerformClick));
                 // PubUtil.InputBox: the name asked for.
                 foreach (XtraForm f in Application.OpenForms.OfType<XtraForm>().Where(f => f.Modal && f.Controls.OfType<MemoEdit>().Any() && f.Controls.OfType<SimpleButton>().Any(b => b.Text == "确定")).ToList())
                 {
@@ -295,7 +299,7 @@ namespace Tests
         }
     
         [Fact]
-        public void ALeaderReportIsMadeForTheChosenAgentsFromTheServiceAndSaved()
+        public void ALeaderReportIsMadeForTheChosenAgentsFromTheServiceSavedAndPrinted()
         {
             string visitor = "r" + m_Tag + "@visitor.localhost";
             Service("open " + visitor + " " + XmppTests.Other + "@localhost");
@@ -320,6 +324,12 @@ namespace Tests
             WithSaveDialog(() => typeof(NorvoVik.ucAgentReport).GetMethod("barbtnSave_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(report, new object[] { null, null }));
             Assert.Contains("<td>1002</td>", File.ReadAllText(saved));
             File.Delete(saved);
+            // Printed on the default printer: a job more in the printer's log.
+            string printed = Path.Combine(Environment.GetEnvironmentVariable("AGENT_STUBS_RUN") ?? "/tmp/agent-stubs", "printer", "log", "page_log");
+            Func<int> jobs = () => File.Exists(printed) ? File.ReadAllLines(printed).Length : 0;
+            int before = jobs();
+            typeof(NorvoVik.ucAgentReport).GetMethod("barbtnPrint_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(report, new object[] { null, null });
+            Assert.True(Pump(() => jobs() > before, 10000));
             Service("close " + visitor);
         }
     

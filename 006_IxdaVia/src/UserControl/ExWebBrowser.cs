@@ -47,5 +47,26 @@ namespace IxdaVia.UserControl
                 if (save.ShowDialog() == DialogResult.OK)
                     System.IO.File.WriteAllText(save.FileName, DocumentText ?? "");
         }
+
+        /// <summary>Under Mono (whose browser and print preview print nothing) the page's text is printed on the printer the user picks.</summary>
+        public new void ShowPrintPreviewDialog()
+        {
+            if (m_Text == null) { base.ShowPrintPreviewDialog(); return; }
+            string[] lines = m_Text.Lines;
+            int next = 0;
+            using (System.Drawing.Printing.PrintDocument document = new System.Drawing.Printing.PrintDocument())
+            using (PrintDialog pick = new PrintDialog { Document = document, UseEXDialog = true })
+            {
+                document.PrintPage += (s, e) =>
+                {
+                    float height = m_Text.Font.GetHeight(e.Graphics), y = e.MarginBounds.Top;
+                    for (; next < lines.Length && y + height <= e.MarginBounds.Bottom; y += height)
+                        e.Graphics.DrawString(lines[next++], m_Text.Font, Brushes.Black, e.MarginBounds.Left, y);
+                    e.HasMorePages = next < lines.Length;
+                };
+                if (pick.ShowDialog() == DialogResult.OK)
+                    document.Print();
+            }
+        }
     }
 }
