@@ -149,6 +149,9 @@ namespace DevExpress.XtraEditors.Controls
 
         public ImageComboBoxItem(string description, object value) : this(description, value, -1) { }
 
+        /// <summary>An item whose text is also its value.</summary>
+        public ImageComboBoxItem(string description, int imageIndex) : this(description, description, imageIndex) { }
+
         public ImageComboBoxItem(string description, object value, int imageIndex)
         {
             Description = description;

@@ -95,6 +95,14 @@ namespace agsXMPP.protocol.iq.disco
         public DiscoInfo() { TagName = "query"; Namespace = "http://jabber.org/protocol/disco#info"; }
     }
 
+    /// <summary>A feature an entity offers (its namespace in var).</summary>
+    public class DiscoFeature : Element
+    {
+        public DiscoFeature() { TagName = "feature"; Namespace = "http://jabber.org/protocol/disco#info"; }
+        public DiscoFeature(string var) : this() { Var = var; }
+        public string Var { get { return GetAttribute("var"); } set { SetAttribute("var", value); } }
+    }
+
     public class DiscoItemsIq : agsXMPP.protocol.Base.TypedIq<DiscoItems>
     {
         public DiscoItemsIq(IqType type) : base(type) { }
@@ -102,6 +110,7 @@ namespace agsXMPP.protocol.iq.disco
 
     public class DiscoInfoIq : agsXMPP.protocol.Base.TypedIq<DiscoInfo>
     {
+        public DiscoInfoIq() { }
         public DiscoInfoIq(IqType type) : base(type) { }
     }
 }

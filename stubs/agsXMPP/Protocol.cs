@@ -149,6 +149,13 @@ namespace agsXMPP.protocol.iq.register
         public Register() { TagName = "query"; Namespace = "jabber:iq:register"; }
         public string Username { get { return GetTag("username"); } set { SetTag("username", value); } }
         public string Password { get { return GetTag("password"); } set { SetTag("password", value); } }
+        public string Name { get { return GetTag("name"); } set { SetTag("name", value); } }
+        /// <summary>The remove child: the account is to be cancelled.</summary>
+        public bool RemoveAccount
+        {
+            get { return HasTag("remove"); }
+            set { if (value) SetTag("remove"); else RemoveTag("remove"); }
+        }
     }
 
     public class RegisterIq : agsXMPP.protocol.Base.TypedIq<Register>

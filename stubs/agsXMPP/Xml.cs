@@ -27,6 +27,7 @@ namespace agsXMPP.Factory
                 typeof(protocol.extensions.bytestreams.StreamHostUsed), typeof(protocol.extensions.bytestreams.Activate),
                 typeof(protocol.x.muc.User), typeof(protocol.x.muc.Item), typeof(protocol.x.muc.Status),
                 typeof(protocol.iq.disco.DiscoItems), typeof(protocol.iq.disco.DiscoItem), typeof(protocol.iq.disco.DiscoInfo),
+                typeof(protocol.iq.disco.DiscoFeature),
             };
             foreach (Type t in types)
             {

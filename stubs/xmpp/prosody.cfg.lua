@@ -52,3 +52,7 @@ Component "siteroom.localhost" "muc"
 Component "proxy.localhost" "proxy65"
     proxy65_address = "127.0.0.1"
     proxy65_acl = { "localhost" }
+-- The IM gateways (stubs/xmpp/modules/mod_im_gateway.lua).
+Component "api.localhost" "im_gateway"
+Component "qq.localhost" "im_gateway"
+Component "fetion.localhost" "im_gateway"

@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using agsXMPP;
+using agsXMPP.protocol.client;
+using agsXMPP.protocol.iq.disco;
+using agsXMPP.protocol.iq.register;
+using agsXMPP.protocol.iq.roster;
+using agsXMPP.Xml.Dom;
+using BRILETOR;
+using BRILETOR.UI;
+using BRILETOR.UserControl;
+using DevExpress.Utils.Design;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using IxdaVia;
+using JALLEVIO.Chat;
+using Xunit;
+using static Tests.Ui;
+using Message = agsXMPP.protocol.client.Message;
+
+namespace Tests
+{
+    /// <summary>
+    /// The IM gateways (012) as the main window hosts them, logged in as 1001: accounts bound and
+    /// unbound in the account window, the contact list of a gateway and what its menus do.
+    /// </summary>
+    [Collection("AgsConnection")]
+    public class GatewayTests : IDisposable
+    {
+        private static readonly IMtype[] s_Gateways = { IMtype.api, IMtype.QQ, IMtype.fetion };
+        private readonly List<string> m_Dialogs = new List<string>();
+        private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly Form m_Host = new Form { Width = 700, Height = 600 };
+        private readonly IM m_IM = new IM();
+        private readonly Dictionary<IMtype, UserControlLinkMan> m_Lists = new Dictionary<IMtype, UserControlLinkMan>();
+        private readonly List<Element> m_Got = new List<Element>();
+        private XmppClientConnection m_Friend;
+        private string m_Input;
+
+        private static AgsConnection Con { get { return AgsConnection.CurrentAgsConnection; } }
+
+        public GatewayTests()
+        {
+            Servers.Start();
+            Con.InitConnection();
+            Con.Login("localhost", "127.0.0.1", 5222, XmppTests.User, XmppTests.Password, false, 10, XmppResourseType.Phone);
+            Assert.True(Pump(() => Con.ConnectionState == XmppConnectionState.SessionStarted, 15000));
+            Con.IsStartOk = true;
+            Forget();
+            m_IM.onRestImControlEvent += list => { m_Lists[list.ImType] = list; list.Dock = DockStyle.Left; m_Host.Controls.Add(list); };
+            m_IM.onRemoveUserControlLinkManEvent += type => { m_Host.Controls.Remove(m_Lists[type]); m_Lists.Remove(type); };
+            m_Timer.Tick += delegate
+            {
+                AnswerMessageBoxes(m_Dialogs);
+                // PubUtil.InputBox: the friend's account asked for.
+                foreach (XtraForm f in Application.OpenForms.OfType<XtraForm>().Where(f => f.Modal && f.Controls.OfType<MemoEdit>().Any()).ToList())
+                {
+                    f.Controls.OfType<MemoEdit>().Single().Text = m_Input;
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            m_Timer.Start();
+            m_Host.Show();
+            m_IM.InitIm();
+        }
+
+        public void Dispose()
+        {
+            m_IM.UnInit();
+            Forget();
+            if (m_Friend != null)
+            {
+                m_Friend.IqGrabber.SendIq(new RegisterIq(IqType.set, new Jid("qq.localhost")) { Query = { RemoveAccount = true } }, 10000);
+                m_Friend.Close();
+            }
+            Con.IsStartOk = false;
+            m_Host.Dispose();
+            m_Timer.Dispose();
+        }
+
+        /// <summary>What earlier runs left: 1001's bindings and his gateway contacts.</summary>
+        private void Forget()
+        {
+            foreach (IMtype type in s_Gateways)
+                Con.SendIQGrabber(new RegisterIq(IqType.set, new Jid(type.ToString().ToLower() + ".localhost")) { Query = { RemoveAccount = true } });
+            foreach (RosterItem item in Roster().Where(i => i.Jid.Server != "localhost"))
+                Con.XmppCon.RosterManager.RemoveRosterItem(item.Jid);
+        }
+
+        private static List<RosterItem> Roster()
+        {
+            return Con.SendIQGrabber(new RosterIq(IqType.get)).Query.SelectElements<RosterItem>();
+        }
+
+        private static bool Registered(IMtype type)
+        {
+            DiscoInfoIq disco = new DiscoInfoIq(IqType.get) { To = new Jid(type.ToString().ToLower() + ".localhost") };
+            return Con.SendIQGrabber(disco).Query.SelectElements<DiscoFeature>().Any(f => f.Var == "jabber:iq:registered");
+        }
+
+        /// <summary>Binds the account as the user does: the account window, its bind window.</summary>
+        private Frm_AccountList Bind(IMtype type, string account)
+        {
+            m_IM.OpenAccount();
+            Frm_AccountList accounts = Application.OpenForms.OfType<Frm_AccountList>().Single();
+            accounts.BeginInvoke(new Action(() =>
+            {
+                Frm_RegisterAccount reg = Application.OpenForms.OfType<Frm_RegisterAccount>().Single();
+                ImageComboBoxEdit kind = Get<ImageComboBoxEdit>(reg, "cmbIMtype");
+                kind.SelectedItem = kind.Properties.Items.Cast<ImageComboBoxItem>().Single(i => i.Description == type.ToString());
+                Get<TextEdit>(reg, "txtAccount").Text = account;
+                Get<TextEdit>(reg, "txtPassWord").Text = "123";
+                Raise(Get<SimpleButton>(reg, "butReg"), "OnClick", EventArgs.Empty);
+            }));
+            Raise(Get<SimpleButton>(accounts, "butAdd"), "OnClick", EventArgs.Empty);
+            Assert.True(Pump(() => m_Lists.ContainsKey(type), 10000));
+            return accounts;
+        }
+
+        /// <summary>1001's QQ contacts: 甲 in the group 同学, 乙 in none; then his QQ account bound.</summary>
+        private UserControlLinkMan Contacts()
+        {
+            Con.XmppCon.RosterManager.AddRosterItem(new Jid("jia\\40x.com@qq.localhost"), "甲", "同学");
+            Con.XmppCon.RosterManager.AddRosterItem(new Jid("yi@qq.localhost"), "乙");
+            Con.XmppCon.RosterManager.AddRosterItem(new Jid("bing@api.localhost"), "丙");
+            Bind(IMtype.QQ, "u1001");
+            return m_Lists[IMtype.QQ];
+        }
+
+        private static DXTreeView Tree(UserControlLinkMan list)
+        {
+            return Get<DXTreeView>(list, "treeGroup");
+        }
+
+        private static TreeNode Node(UserControlLinkMan list, string text)
+        {
+            return Tree(list).Nodes.Cast<TreeNode>().SelectMany(g => new[] { g }.Concat(g.Nodes.Cast<TreeNode>())).Single(n => n.Text == text);
+        }
+
+        /// <summary>Right-clicks the node and picks the menu's item (an item of a sub menu after ">").</summary>
+        private static void Menu(UserControlLinkMan list, TreeNode node, string item)
+        {
+            DXTreeView tree = Tree(list);
+            tree.ExpandAll();
+            Raise(tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+            ContextMenuStrip menu = Get<ContextMenuStrip>(list, node.Level == 0 ? "popGroup" : "popFriend");
+            string[] path = item.Split('>');
+            ToolStripMenuItem picked = menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == path[0]);
+            if (path.Length > 1) picked = picked.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == path[1]);
+            picked.PerformClick();
+            menu.Close();
+        }
+
+        private static RosterItem Item(string jid)
+        {
+            return Roster().SingleOrDefault(i => i.Jid.Bare == jid);
+        }
+
+        /// <summary>1002, bound on the QQ gateway as the account; what he is sent is kept in m_Got.</summary>
+        private void Friend(string account)
+        {
+            m_Friend = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.Other, Password = XmppTests.Password, Resource = "test" };
+            ManualResetEvent ready = new ManualResetEvent(false);
+            m_Friend.OnLogin += s => ready.Set();
+            m_Friend.OnMessage += (s, m) => { lock (m_Got) m_Got.Add(m); };
+            m_Friend.OnPresence += (s, p) => { lock (m_Got) m_Got.Add(p); };
+            m_Friend.Open();
+            Assert.True(ready.WaitOne(10000));
+            m_Friend.Send(new Presence(ShowType.NONE, "", 100));
+            RegisterIq reg = new RegisterIq(IqType.set, new Jid("qq.localhost"));
+            reg.Query.Username = account;
+            reg.Query.Password = "456";
+            Assert.Equal(IqType.result, m_Friend.IqGrabber.SendIq(reg, 10000).Type);
+        }
+
+        private T WaitFor<T>(Func<T, bool> match) where T : Element
+        {
+            T found = null;
+            Pump(() => { lock (m_Got) found = m_Got.OfType<T>().FirstOrDefault(match); return found != null; }, 10000);
+            return found;
+        }
+
+        [Theory]
+        [InlineData(IMtype.api)]
+        [InlineData(IMtype.QQ)]
+        [InlineData(IMtype.fetion)]
+        public void BindsAnAccountOnTheGateway(IMtype type)
+        {
+            Frm_AccountList accounts = Bind(type, "u1001");
+            Assert.True(Registered(type));
+            Assert.Equal(new object[] { type + " u1001" }, Get<ListBoxControl>(accounts, "lstAccount").Items.Cast<object>().ToArray());
+        }
+
+        [Fact]
+        public void UnbindsTheSelectedAccount()
+        {
+            Frm_AccountList accounts = Bind(IMtype.fetion, "u1001");
+            ListBoxControl list = Get<ListBoxControl>(accounts, "lstAccount");
+            list.SelectedIndex = 0;
+            Raise(Get<SimpleButton>(accounts, "butRemove"), "OnClick", EventArgs.Empty);
+            Assert.True(Pump(() => !m_Lists.ContainsKey(IMtype.fetion), 10000));
+            Assert.Empty(list.Items);
+            Assert.False(Registered(IMtype.fetion));
+        }
+
+        [Fact]
+        public void ListsTheGatewaysContactsInTheirGroupsAgainAtTheNextStart()
+        {
+            UserControlLinkMan list = Contacts();
+            m_IM.UnInit();
+            m_IM.InitIm();
+            Assert.NotSame(list, m_Lists[IMtype.QQ]);
+            list = m_Lists[IMtype.QQ];
+            Assert.Equal(new[] { "默认组:乙", "同学:甲" }, Tree(list).Nodes.Cast<TreeNode>()
+                .SelectMany(g => g.Nodes.Cast<TreeNode>().Select(n => g.Text + ":" + n.Text)).OrderBy(s => s).ToArray());
+            Assert.Equal("甲", m_IM.GetNickByJid(new Jid("jia\\40x.com@qq.localhost")));
+            Assert.False(m_Lists.ContainsKey(IMtype.api));
+        }
+
+        [Fact]
+        public void RenamesAContact()
+        {
+            UserControlLinkMan list = Contacts();
+            TreeNode jia = Node(list, "甲");
+            Menu(list, jia, "修改昵称");
+            Assert.True(Tree(list).LabelEdit);
+            typeof(TreeView).GetMethod("OnAfterLabelEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Tree(list), new object[] { new NodeLabelEditEventArgs(jia, "老甲") });
+            Assert.True(Pump(() => Item("jia\\40x.com@qq.localhost").Name == "老甲", 5000));
+            Assert.Equal(new[] { "同学" }, Item("jia\\40x.com@qq.localhost").GetGroups());
+        }
+
+        [Fact]
+        public void DeletesAContactAfterAsking()
+        {
+            UserControlLinkMan list = Contacts();
+            Menu(list, Node(list, "乙"), "删除好友");
+            Assert.Contains(m_Dialogs, d => d.Contains("你确定要删除好友[乙]吗?"));
+            Assert.True(Pump(() => Item("yi@qq.localhost") == null, 5000));
+            Assert.DoesNotContain(Tree(list).Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()), n => n.Text == "乙");
+        }
+
+        [Fact]
+        public void MovesAContactToAnotherGroup()
+        {
+            UserControlLinkMan list = Contacts();
+            Menu(list, Node(list, "乙"), "移到组>同学");
+            Assert.Equal("同学", Node(list, "乙").Parent.Text);
+            Assert.True(Pump(() => Item("yi@qq.localhost").GetGroups().SequenceEqual(new[] { "同学" }), 5000));
+        }
+
+        [Fact]
+        public void AddsAFriendWhoIsAskedOnHisNetwork()
+        {
+            Friend("bing@x.com");
+            UserControlLinkMan list = Contacts();
+            m_Input = "bing@x.com";
+            Menu(list, Node(list, "同学"), "添加好友");
+            Assert.Equal("同学", Node(list, "bing@x.com").Parent.Text);
+            Assert.True(Pump(() => Item("bing\\40x.com@qq.localhost")?.GetGroups().SequenceEqual(new[] { "同学" }) == true, 5000));
+            // The gateway asks the friend, who is bound on it, from 1001's account there.
+            Assert.NotNull(WaitFor<Presence>(p => p.Type == PresenceType.subscribe && p.From.Bare == "u1001@qq.localhost"));
+        }
+
+        [Fact]
+        public void OpensAChatWithAContactWhichTheGatewayCarries()
+        {
+            Friend("yi");
+            UserControlLinkMan list = Contacts();
+            Util.InitFont();
+            Util.CtrlEnter = true;
+            UcDisplay display = new UcDisplay { Dock = DockStyle.Fill };
+            display.updateTag("1001");
+            m_Host.Controls.Add(display);
+            // The main window opens a chat pane for the contact double-clicked.
+            list.onInstantHandlerEvent += (jid, nick, type, status) => display.add_ChatToolForm(nick, jid);
+            Tree(list).ExpandAll();
+            Tree(list).SelectedNode = Node(list, "乙");
+            Raise(Tree(list), "OnDoubleClick", EventArgs.Empty);
+            UcChatTool pane = Get<UcChatControlAdd>(display, "ucChatControlAdd1").GetUcChatToolByJid(new Jid("yi@qq.localhost"));
+            ExRichTextBox box = Get<ExRichTextBox>(pane, "rtx_InfoDisp");
+            box.Text = "你好";
+            Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Return));
+            Message got = WaitFor<Message>(m => m.Body == "你好");
+            Assert.NotNull(got);
+            Assert.Equal("u1001@qq.localhost", got.From.Bare);
+
+            Message answer = null;
+            AgsConnection.MessageEventHandler take = (s, m) => { if (m.Body == "好") answer = m; };
+            Con.OnMessage += take;
+            m_Friend.Send(new Message(got.From, MessageType.chat, "好"));
+            Assert.True(Pump(() => answer != null, 10000));
+            Con.OnMessage -= take;
+            Assert.Equal("yi@qq.localhost", answer.From.Bare);
+        }
+    }
+}
