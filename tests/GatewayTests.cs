@@ -61,6 +61,11 @@ namespace Tests
                     f.Controls.OfType<MemoEdit>().Single().Text = m_Input;
                     f.DialogResult = DialogResult.OK;
                 }
+                foreach (frm_AddGroup f in Application.OpenForms.OfType<frm_AddGroup>().ToList())
+                {
+                    Get<TextEdit>(f, "txtGroupName").Text = m_Input;
+                    f.DialogResult = DialogResult.Yes;
+                }
             };
             m_Timer.Start();
             m_Host.Show();
@@ -214,8 +219,8 @@ namespace Tests
             m_IM.InitIm();
             Assert.NotSame(list, m_Lists[IMtype.QQ]);
             list = m_Lists[IMtype.QQ];
-            Assert.Equal(new[] { "默认组:乙", "同学:甲" }, Tree(list).Nodes.Cast<TreeNode>()
-                .SelectMany(g => g.Nodes.Cast<TreeNode>().Select(n => g.Text + ":" + n.Text)).OrderBy(s => s).ToArray());
+            Assert.Equal(new[] { "同学:甲", "默认组:乙" }, Tree(list).Nodes.Cast<TreeNode>()
+                .SelectMany(g => g.Nodes.Cast<TreeNode>().Select(n => g.Text + ":" + n.Text)).OrderBy(s => s, StringComparer.Ordinal).ToArray());
             Assert.Equal("甲", m_IM.GetNickByJid(new Jid("jia\\40x.com@qq.localhost")));
             Assert.False(m_Lists.ContainsKey(IMtype.api));
         }
@@ -234,13 +239,17 @@ namespace Tests
         }
 
         [Fact]
-        public void DeletesAContactAfterAsking()
+        public void AddsAGroupAndDeletesItOnlyWhileItIsEmpty()
         {
             UserControlLinkMan list = Contacts();
-            Menu(list, Node(list, "乙"), "删除好友");
-            Assert.Contains(m_Dialogs, d => d.Contains("你确定要删除好友[乙]吗?"));
-            Assert.True(Pump(() => Item("yi@qq.localhost") == null, 5000));
-            Assert.DoesNotContain(Tree(list).Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()), n => n.Text == "乙");
+            m_Input = "同事";
+            Menu(list, Node(list, "同学"), "新建组");
+            Assert.Equal(0, Node(list, "同事").Level);
+            Menu(list, Node(list, "同学"), "删除组");
+            Assert.Contains(m_Dialogs, d => d.Contains("不能删除带有联系人的组"));
+            Menu(list, Node(list, "同事"), "删除组");
+            Assert.Equal(new[] { "默认组", "同学" }, Tree(list).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            Assert.DoesNotContain(ToolBox.GroupList, g => g.GroupName == "同事");
         }
 
         [Fact]
