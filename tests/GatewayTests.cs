@@ -107,7 +107,7 @@ namespace Tests
         }
 
         /// <summary>Binds the account as the user does: the account window, its bind window.</summary>
-        private Frm_AccountList Bind(IMtype type, string account)
+        private Frm_AccountList Bind(IMtype type, string account, bool bound = true)
         {
             m_IM.OpenAccount();
             Frm_AccountList accounts = Application.OpenForms.OfType<Frm_AccountList>().Single();
@@ -121,7 +121,7 @@ namespace Tests
                 Raise(Get<SimpleButton>(reg, "butReg"), "OnClick", EventArgs.Empty);
             }));
             Raise(Get<SimpleButton>(accounts, "butAdd"), "OnClick", EventArgs.Empty);
-            Assert.True(Pump(() => m_Lists.ContainsKey(type), 10000));
+            if (bound) Assert.True(Pump(() => m_Lists.ContainsKey(type), 10000));
             return accounts;
         }
 
@@ -197,6 +197,16 @@ namespace Tests
             Frm_AccountList accounts = Bind(type, "u1001");
             Assert.True(Registered(type));
             Assert.Equal(new object[] { type + " u1001" }, Get<ListBoxControl>(accounts, "lstAccount").Items.Cast<object>().ToArray());
+        }
+
+        [Fact]
+        public void RefusesANetworkAccountWithAnotherPassword()
+        {
+            Friend("yi");
+            Bind(IMtype.QQ, "yi", false);
+            Assert.True(Pump(() => m_Dialogs.Any(d => d.Contains("绑定QQ帐号失败")), 10000));
+            Assert.False(m_Lists.ContainsKey(IMtype.QQ));
+            Assert.False(Registered(IMtype.QQ));
         }
 
         [Fact]
