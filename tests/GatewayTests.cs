@@ -272,7 +272,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AddsAFriendWhoIsAskedOnHisNetwork()
+        public void AddsAFriendWhoIsAskedOnHisNetworkAndShownOnceHeAgrees()
         {
             Friend("bing@x.com");
             UserControlLinkMan list = Contacts();
@@ -282,6 +282,11 @@ namespace Tests
             Assert.True(Pump(() => Item("bing\\40x.com@qq.localhost")?.GetGroups().SequenceEqual(new[] { "同学" }) == true, 5000));
             // The gateway asks the friend, who is bound on it, from 1001's account there.
             Assert.NotNull(WaitFor<Presence>(p => p.Type == PresenceType.subscribe && p.From.Bare == "u1001@qq.localhost"));
+            // Once he agrees, he is shown online.
+            Jid bing = new Jid("bing\\40x.com@qq.localhost");
+            Assert.Equal(PresenceType.unavailable, m_IM.GetPresence(bing));
+            m_Friend.Send(new Presence { Type = PresenceType.subscribed, To = new Jid("u1001@qq.localhost") });
+            Assert.True(Pump(() => m_IM.GetPresence(bing) == PresenceType.available, 5000));
         }
 
         [Fact]

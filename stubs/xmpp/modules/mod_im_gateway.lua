@@ -60,23 +60,31 @@ module:hook("iq/host/jabber:iq:register:query", function(event)
 	return true;
 end);
 
+-- The presence of the user's session of the highest priority (unavailable where he has none).
+local function presence_of(user, from, to)
+	local session = user and prosody.bare_sessions[user];
+	local top = session and session.top_resources and session.top_resources[1];
+	local pres = top and top.presence and st.clone(top.presence) or st.presence({ type = "unavailable" });
+	pres.attr.from, pres.attr.to = from, to;
+	return pres;
+end
+
 -- What a user sends to a contact goes to the user the contact's account is bound to, from the
--- sender's own account.
+-- sender's own account; a probe is answered with that user's presence, and so is an approval.
 local function carry(event)
 	local stanza = event.stanza;
 	if stanza.attr.type == "error" then return true; end
 	local node = jid_split(stanza.attr.to);
 	local mine, owner = bound[jid_bare(stanza.attr.from)], owners[account(node)];
 	if stanza.name == "presence" and stanza.attr.type == "probe" then
-		local session = owner and prosody.bare_sessions[owner];
-		local top = session and session.top_resources and session.top_resources[1];
-		local pres = top and top.presence and st.clone(top.presence) or st.presence({ type = "unavailable" });
-		pres.attr.from, pres.attr.to = stanza.attr.to, stanza.attr.from;
-		module:send(pres);
+		module:send(presence_of(owner, stanza.attr.to, stanza.attr.from));
 	elseif mine and owner then
 		local out = st.clone(stanza);
 		out.attr.from, out.attr.to = contact(mine.username), owner;
 		module:send(out);
+		if stanza.name == "presence" and stanza.attr.type == "subscribed" then
+			module:send(presence_of(jid_bare(stanza.attr.from), out.attr.from, owner));
+		end
 	elseif stanza.name == "message" then
 		module:send(st.error_reply(stanza, "cancel", "recipient-unavailable"));
 	end
