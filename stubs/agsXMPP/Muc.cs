@@ -1,7 +1,7 @@
 // Stand-in for the agsXMPP library's multi-user chat (agsXMPP.protocol.x.muc: the join element, the
 // occupant's user element with its item and status, invitations, the manager that creates rooms
 // and sends invitations and declines) and service discovery (agsXMPP.protocol.iq.disco: items and
-// info queries). Written from the program's calls.
+// info queries, with the features an entity offers). Written from the program's calls.
 using System.Collections.Generic;
 using agsXMPP.protocol.client;
 using agsXMPP.Xml.Dom;
