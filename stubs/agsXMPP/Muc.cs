@@ -1,7 +1,7 @@
 // Stand-in for the agsXMPP library's multi-user chat (agsXMPP.protocol.x.muc: the join element, the
 // occupant's user element with its item and status, invitations, the manager that creates rooms
 // and sends invitations and declines) and service discovery (agsXMPP.protocol.iq.disco: items and
-// info queries). Written from the program's calls.
+// info queries, with the features an entity offers). Written from the program's calls.
 using System.Collections.Generic;
 using agsXMPP.protocol.client;
 using agsXMPP.Xml.Dom;
@@ -95,6 +95,14 @@ namespace agsXMPP.protocol.iq.disco
         public DiscoInfo() { TagName = "query"; Namespace = "http://jabber.org/protocol/disco#info"; }
     }
 
+    /// <summary>A feature an entity offers (its namespace in var).</summary>
+    public class DiscoFeature : Element
+    {
+        public DiscoFeature() { TagName = "feature"; Namespace = "http://jabber.org/protocol/disco#info"; }
+        public DiscoFeature(string var) : this() { Var = var; }
+        public string Var { get { return GetAttribute("var"); } set { SetAttribute("var", value); } }
+    }
+
     public class DiscoItemsIq : agsXMPP.protocol.Base.TypedIq<DiscoItems>
     {
         public DiscoItemsIq(IqType type) : base(type) { }
@@ -102,6 +110,7 @@ namespace agsXMPP.protocol.iq.disco
 
     public class DiscoInfoIq : agsXMPP.protocol.Base.TypedIq<DiscoInfo>
     {
+        public DiscoInfoIq() { }
         public DiscoInfoIq(IqType type) : base(type) { }
     }
 }
