@@ -696,23 +696,23 @@ namespace MineTia.Operation
             switch (showType)
             {
                 case ShowType.NONE:
-                    m_Frm_Main.m_ComOperation.ComSkype.SkypeIm.SetStatus(JALLEVIO_Skype.model.SkypeStatusType.Online);
-                    m_Frm_Main.m_ComOperation.ComQQ.QqIm.SetStatus(LumaQQ.NET.QQStatus.Online);
+                    m_Frm_Main.m_ComOperation.ComSkype.SkypeIm.SetStatus(LannoZo.model.SkypeStatusType.Online);
+                    m_Frm_Main.m_ComOperation.ComQQ.QqIm.SetStatus(LumaQQ.NET.QQStatus.ONLINE);
                     break;
                 case ShowType.away:
-                    m_Frm_Main.m_ComOperation.ComSkype.SkypeIm.SetStatus(JALLEVIO_Skype.model.SkypeStatusType.Away);
-                    m_Frm_Main.m_ComOperation.ComQQ.QqIm.SetStatus(LumaQQ.NET.QQStatus.Away);
+                    m_Frm_Main.m_ComOperation.ComSkype.SkypeIm.SetStatus(LannoZo.model.SkypeStatusType.Away);
+                    m_Frm_Main.m_ComOperation.ComQQ.QqIm.SetStatus(LumaQQ.NET.QQStatus.AWAY);
                     break;
                 case ShowType.chat:
                     break;
                 case ShowType.dnd:
-                    m_Frm_Main.m_ComOperation.ComSkype.SkypeIm.SetStatus(JALLEVIO_Skype.model.SkypeStatusType.DND);
+                    m_Frm_Main.m_ComOperation.ComSkype.SkypeIm.SetStatus(LannoZo.model.SkypeStatusType.DND);
                     // QQ has no do-not-disturb state here, so dnd maps to Away for QQ.
-                    m_Frm_Main.m_ComOperation.ComQQ.QqIm.SetStatus(LumaQQ.NET.QQStatus.Away);
+                    m_Frm_Main.m_ComOperation.ComQQ.QqIm.SetStatus(LumaQQ.NET.QQStatus.AWAY);
                     break;
                 case ShowType.xa:
-                    m_Frm_Main.m_ComOperation.ComSkype.SkypeIm.SetStatus(JALLEVIO_Skype.model.SkypeStatusType.Offline);
-                    m_Frm_Main.m_ComOperation.ComQQ.QqIm.SetStatus(LumaQQ.NET.QQStatus.Hidden);
+                    m_Frm_Main.m_ComOperation.ComSkype.SkypeIm.SetStatus(LannoZo.model.SkypeStatusType.Offline);
+                    m_Frm_Main.m_ComOperation.ComQQ.QqIm.SetStatus(LumaQQ.NET.QQStatus.HIDDEN);
                     break;
             }
         }

@@ -82,11 +82,11 @@ namespace MineTia.com
         /// </summary>
         void _ucDisPlayInstant_onSendQQMsg(string myQQ, string fromQQ, string msg,bool isTemp)
         {
-            JALLEVIO_QQ.Model.Message _msg = new JALLEVIO_QQ.Model.Message();
+            PRITETRA.Model.Message _msg = new PRITETRA.Model.Message();
             _msg.MyQQ = myQQ;
             _msg.FromQQ = fromQQ;
             _msg.Msg = msg;
-            _msg.MsgType = isTemp?JALLEVIO_QQ.Model.MessageType.Temp:JALLEVIO_QQ.Model.MessageType.Stranger;
+            _msg.MsgType = isTemp?PRITETRA.Model.MessageType.Temp:PRITETRA.Model.MessageType.Stranger;
             m_Frm_Main.m_ComOperation.ComQQ.QqIm.SendMsg(_msg);
         }
 

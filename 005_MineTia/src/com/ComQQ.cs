@@ -1,8 +1,8 @@
-using JALLEVIO_QQ.Model;
+using PRITETRA.Model;
 using System;
 using System.Collections.Generic;
 using agsXMPP.protocol.client;
-using JALLEVIO_QQ.UserControl;
+using PRITETRA.UserControl;
 using MineTia.Operation;
 using agsXMPP.Xml.Dom;
 using IxdaVia;
@@ -14,12 +14,12 @@ namespace MineTia.com
     {
 
         Frm_Main m_Frm_Main;
-        private JALLEVIO_QQ.QQIm _qqIm = null;
+        private PRITETRA.QQIm _qqIm = null;
 
         /// <summary>
         /// Access creates the QQIm instance but does not subscribe its events; InItQQ does that.
         /// </summary>
-        public JALLEVIO_QQ.QQIm QqIm
+        public PRITETRA.QQIm QqIm
         {
             get
             {
@@ -39,7 +39,7 @@ namespace MineTia.com
         {
             if (_qqIm == null)
             {
-                _qqIm = new JALLEVIO_QQ.QQIm();
+                _qqIm = new PRITETRA.QQIm();
 
             }
         }
@@ -117,7 +117,7 @@ namespace MineTia.com
         /// QQ events can arrive off the UI thread, so the call is re-posted to the form's thread
         /// before any control is touched.
         /// </summary>
-        void _qqIm_onReceiveMessage(JALLEVIO_QQ.Model.Message msg)
+        void _qqIm_onReceiveMessage(PRITETRA.Model.Message msg)
         {
             if (m_Frm_Main.InvokeRequired)
             {
@@ -133,7 +133,7 @@ namespace MineTia.com
             // message.
             agsXMPP.protocol.client.PresenceType _type = _qqIm.GetUserIsOnline(msg.MyQQ, msg.FromQQ) ? agsXMPP.protocol.client.PresenceType.available : agsXMPP.protocol.client.PresenceType.unavailable;
             m_Frm_Main.m_PublicOperation.ReceiveMsg(_msg);
-            m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.ReceiveInfo(_msg, _type, msg.MyQQ, (msg.MsgType == JALLEVIO_QQ.Model.MessageType.Temp));
+            m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.ReceiveInfo(_msg, _type, msg.MyQQ, (msg.MsgType == PRITETRA.Model.MessageType.Temp));
         }
         void _qqIm_onQQUc(QQUc qqUc)
         {

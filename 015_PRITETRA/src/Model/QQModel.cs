@@ -23,7 +23,11 @@ namespace PRITETRA.Model
         /// </summary>
         Unkown = -1,
         Normal,
-        Temp
+        Temp,
+        /// <summary>
+        /// 陌生人: a message the agent sends outside a temporary session.
+        /// </summary>
+        Stranger
     }
     /// <summary>
     /// 接收到消息的回调析构

@@ -14,7 +14,7 @@ using NorvoVik;
 using PRITETRA.Model;
 using PRITETRA.UI;
 
-using JALLEVIO_Data;
+using DataHandler;
 
 namespace PRITETRA.Operation
 {

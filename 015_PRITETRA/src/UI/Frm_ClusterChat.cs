@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using LumaQQ.NET;
-using LumaQQ.NET.Utils;
 using LumaQQ.NET.Events;
 using LumaQQ.NET.Entities;
 using LumaQQ.NET.Packets;
@@ -11,12 +10,12 @@ using LumaQQ.NET.Packets.Out;
 using PRITETRA.Model;
 using PRITETRA.UserControl;
 using PRITETRA.Operation;
-using PRITETRA.AXCore;
 
 using NorvoVik;
 
 using DataHandler;
 using DevExpress.Skins;
+using DevExpress.XtraEditors;
 
 
 namespace PRITETRA.UI
@@ -32,4 +31,24 @@ namespace PRITETRA.UI
     /// be opened for that cluster.
     /// </summary>
     public delegate void d_OpenClusterChat(QQClient client, QQUser user, uint cid, object sender, QQEventArgs<ReceiveIMPacket, OutPacket> e);
+
+    /// <summary>
+    /// 群聊天窗口 of a bound account (user) for cluster cid, kept by ClusterChatManager until closed.
+    /// </summary>
+    public class Frm_ClusterChat : XtraForm
+    {
+        private QQClient m_client;
+
+        public Frm_ClusterChat(QQClient client, QQUser user, uint cid)
+        {
+            m_client = client;
+            User = user;
+            ClusterID = cid;
+            Text = "QQ群 " + cid;
+            ClusterChatManager.Add(this);
+        }
+
+        internal QQUser User { get; private set; }
+        internal uint ClusterID { get; private set; }
+    }
 }

@@ -1,4 +1,5 @@
 using IxdaVia;
+using Util = LannoZo.model.Util;
 using LannoZo.model;
 using Db4objects.Db4o.Query;
 using Db4objects.Db4o;

@@ -1,0 +1,126 @@
+using System.Collections.Generic;
+using LumaQQ.NET;
+using LumaQQ.NET.Events;
+using LumaQQ.NET.Packets;
+using LumaQQ.NET.Packets.In;
+using PRITETRA.Model;
+using PRITETRA.UserControl;
+
+namespace PRITETRA.Operation
+{
+    /// <summary>
+    /// 一个QQ帐户的客户端: logs the account in and turns the QQ client's events into the plug-in's.
+    /// </summary>
+    class QQClientOp
+    {
+        private QQClient m_client;
+        private string m_qq;
+        /// <summary>好友的上线状态</summary>
+        private Dictionary<string, bool> m_online = new Dictionary<string, bool>();
+        /// <summary>已经发过消息的联系人</summary>
+        private List<string> m_started = new List<string>();
+
+        internal event WeatherHandler onWeatherSuccessed;
+        internal event QQUcHandler onQQUc;
+        internal event ReceiveMessageHandler onReceiveMessage;
+        internal event StartMessageHandler onStartMessage;
+        internal event LoginErrorHandler onLoginError;
+        internal event OnLineChangerHandler onOnlineChanger;
+        internal event GetFriendInfoAllHandler onGetFriendInfoAll;
+
+        internal QQClientOp(string qq, string pwd)
+        {
+            m_qq = qq;
+            m_client = new QQClient(new QQUser(int.Parse(qq), pwd));
+            m_client.LoginSuccessed += m_client_LoginSuccessed;
+            m_client.LoginFailed += m_client_LoginFailed;
+            m_client.ReceiveNormalIM += m_client_ReceiveNormalIM;
+            m_client.FriendChangeStatus += m_client_FriendChangeStatus;
+            m_client.FriendManager.GetUserInfoSuccessed += FriendManager_GetUserInfoSuccessed;
+        }
+
+        internal void Login()
+        {
+            m_client.Login();
+        }
+
+        internal void Close()
+        {
+            m_client.Logout();
+        }
+
+        /// <summary>
+        /// 发送消息: a temporary-session message as such, any other as a normal one.
+        /// </summary>
+        internal void SendMsg(Message msg)
+        {
+            m_client.SendIM(int.Parse(msg.FromQQ), msg.Msg, msg.MsgType == MessageType.Temp);
+        }
+
+        internal bool GetUserIsOnline(string qq)
+        {
+            lock (m_online)
+                return m_online.ContainsKey(qq) && m_online[qq];
+        }
+
+        internal void GetFriendInfo(string qq)
+        {
+            m_client.FriendManager.GetUserInfo(int.Parse(qq));
+        }
+
+        internal void SetStatus(QQStatus status)
+        {
+            m_client.ChangeStatus(status);
+        }
+
+        void m_client_LoginSuccessed(object sender, QQEventArgs<LoginReplyPacket, OutPacket> e)
+        {
+            if (onQQUc != null)
+                onQQUc(new QQUc(m_client));
+        }
+
+        void m_client_LoginFailed(object sender, QQEventArgs<LoginReplyPacket, OutPacket> e)
+        {
+            if (onLoginError != null)
+                onLoginError(m_qq, e.InPacket.ReplyMessage);
+        }
+
+        void m_client_FriendChangeStatus(object sender, QQEventArgs<FriendChangeStatusPacket, OutPacket> e)
+        {
+            string qq = e.InPacket.QQ.ToString();
+            bool isOnline = e.InPacket.Status != QQStatus.OFFLINE;
+            lock (m_online)
+                m_online[qq] = isOnline;
+            if (onOnlineChanger != null)
+                onOnlineChanger(qq, isOnline);
+        }
+
+        /// <summary>
+        /// 收到消息: the first one from a contact is announced with onStartMessage before it is passed on.
+        /// </summary>
+        void m_client_ReceiveNormalIM(object sender, QQEventArgs<ReceiveIMPacket, OutPacket> e)
+        {
+            string fromQQ = e.InPacket.Sender.ToString();
+            if (!m_started.Contains(fromQQ))
+            {
+                m_started.Add(fromQQ);
+                if (onStartMessage != null)
+                    onStartMessage(m_qq, fromQQ, m_qq, fromQQ, GetUserIsOnline(fromQQ));
+            }
+            Message msg = new Message();
+            msg.MyQQ = m_qq;
+            msg.FromQQ = fromQQ;
+            msg.Nick = fromQQ;
+            msg.Msg = e.InPacket.Message;
+            msg.MsgType = e.InPacket.Temp ? MessageType.Temp : MessageType.Normal;
+            if (onReceiveMessage != null)
+                onReceiveMessage(msg);
+        }
+
+        void FriendManager_GetUserInfoSuccessed(object sender, QQEventArgs<GetUserInfoReplyPacket, OutPacket> e)
+        {
+            if (onGetFriendInfoAll != null)
+                onGetFriendInfoAll(e.InPacket.ContactInfo);
+        }
+    }
+}
