@@ -1,6 +1,7 @@
 // Stand-in for LumaQQ.NET, the QQ network client library. The QQ servers can't be had: this is a
 // plain QQ network inside the process. Every client that logs in is on it; an IM sent to a number
-// logged in here reaches that client, and its status is seen by the others. Replies and events come
+// logged in here reaches that client, and its status is seen by the others; a number is logged in
+// once at a time. Replies and events come
 // on the network's own thread, one after another, as the servers' would. Called members only.
 using System;
 using System.Collections.Concurrent;
@@ -21,12 +22,10 @@ namespace LumaQQ.NET
         public QQUser(int qq, string password)
         {
             QQ = qq;
-            Password = password;
             Status = QQStatus.OFFLINE;
         }
 
         public int QQ { get; private set; }
-        public string Password { get; private set; }
         public QQStatus Status { get; internal set; }
     }
 
@@ -59,28 +58,30 @@ namespace LumaQQ.NET
 
         internal void Post(Action a) { s_Events.Add(a); }
 
-        /// <summary>Logs in (an empty password is refused); the others on the network see it online.</summary>
+        /// <summary>Logs in; a number already logged in on the network is refused. The others see it online.</summary>
         public void Login()
         {
             Post(delegate
             {
-                if (string.IsNullOrEmpty(QQUser.Password))
-                {
-                    LoginFailed?.Invoke(this, new QQEventArgs<LoginReplyPacket, OutPacket>(this, new LoginReplyPacket { ReplyMessage = "密码错误" }, null));
-                    return;
-                }
+                Thread.Sleep(200); // the servers' answer takes a while
                 List<QQClient> others;
                 lock (s_Online)
                 {
-                    others = s_Online.FindAll(c => c.QQUser.QQ != QQUser.QQ);
-                    s_Online.Add(this);
+                    others = s_Online.FindAll(c => c != this);
+                    if (s_Online.Contains(this) || others.Exists(c => c.QQUser.QQ == QQUser.QQ)) others = null;
+                    else s_Online.Add(this);
+                }
+                if (others == null)
+                {
+                    LoginFailed?.Invoke(this, new QQEventArgs<LoginReplyPacket, OutPacket>(this, new LoginReplyPacket { ReplyMessage = "已在别处登录" }, null));
+                    return;
                 }
                 QQUser.Status = QQStatus.ONLINE;
                 LoginSuccessed?.Invoke(this, new QQEventArgs<LoginReplyPacket, OutPacket>(this, new LoginReplyPacket(), null));
                 foreach (QQClient other in others)
                 {
-                    StatusTo(other.QQUser, this);
                     StatusTo(QQUser, other);
+                    StatusTo(other.QQUser, this);
                 }
             });
         }
@@ -106,7 +107,7 @@ namespace LumaQQ.NET
 
         private List<QQClient> Others()
         {
-            lock (s_Online) return s_Online.FindAll(c => c.QQUser.QQ != QQUser.QQ);
+            lock (s_Online) return s_Online.FindAll(c => c != this);
         }
 
         /// <summary>Sends an IM (temp: in a temporary session) to every client of that number on the network.</summary>

@@ -158,6 +158,8 @@ namespace PRITETRA.UI
             string qq = imageListQQ.SelectedValue.ToString();
             if (qq != null && !qq.Equals(""))
             {
+                // The entry is offline, so its number is cut at the "[note]" suffix as above.
+                qq = qq.Substring(0, qq.IndexOf('['));
                 if (onLogin != null) onLogin(qq);
             }
         }
