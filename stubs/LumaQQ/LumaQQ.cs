@@ -1,8 +1,8 @@
 // Stand-in for LumaQQ.NET, the QQ network client library. The QQ servers can't be had: this is a
-// plain QQ network inside the process. Every client that logs in is on it; an IM sent to a number
-// logged in here reaches that client, and its status is seen by the others; a number is logged in
-// once at a time. Replies and events come
-// on the network's own thread, one after another, as the servers' would. Called members only.
+// plain QQ network inside the process. Every client that logs in is on it (a number once at a
+// time); an IM sent to a number logged in here reaches that client, and its status is seen by the
+// others. Replies and events come on the network's own thread, one after another, as the servers'
+// would. Called members only.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -88,14 +88,21 @@ namespace LumaQQ.NET
 
         public void Logout()
         {
-            lock (s_Online) s_Online.Remove(this);
-            ChangeStatus(QQStatus.OFFLINE);
+            bool was;
+            lock (s_Online) was = s_Online.Remove(this);
+            QQUser.Status = QQStatus.OFFLINE;
+            if (was) Broadcast();
         }
 
         /// <summary>The others on the network see the new status (hidden is seen as offline).</summary>
         public void ChangeStatus(QQStatus status)
         {
             QQUser.Status = status;
+            if (IsLoggedIn) Broadcast();
+        }
+
+        private void Broadcast()
+        {
             foreach (QQClient other in Others()) Post(() => StatusTo(QQUser, other));
         }
 
