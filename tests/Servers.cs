@@ -28,6 +28,7 @@ namespace Tests
             lock (typeof(Servers))
             {
                 if (s_Started) return;
+                Environment.SetEnvironmentVariable("CUPS_SERVER", "127.0.0.1:2631");
                 if (!Directory.Exists("/dev/snd"))
                     Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(Root, "stubs", "alsa.conf"));
                 Process p = Process.Start(new ProcessStartInfo("bash", Path.Combine(Root, "stubs", "start")) { UseShellExecute = false });
