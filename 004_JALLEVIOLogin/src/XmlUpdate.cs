@@ -23,6 +23,12 @@ namespace JALLEVIO.Login
             return GetXmlString(FilePath, ElementName, null, false);
         }
 
+        public static string GetXmlString(string FilePath, string ElementName, string FatherElementName)
+        {
+            // A value under a parent element, kept in plain text (the hot keys).
+            return GetXmlString(FilePath, ElementName, FatherElementName, false);
+        }
+
         public static bool SetXmlString(string FilePath, string ElementName, string FatherElementName, string Text)
         {
             return SetXmlString(FilePath, ElementName, FatherElementName, Text, false);

@@ -36,6 +36,14 @@ namespace MineTia
         /// 退出系统事件
         /// </summary>
         public event Handler onExitSystem;
+        /// <summary>
+        /// 注销、超时、重新登录后关闭：回到登录窗口
+        /// </summary>
+        public event MethodInvoker CloseApp;
+        /// <summary>
+        /// 退出系统后关闭：结束程序
+        /// </summary>
+        public event MethodInvoker exitApp;
 
         private System.ComponentModel.IContainer components = null;
 

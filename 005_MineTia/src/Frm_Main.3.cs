@@ -12,22 +12,18 @@ using System.IO;
 using System.Web;
 using agsXMPP;
 using RosterItem = agsXMPP.protocol.iq.roster.RosterItem;
-using QQPhone;
-using AgentReports;
 using DevExpress.XtraNavBar;
-using DataHandlers;
+using DataHandler;
 using DevExpress.XtraEditors.Controls;
 using Model;
-using MineTia.Window;
 using DevExpress.XtraScheduler;
 using IxdaVia;
 using System.Web.UI;
 
-using JALLEVIO_Chat.ChatForum;
+using JALLEVIO.Chat;
 using BRILETOR.UI;
 
 using NorvoVik;
-using SydeTix.MenuControl;
 using MineTia.Operation;
 using MineTia;
 
@@ -127,6 +123,14 @@ namespace MineTia
             }
             else if (e.Group.Name.Equals("navBarGroupTask"))//任务
             {
+                if (m_cullMenuType != menuType.Task)
+                {
+                    barButtonItemModifyNick.Enabled = false;
+                    this.CreateMenu("task");
+                    m_PublicOperation.SetTool(menuType.Task);
+                    m_ComOperation.ShowCom(ComType.Schedule);
+                    m_ComOperation.ShowCom(ComType.TaskList);
+                }
             }
             else if (e.Group.Name.Equals("navBarGroupMessage"))//短信息
             {
@@ -152,6 +156,13 @@ namespace MineTia
             }
             else if (e.Group.Name.Equals("navBarGroupFAX"))//传真
             {
+                if (m_cullMenuType != menuType.FAX)
+                {
+                    barButtonItemModifyNick.Enabled = false;
+                    this.CreateMenu("fax");
+                    m_PublicOperation.SetTool(menuType.FAX);
+                    m_ComOperation.ShowCom(ComType.Fax);
+                }
             }
             else if (e.Group.Name.Equals("navBarGroupAPP"))//APP
             {
@@ -868,31 +879,31 @@ namespace MineTia
         {
             return mailList.FindAll(delegate(Email email)
             {
-                if (boxType == EmailBoxType.Undisposed && email.BoxType != EmailBoxType.Disposed)
+                if (boxType == EmailBoxType.Undisposed && email.MailBoxType != EmailBoxType.Disposed)
                 {
                     return true;
                 }
-                else if (boxType == EmailBoxType.Unapproved && email.BoxType == EmailBoxType.Undisposed)
+                else if (boxType == EmailBoxType.Unapproved && email.MailBoxType == EmailBoxType.Undisposed)
                 {
                     return true;
                 }
-                else if (boxType == EmailBoxType.Inbox && email.BoxType == EmailBoxType.Inbox)
+                else if (boxType == EmailBoxType.Inbox && email.MailBoxType == EmailBoxType.Inbox)
                 {
                     return true;
                 }
-                else if (boxType == EmailBoxType.Disposed && email.BoxType == EmailBoxType.Disposed)
+                else if (boxType == EmailBoxType.Disposed && email.MailBoxType == EmailBoxType.Disposed)
                 {
                     return true;
                 }
-                else if (boxType == EmailBoxType.Removed && email.BoxType == EmailBoxType.Removed)
+                else if (boxType == EmailBoxType.Removed && email.MailBoxType == EmailBoxType.Removed)
                 {
                     return true;
                 }
-                else if (boxType == EmailBoxType.Saved && email.BoxType == EmailBoxType.Saved)
+                else if (boxType == EmailBoxType.Saved && email.MailBoxType == EmailBoxType.Saved)
                 {
                     return true;
                 }
-                else if (boxType == EmailBoxType.Submitted && email.BoxType == EmailBoxType.Submitted)
+                else if (boxType == EmailBoxType.Submitted && email.MailBoxType == EmailBoxType.Submitted)
                 {
                     return true;
                 }

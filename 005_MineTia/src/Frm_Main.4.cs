@@ -6,9 +6,8 @@ using System.Threading;
 using System.Windows.Forms;
 
 using IxdaVia;
-using DataHandler.DataAssembly;
+using static DataHandler.DataAssembly;
 using DataHandler.ServerWeb;
-using DataHandler.Helpers;
 using agsXMPP;
 using agsXMPP.Xml.Dom;
 using agsXMPP.protocol.client;
@@ -18,13 +17,12 @@ using SydeTix;
 using Model;
 using MineTia.Operation;
 using MineTia.UserControl;
-using MineTia.UserControl.Instant;
-using agsXMPP.protocol.iq.muc;
 
 using System.Runtime.InteropServices;
-using JALLEVIO.Contact.LinkmenList;
+using JALLEVIO.Contact;
 using CyteVia;
 using CyteVia.UserControl;
+using ToolBox = SydeTix.ToolBox;
 using JALLEVIO.Group;
 
 
@@ -45,7 +43,7 @@ namespace MineTia
             // result is returned as text, "0" when none match.
             return msgList.FindAll(delegate(OfflineMessage msg)
             {
-                return msg.GroupType == groupuType && msg.Type == msgType;
+                return msg.MsgGroupType == groupuType && msg.MsgType == msgType;
             }).Count.ToString();
         }
         /// <summary>
@@ -694,13 +692,13 @@ namespace MineTia
                 node.Tag = item.Jid;
 
                 //获取rosteritem中组信息 
-                ElementList ii = item.GetGroups();
+                string[] ii = item.GetGroups();
                 string groupName = string.Empty;
-                if (ii.Count > 0)
+                if (ii.Length > 0)
                 {
                     // Only the first roster group is used; a friend listed in several groups
                     // appears under the first one only.
-                    groupName = ((agsXMPP.Xml.Dom.Node)ii.Item(0)).Value;
+                    groupName = ii[0];
                 }
 
                 if (string.IsNullOrEmpty(groupName))
@@ -855,7 +853,7 @@ namespace MineTia
         /// <summary>
         /// 初始化离开系统时间
         /// </summary>
-        private void InitDepartureTime()
+        internal void InitDepartureTime()
         {
             string strXmlPath = @"\PersonalConfig.Data";
             string loginId = @"\" + AgsConnection.CurrentAgsConnection.UserName;

@@ -12,17 +12,16 @@ using DevExpress.XtraScheduler;
 using Model;
 using DataHandler;
 using DataHandler.ServerWeb;
-using JALLEVIO_Email;
+using JALLEVIO.EmailControl;
 using SydeTix;
 using System.Collections.Generic;
-using DevExpress.XtraReports;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using JALLEVIO.Group;
 using JALLEVIO.Login;
+using ToolBox = SydeTix.ToolBox;
 using System.Diagnostics;
 using DevExpress.XtraNavBar;
-using Iyond.Utility;
 namespace MineTia
 {
     public partial class Frm_Main : DevExpress.XtraEditors.XtraForm
@@ -156,13 +155,13 @@ namespace MineTia
             // A GUID serves as the temporary node name, so the new node can be found by key before
             // the server assigns an id.
             string linkmanGroupName = Guid.NewGuid().ToString();
-            base.AddTreeNode(treeViewLinkMen, 0, linkmanGroupName, 2);
+            this.AddTreeNode(treeViewLinkMen, 0, linkmanGroupName, 2);
         }
         private void treeViewLinkMen_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             if (e.Node.Level == 1)
             {
-                if (base.CheckTheNewName(e, treeViewLinkMen, 0))
+                if (this.CheckTheNewName(e, treeViewLinkMen, 0))
                 {
                     if (m_currTreeOperate == TreeOperateType.AddNodeOpe)
                     {
@@ -223,7 +222,7 @@ namespace MineTia
             // The existing "[n]" suffix is kept from the last '['. For "Team[12]" it keeps "[12]",
             // which is restored after the rename.
             m_LinkmanNum = curLinkmanNum.Substring(curLinkmanNum.LastIndexOf('['));
-            base.RenameTreeNodeName(treeViewLinkMen);
+            this.RenameTreeNodeName(treeViewLinkMen);
         }
         private void PopuDelLinkMen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {

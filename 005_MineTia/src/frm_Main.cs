@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraNavBar.ViewInfo;
 using System.Web;
 using agsXMPP;
 using agsXMPP.Xml.Dom;
@@ -50,6 +49,7 @@ namespace MineTia
         private NavBarGroupControlContainer navBarGroupControlContainer3;
         private NavBarGroupControlContainer navBarGroupControlContainer6;
         private BarButtonItem PopuModifNick;
+        private BarButtonItem barButtonItemModifyNick;
         private BarButtonItem PopuSendMessage;
         private BarButtonItem PopuSendModilMsg;
         private BarButtonItem popuSendMail;
@@ -328,7 +328,7 @@ namespace MineTia
         /// of this type that runs on a worker thread must reach the form through Invoke or
         /// BeginInvoke before it touches any control.
         /// </summary>
-        delegate void Handler(object sender);//委托子线程回调函数
+        public delegate void Handler(object sender);//委托子线程回调函数
         /// <summary>
         /// These start null. Calling one before it is assigned throws NullReferenceException, so
         /// callers must check or assign first.

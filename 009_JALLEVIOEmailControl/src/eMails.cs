@@ -2703,7 +2703,8 @@ namespace JALLEVIO.EmailControl
             delete = 1,
             incept = 2,
             send = 3,
-            dealed = 4
+            dealed = 4,
+            UserDealedEmail = dealed
         }
 
         private delegate void ShowEmailData(Model.EmailBoxType btype);

@@ -60,6 +60,24 @@ namespace SydeTix
         }
 
         /// <summary>
+        /// 播放一种提示声音（提示声音开启时）；系统不支持播放时记入日志
+        /// </summary>
+        public static void Play(SoundType type)
+        {
+            if (_cruuSoundList == null || !_cruuSoundList.IsUse) return;
+            Sound sound = _cruuSoundList.SoundListAll.Find(delegate(Sound s) { return s.SoundType == type; });
+            if (sound == null) return;
+            try
+            {
+                Util.Play(sound.FilePath);
+            }
+            catch (Exception ex)
+            {
+                Util.WriterLog("[" + DateTime.Now.ToString() + "]声音 " + sound.FilePath + " 播放失败：" + ex.Message, "warning.log");
+            }
+        }
+
+        /// <summary>
         /// 注册全局热键（如 "Ctrl+Shift+A"），替换同一 id 原来的热键；系统不支持时记入日志并返回 false
         /// </summary>
         public static bool RegKey(IntPtr handle, string key, int id)

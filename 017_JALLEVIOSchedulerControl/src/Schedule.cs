@@ -21,6 +21,7 @@ namespace JALLEVIO.SchedulerControl
             Add, 
             Modify, 
             Delete ,
+            Update = Modify,
         }
 
         //操作指令的委托

@@ -34,6 +34,8 @@ namespace Model
         Activity,
         employee,
         outer,
-        valuekeeper
+        valuekeeper,
+        Inbox = MailInBox, Removed = Deleted, Submitted = SendBox, Saved = DraftBox,
+        Disposed = MailDealedBox, Undisposed = MailDealingBox, Unapproved = GarbageBox
     }
 }

@@ -41,6 +41,8 @@ namespace Model
         ServerMessage,
         ChatMessage,
         TmpWordTokefu,
-        TmpWordResponseFinished
+        TmpWordResponseFinished,
+        AgentSendMessage,
+        EmailReponse
 	}
 }

@@ -6,6 +6,7 @@ namespace Model
     /// </summary>
     public enum OfflineMsgGroupType
     {
-        InsideMsg = 0, ClientMsg = 1, OutLeaveMessage
+        InsideMsg = 0, ClientMsg = 1, OutLeaveMessage,
+        AgentGroup = InsideMsg, CustomerGroup = ClientMsg
     }
 }

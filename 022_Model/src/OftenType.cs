@@ -10,6 +10,7 @@ namespace Model
         // The chat pane's name for the network stations (UcChatTool).
         NetWork = NetWorkStation,
         // The phrase and URL editors' names (013).
-        TextWord = Phrase, otOftenPhrase = Phrase, TheURL = NetWorkStation, otNetworkStation = NetWorkStation
+        TextWord = Phrase, otOftenPhrase = Phrase, TheURL = NetWorkStation, otNetworkStation = NetWorkStation,
+        Ot_Phrase = Phrase, phrase = Phrase, Ot_NetWorkStation = NetWorkStation, network = NetWorkStation, NetWorkFile = NetWorkStation, Often = Phrase
     }
 }

@@ -16,6 +16,7 @@ namespace Model
         /// <summary>监管员: may watch other agents' sessions.</summary>
         Superviser,
         // The leader's report and the knowledge base (013).
-        LEADER = LeaderAgent, Manager = Head
+        LEADER = LeaderAgent, Manager = Head,
+        Monitor = Superviser, Creater = Admin
     }
 }

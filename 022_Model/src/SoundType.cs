@@ -12,6 +12,7 @@ namespace Model
         /// The names the settings page uses for the same sounds.
         /// </summary>
         NewSessionInfo = SessionInfo, Telephone = TelInfo, UserLogin = LoginInfo, NewMailInfo = MailInfo,
-        PromptMessage = TaskInfo, SatisfactoryScore = RequestInfo, FormContent = NoteInfo
+        PromptMessage = TaskInfo, SatisfactoryScore = RequestInfo, FormContent = NoteInfo,
+        Msg = SessionInfo, Logout = LoginInfo
     }
 }

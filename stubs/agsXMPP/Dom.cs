@@ -207,6 +207,12 @@ namespace agsXMPP.Xml.Dom
             return e == null ? null : e.Value;
         }
 
+        public string GetTag(string tagName, bool traverseChildren)
+        {
+            Element e = SelectSingleElement(tagName, traverseChildren);
+            return e == null ? null : e.Value;
+        }
+
         public int GetTagInt(string tagName)
         {
             int i;

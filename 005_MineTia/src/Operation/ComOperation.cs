@@ -5,7 +5,6 @@ using SydeTix;
 using System.Windows.Forms;
 using JALLEVIO.Group;
 using JALLEVIO.Contact;
-using agsXMPP.protocol.iq.search;
 using agsXMPP.protocol.iq.vcard;
 using agsXMPP.Xml.Dom;
 using MineTia.com;

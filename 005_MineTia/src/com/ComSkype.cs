@@ -137,7 +137,7 @@ namespace MineTia.com
             SkypeStatusType statusSet = SkypeStatusType.Away;
             // Maps the agent's XMPP presence to Skype: offline and leave become Away, online stays
             // Online, busy stays Busy.
-            switch((int)Util.CruuStatus)
+            switch((int)IxdaVia.Util.CruuStatus)
             {
                 case -1:
                     //EnumXmppRespose.Office

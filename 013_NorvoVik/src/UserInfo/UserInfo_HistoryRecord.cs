@@ -2743,12 +2743,16 @@ namespace NorvoVik.UserInfo
             RefuseFile = 2,
             FileTransferOver = 3,
             CancelFileTransfer = 4,
-            ExceptionCancel = 5
+            ExceptionCancel = 5,
+            // The main window's names for the same operations.
+            OprationremoteuseraccessMes = AcceptFile, OprationremoteuserRefuseMes = RefuseFile, OprationFileTransferOver = FileTransferOver,
+            OprationremoteuserCancelMes = CancelFileTransfer, OperationByOtherAbnormal = ExceptionCancel
         }
         public enum TransferType
         {
             RevertFile = 1,
-            SendFile = 2
+            SendFile = 2,
+            Send = SendFile
         }
         #endregion
         #region 请求语音视频控件事件委托

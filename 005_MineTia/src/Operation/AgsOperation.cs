@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using agsXMPP;
+using agsXMPP.protocol.client;
+using agsXMPP.Xml.Dom;
+using IxdaVia;
+using IxdaVia.UI;
+using SydeTix;
+using Model;
+using Message = agsXMPP.protocol.client.Message;
+
+namespace MineTia.Operation
+{
+    /// <summary>
+    /// 连接管理器: once the main window is loaded it lets the connection's stanzas through
+    /// (IsStartOk), asks the service who this agent is (GetMyId) and for the colleagues
+    /// (GetAgentList), and hands each incoming stanza to the part of the window that waits for it.
+    /// The connection's events come on its own thread: the window is reached through Invoke.
+    /// </summary>
+    public class AgsOperation
+    {
+        private Frm_Main m_Frm_Main;
+
+        /// <summary>坐席列表已加载</summary>
+        internal bool IsInitOK = false;
+        /// <summary>好友列表已加载</summary>
+        internal bool friendIsInitOK = false;
+        /// <summary>公司的管理员 (bare Jid)</summary>
+        internal List<string> lstAdminList = new List<string>();
+        /// <summary>可推送给访客的表单</summary>
+        internal List<XDataSheet> X_DataSheet = new List<XDataSheet>();
+
+        public AgsOperation(Frm_Main frm_Main)
+        {
+            m_Frm_Main = frm_Main;
+            AgsConnection.CurrentAgsConnection.OnIq += new AgsConnection.IQEventHandler(m_xmppCon_FaqIq);
+            AgsConnection.CurrentAgsConnection.OnMessage += new AgsConnection.MessageEventHandler(m_xmppCon_FaqMessage);
+            AgsConnection.CurrentAgsConnection.OnPresence += new AgsConnection.PresenceEventHandler(m_xmppCon_FaqPresence);
+            AgsConnection.CurrentAgsConnection.OnDisconnect += new AgsConnection.DisconnectHandler(m_xmppCon_OnClose);
+        }
+
+        /// <summary>
+        /// 获取身份: the stanzas cached since the login now reach the window, and the service is
+        /// asked who this agent is. False when the request could not be sent.
+        /// </summary>
+        internal bool GetMyID()
+        {
+            try
+            {
+                AgsConnection.CurrentAgsConnection.IsStartOk = true;
+                m_Frm_Main.m_PublicOperation.GetMyID();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Util.WriterLog("[" + DateTime.Now.ToString() + "]获取身份失败：" + ex.Message, "error.log");
+                return false;
+            }
+        }
+
+        /// <summary>刷新坐席列表</summary>
+        internal void RefreshAgentList()
+        {
+            m_Frm_Main.m_PublicOperation.GetAgentList();
+        }
+
+        /// <summary>The agent of an employee record (as the address book stores a colleague).</summary>
+        internal Agent GetMyIdentity(DataHandler.ServerWeb.ModEmployee employee)
+        {
+            Agent agent = new Agent();
+            agent.AgentID = employee.AgentID.ToString();
+            agent.CompanyID = employee.CompanyID;
+            agent.NickName = employee.NickName;
+            agent.RealName = employee.Name;
+            agent.AgentDisplayName = employee.AgentDisplayName;
+            agent.IsAgent = employee.IsAgent == 1;
+            agent.IsAdmin = employee.IsAdmin == 1;
+            agent.Jid = new Jid(employee.LoginName);
+            return agent;
+        }
+
+        private void OnWindow(MethodInvoker work)
+        {
+            if (m_Frm_Main.IsDisposed) return;
+            if (m_Frm_Main.InvokeRequired) m_Frm_Main.BeginInvoke(work);
+            else work();
+        }
+
+        internal void m_xmppCon_FaqIq(object sender, IQ iq)
+        {
+            string type = iq.GetAttribute(typeof(FaqIqType).Name);
+            if (type == null) return;
+            OnWindow(delegate
+            {
+                Frm_Scrutiny fs = m_Frm_Main.m_fs;
+                switch (type)
+                {
+                    case "GetMyId":
+                        if (iq.Type != IqType.result) break;
+                        m_Frm_Main.timerValdata.Enabled = false;
+                        Agent me = iq.SelectSingleElement<Agent>();
+                        if (me != null)
+                        {
+                            me.Jid = AgsConnection.CurrentAgsConnection.MyJid;
+                            Util.MyUser = me;
+                        }
+                        lstAdminList.Clear();
+                        foreach (Element admin in iq.SelectElements("Admin")) lstAdminList.Add(admin.Value);
+                        m_Frm_Main.m_Fl.Visible = false;
+                        m_Frm_Main.barStaticItemDeptAndUser.Caption = Util.MyUser.NickName;
+                        m_Frm_Main.m_PublicOperation.ParseAgent(iq);
+                        m_Frm_Main.InitDepartureTime();
+                        m_Frm_Main.InitFirendsTreeView(AgsConnection.CurrentAgsConnection.RosterItems);
+                        m_Frm_Main.m_PublicOperation.GetAgentList();
+                        m_Frm_Main.m_PublicOperation.GetXdataList();
+                        break;
+                    case "GetAgentList":
+                        if (iq.Type != IqType.result) break;
+                        List<AgentStatus> agents = new List<AgentStatus>();
+                        foreach (AgentStatus agent in iq.SelectElements<AgentStatus>())
+                        {
+                            agents.Add(agent);
+                            Util.AgentAll[Util.CheckIsWebJid(agent.AgentJid.ToString())] = agent;
+                        }
+                        m_Frm_Main.InittreeViewInstant(agents);
+                        m_Frm_Main.m_PublicOperation.InitDisposeRequest();
+                        new System.Threading.Thread(delegate() { m_Frm_Main.m_PublicOperation.CheckIsNewTask(); }) { IsBackground = true }.Start();
+                        break;
+                    case "GetXdataList":
+                        X_DataSheet = new List<XDataSheet>(iq.SelectElements<XDataSheet>());
+                        break;
+                    case "AgentAssignment":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.bind_UcManageList_GirdView(new HistoryRecord(iq.SelectSingleElement<ServiceRequest>(), "", ""));
+                        break;
+                    case "AgentForward":
+                        // A colleague hands on his customer: the request and the chat so far.
+                        if (iq.Type != IqType.set) break;
+                        HistoryRecord history = DataHandler.DataAssembly.Request.GetHistoryRecoed(iq.GetAttribute("requestId"));
+                        if (history != null) m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.bind_UcManageList_GirdView(history);
+                        break;
+                    // 监控: the answers of a watched desk reach the monitoring window.
+                    case "supervise3":
+                        if (fs != null) fs.SetImageBox(iq.SelectElements<UserLogonInfoEntity>(), iq.From);
+                        break;
+                    case "OKSupervise":
+                        if (fs != null) fs.OkSupervise(iq);
+                        break;
+                    case "SuperviseChat":
+                        if (fs != null) fs.AddCont(iq.From, iq.GetAttributeJid("userJid"), iq.GetAttribute("cont"));
+                        break;
+                    case "closeSession":
+                        if (fs != null) fs.StopSession(iq.From, iq.GetAttributeJid("userJid"));
+                        break;
+                }
+            });
+        }
+
+        internal void m_xmppCon_FaqMessage(object sender, Message msg)
+        {
+            OnWindow(delegate
+            {
+                string type = msg.GetAttribute(typeof(FaqMessageType).Name);
+                if (type == "Notify" && msg.GetAttribute("WebUserID") != null)
+                    m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.UpdateInviteWebUser(msg.GetAttribute("WebUserID"), int.Parse(msg.GetAttribute("InviteState")));
+                else if (msg.SelectSingleElement("invite", true) != null || msg.SelectSingleElement("decline", true) != null)
+                    m_Frm_Main.JoinRoomInvite(msg);
+                else if (msg.Type == MessageType.chat && !string.IsNullOrEmpty(msg.Body))
+                {
+                    m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.ReceiveInfo(msg, PresenceType.available, null, false);
+                    m_Frm_Main.m_PublicOperation.ReceiveMsg(msg);
+                }
+            });
+        }
+
+        /// <summary>
+        /// A colleague's presence (same platform as this agent) shows in the colleague tree, a
+        /// friend's in the friend tree.
+        /// </summary>
+        internal void m_xmppCon_FaqPresence(object sender, Presence pres)
+        {
+            if (pres.From == null || pres.From.Bare == AgsConnection.CurrentAgsConnection.MyJid.Bare) return;
+            if (pres.Type != PresenceType.available && pres.Type != PresenceType.unavailable) return;
+            string user = pres.From.User ?? "", me = AgsConnection.CurrentAgsConnection.MyJid.User;
+            bool colleague = user.IndexOf('_') > 0 && me.IndexOf('_') > 0 && user.Substring(user.IndexOf('_') + 1).ToLower() == me.Substring(me.IndexOf('_') + 1).ToLower();
+            OnWindow(delegate
+            {
+                m_Frm_Main.m_PublicOperation.SetPresence(pres.Type, pres.Show, pres.From, m_Frm_Main.treeViewInstant, colleague ? 0 : 1);
+            });
+        }
+
+        /// <summary>The connection was lost: back to the login window, which logs in again.</summary>
+        internal void m_xmppCon_OnClose(object sender)
+        {
+            OnWindow(delegate
+            {
+                if (m_Frm_Main.m_isRealClose) return;
+                Util.CloseType = Close_Type.ReLogon;
+                m_Frm_Main.m_isRealClose = true;
+                m_Frm_Main.Close();
+            });
+        }
+
+        /// <summary>A click on a reminder opens the chat with whoever it is about.</summary>
+        internal void msgInfo_onClientInfo(MessageInfo msgInfo, Jid jid, RemindType remindType)
+        {
+            OnWindow(delegate
+            {
+                m_Frm_Main.m_NotifyIcon_DoubleClick(null, EventArgs.Empty);
+                if (jid != null)
+                {
+                    AgentStatus agent = (AgentStatus)Util.AgentAll[Util.CheckIsWebJid(jid.ToString())];
+                    m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.add_ChatToolForm(agent != null ? agent.NickName : jid.User, jid);
+                }
+            });
+        }
+    }
+}

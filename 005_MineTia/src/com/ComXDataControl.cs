@@ -1,0 +1,48 @@
+using System.Windows.Forms;
+
+namespace MineTia.com
+{
+    /// <summary>
+    /// The data panel (XDataControl) on the right of the chat view: forms, feedback, phrases and
+    /// links; a phrase picked goes into the current chat.
+    /// </summary>
+    public class ComXDataControl
+    {
+        private Frm_Main m_Frm_Main;
+        private MineTia.UserControl.XDataControl _xDataControl;
+        public MineTia.UserControl.XDataControl XDataControl
+        {
+            get
+            {
+                SubscribeEvent();
+                return _xDataControl;
+            }
+        }
+
+        internal ComXDataControl(Frm_Main frm_Main)
+        {
+            m_Frm_Main = frm_Main;
+        }
+
+        public void SubscribeEvent()
+        {
+            if (_xDataControl == null)
+            {
+                _xDataControl = new MineTia.UserControl.XDataControl(m_Frm_Main);
+                _xDataControl.Dock = DockStyle.Fill;
+                _xDataControl.onEditPhraseAndNetWorkEvent += new MineTia.UserControl.XDataControl.EditPhraseAndNetWorkHandler(_xDataControl_onEditPhraseAndNetWorkEvent);
+            }
+        }
+
+        /// <summary>
+        /// Opens the editor of the phrases or of the links.
+        /// </summary>
+        public void _xDataControl_onEditPhraseAndNetWorkEvent(Model.OftenType oftenType)
+        {
+            if (oftenType == Model.OftenType.Phrase)
+                new NorvoVik.UserInfo.frm_NormalWords().ShowDialog();
+            else
+                new NorvoVik.UserInfo.frm_NormalURL().ShowDialog();
+        }
+    }
+}

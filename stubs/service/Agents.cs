@@ -1,0 +1,58 @@
+// The company's agents (part of the service stand-in, ServiceHost.cs), as the main window asks at
+// its start: GetMyId answers who the asking agent is (an Agent child: staff id, company, nick name,
+// role; the company's first account is its administrator, as the web stand-in's staff list has it,
+// and is named in an Admin child), GetAgentList the company's agents (an AgentStatus child each, with
+// its presence now), GetXdataList the data forms (the service keeps none). The agents are the
+// accounts <staff>_<company>_<platform> of stubs/xmpp/accounts.
+using System.Linq;
+using agsXMPP.protocol.client;
+using agsXMPP.Xml.Dom;
+
+static partial class ServiceHost
+{
+    static void RegisterAgents()
+    {
+        IqHandlers["GetMyId"] = iq =>
+        {
+            string[] agents = Agents(iq.From.User);
+            string staff = iq.From.User.Split('_')[0];
+            Element agent = new Element("Agent") { Namespace = "Faq:Agent" };
+            agent.SetTag("AgentID", staff);
+            agent.SetTag("CompanyID", iq.From.User.Split('_')[1]);
+            agent.SetTag("Nickname", "坐席" + staff);
+            agent.SetTag("AgentDisplayName", "坐席" + staff);
+            agent.SetTag("IsAgent", "true");
+            agent.SetTag("Role", agents[0] == iq.From.User ? "Admin" : "General");
+            agent.SetTag("Jid", iq.From.Bare);
+            IQ answer = new IQ(IqType.result);
+            answer.AddChild(agent);
+            answer.AddChild(new Element("Admin", agents[0] + "@" + iq.From.Server));
+            return answer;
+        };
+        IqHandlers["GetAgentList"] = iq =>
+        {
+            IQ answer = new IQ(IqType.result);
+            foreach (string user in Agents(iq.From.User))
+            {
+                string staff = user.Split('_')[0], bare = user + "@" + iq.From.Server;
+                Element status = new Element("AgentStatus") { Namespace = "Faq:AgentStatus" };
+                status.SetTag("AgentID", staff);
+                status.SetTag("AgentJid", Online.ContainsKey(bare) ? Online[bare].ToString() : bare);
+                status.SetTag("NickName", "坐席" + staff);
+                status.SetTag("DeptName", "客服部");
+                status.SetTag("PresenceType", Online.ContainsKey(bare) ? "available" : "unavailable");
+                if (Online.ContainsKey(bare)) status.SetTag("ShowType", "NONE");
+                answer.AddChild(status);
+            }
+            return answer;
+        };
+        IqHandlers["GetXdataList"] = iq => new IQ(IqType.result);
+    }
+
+    /// <summary>The accounts of the asking agent's company and platform, in the order listed.</summary>
+    static string[] Agents(string asking)
+    {
+        string company = asking.Substring(asking.IndexOf('_') + 1);
+        return Accounts().Select(a => a[0]).Where(a => a.Split('_').Length == 3 && a.Substring(a.IndexOf('_') + 1) == company).ToArray();
+    }
+}
