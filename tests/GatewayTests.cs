@@ -61,6 +61,11 @@ namespace Tests
                     f.Controls.OfType<MemoEdit>().Single().Text = m_Input;
                     f.DialogResult = DialogResult.OK;
                 }
+                foreach (frm_AddGroup f in Application.OpenForms.OfType<frm_AddGroup>().ToList())
+                {
+                    Get<TextEdit>(f, "txtGroupName").Text = m_Input;
+                    f.DialogResult = DialogResult.Yes;
+                }
             };
             m_Timer.Start();
             m_Host.Show();
@@ -102,7 +107,7 @@ namespace Tests
         }
 
         /// <summary>Binds the account as the user does: the account window, its bind window.</summary>
-        private Frm_AccountList Bind(IMtype type, string account)
+        private Frm_AccountList Bind(IMtype type, string account, bool bound = true)
         {
             m_IM.OpenAccount();
             Frm_AccountList accounts = Application.OpenForms.OfType<Frm_AccountList>().Single();
@@ -116,7 +121,7 @@ namespace Tests
                 Raise(Get<SimpleButton>(reg, "butReg"), "OnClick", EventArgs.Empty);
             }));
             Raise(Get<SimpleButton>(accounts, "butAdd"), "OnClick", EventArgs.Empty);
-            Assert.True(Pump(() => m_Lists.ContainsKey(type), 10000));
+            if (bound) Assert.True(Pump(() => m_Lists.ContainsKey(type), 10000));
             return accounts;
         }
 
@@ -195,6 +200,16 @@ namespace Tests
         }
 
         [Fact]
+        public void RefusesANetworkAccountWithAnotherPassword()
+        {
+            Friend("yi");
+            Bind(IMtype.QQ, "yi", false);
+            Assert.True(Pump(() => m_Dialogs.Any(d => d.Contains("绑定QQ帐号失败")), 10000));
+            Assert.False(m_Lists.ContainsKey(IMtype.QQ));
+            Assert.False(Registered(IMtype.QQ));
+        }
+
+        [Fact]
         public void UnbindsTheSelectedAccount()
         {
             Frm_AccountList accounts = Bind(IMtype.fetion, "u1001");
@@ -214,8 +229,8 @@ namespace Tests
             m_IM.InitIm();
             Assert.NotSame(list, m_Lists[IMtype.QQ]);
             list = m_Lists[IMtype.QQ];
-            Assert.Equal(new[] { "默认组:乙", "同学:甲" }, Tree(list).Nodes.Cast<TreeNode>()
-                .SelectMany(g => g.Nodes.Cast<TreeNode>().Select(n => g.Text + ":" + n.Text)).OrderBy(s => s).ToArray());
+            Assert.Equal(new[] { "同学:甲", "默认组:乙" }, Tree(list).Nodes.Cast<TreeNode>()
+                .SelectMany(g => g.Nodes.Cast<TreeNode>().Select(n => g.Text + ":" + n.Text)).OrderBy(s => s, StringComparer.Ordinal).ToArray());
             Assert.Equal("甲", m_IM.GetNickByJid(new Jid("jia\\40x.com@qq.localhost")));
             Assert.False(m_Lists.ContainsKey(IMtype.api));
         }
@@ -234,13 +249,17 @@ namespace Tests
         }
 
         [Fact]
-        public void DeletesAContactAfterAsking()
+        public void AddsAGroupAndDeletesItOnlyWhileItIsEmpty()
         {
             UserControlLinkMan list = Contacts();
-            Menu(list, Node(list, "乙"), "删除好友");
-            Assert.Contains(m_Dialogs, d => d.Contains("你确定要删除好友[乙]吗?"));
-            Assert.True(Pump(() => Item("yi@qq.localhost") == null, 5000));
-            Assert.DoesNotContain(Tree(list).Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()), n => n.Text == "乙");
+            m_Input = "同事";
+            Menu(list, Node(list, "同学"), "新建组");
+            Assert.Equal(0, Node(list, "同事").Level);
+            Menu(list, Node(list, "同学"), "删除组");
+            Assert.Contains(m_Dialogs, d => d.Contains("不能删除带有联系人的组"));
+            Menu(list, Node(list, "同事"), "删除组");
+            Assert.Equal(new[] { "默认组", "同学" }, Tree(list).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            Assert.DoesNotContain(ToolBox.GroupList, g => g.GroupName == "同事");
         }
 
         [Fact]
@@ -253,7 +272,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AddsAFriendWhoIsAskedOnHisNetwork()
+        public void AddsAFriendWhoIsAskedOnHisNetworkAndShownOnceHeAgrees()
         {
             Friend("bing@x.com");
             UserControlLinkMan list = Contacts();
@@ -263,6 +282,11 @@ namespace Tests
             Assert.True(Pump(() => Item("bing\\40x.com@qq.localhost")?.GetGroups().SequenceEqual(new[] { "同学" }) == true, 5000));
             // The gateway asks the friend, who is bound on it, from 1001's account there.
             Assert.NotNull(WaitFor<Presence>(p => p.Type == PresenceType.subscribe && p.From.Bare == "u1001@qq.localhost"));
+            // Once he agrees, he is shown online.
+            Jid bing = new Jid("bing\\40x.com@qq.localhost");
+            Assert.Equal(PresenceType.unavailable, m_IM.GetPresence(bing));
+            m_Friend.Send(new Presence { Type = PresenceType.subscribed, To = new Jid("u1001@qq.localhost") });
+            Assert.True(Pump(() => m_IM.GetPresence(bing) == PresenceType.available, 5000));
         }
 
         [Fact]
