@@ -177,6 +177,8 @@ namespace JALLEVIO.Login
             SystemXMLFilePath = SystemConfigPath + SystemConfigName;
             isElementPersonalConfig();
             this.CheckSystemConfig();
+            // Back from the main window (logoff), the window is ready for a login again.
+            SetCon(true);
         }
 
         private void m_NotifyIcon_DoubleClick(object sender, EventArgs e)

@@ -30,7 +30,7 @@ allow_registration = false
 
 modules_enabled = {
     "roster"; "saslauth"; "disco"; "private"; "vcard"; "register"; "ping"; "time"; "version";
-    "offline"; "posix"; "host_as_self"; "attribute_iq"; "presence_status";
+    "offline"; "posix"; "host_as_self"; "attribute_iq"; "presence_status"; "company_presence";
 }
 modules_disabled = { "s2s"; "tls" }
 

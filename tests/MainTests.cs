@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using agsXMPP;
+using agsXMPP.protocol.client;
+using DevExpress.XtraBars;
+using DevExpress.XtraNavBar;
+using IxdaVia;
+using JALLEVIO.Login;
+using MineTia;
+using Xunit;
+using static Tests.Ui;
+
+namespace Tests
+{
+    /// <summary>
+    /// The main window (005) as the program's start joins it to the login window: staff 1001 logs
+    /// in, the main window opens and is driven through its own trees, menus and tray items.
+    /// </summary>
+    [Collection("AgsConnection")]
+    public class MainTests : IDisposable
+    {
+        private readonly List<string> m_Dialogs = new List<string>();
+        private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly List<XmppClientConnection> m_Others = new List<XmppClientConnection>();
+        private readonly NotifyIcon m_Tray = new NotifyIcon();
+        private readonly Frm_Login m_Login;
+        private Frm_Main m_Main;
+        /// <summary>What the user does in the next modal window other than a message box.</summary>
+        private Action<Form> m_OnDialog;
+
+        public MainTests()
+        {
+            Servers.Start();
+            m_Timer.Tick += delegate
+            {
+                AnswerMessageBoxes(m_Dialogs);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
+                Action<Form> act = m_OnDialog;
+                if (dialog != null && act != null)
+                {
+                    m_OnDialog = null;
+                    dialog.BeginInvoke(act, dialog);
+                }
+            };
+            m_Timer.Start();
+            m_Login = new Frm_Login(m_Tray, null);
+            typeof(Frm_Main).Assembly.GetType("MineTia.Program").GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { m_Login, m_Tray });
+        }
+
+        public void Dispose()
+        {
+            foreach (XmppClientConnection other in m_Others) other.Close();
+            if (m_Main != null && !m_Main.IsDisposed)
+            {
+                Util.CloseType = Close_Type.None;
+                typeof(Frm_Main).GetField("m_isRealClose", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_Main, true);
+                m_Main.Close();
+                m_Main.Dispose();
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_Login).ToList()) f.Dispose();
+            Release(m_Login);
+            AgsConnection.CurrentAgsConnection.IsStartOk = false;
+            m_Timer.Dispose();
+        }
+
+        /// <summary>Logs in with the login window; the main window once its colleagues are listed.</summary>
+        private Frm_Main LogIn()
+        {
+            m_Login.Show();
+            Get<Control>(m_Login, "txtCJID").Text = "100_800";
+            Get<Control>(m_Login, "txtUJID").Text = "1001";
+            Get<Control>(m_Login, "txtPassWord").Text = "123456";
+            Get<Button>(m_Login, "btnLogin").PerformClick();
+            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Colleague() != null, 40000));
+            return m_Main;
+        }
+
+        /// <summary>Staff 1002's node in the colleague tree (我的同事 / 客服部).</summary>
+        private TreeNode Colleague()
+        {
+            TreeNode[] found = Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Find(XmppTests.Other + "@localhost", true);
+            return found.Length > 0 ? found[0] : null;
+        }
+
+        private static void Click(BarItem item)
+        {
+            typeof(BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
+        }
+
+        private XmppClientConnection Connect(string user)
+        {
+            XmppClientConnection other = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = user, Password = XmppTests.Password, Resource = "test" };
+            ManualResetEvent ready = new ManualResetEvent(false);
+            other.OnLogin += s => ready.Set();
+            other.Open();
+            Assert.True(ready.WaitOne(10000));
+            other.Send(new Presence(ShowType.NONE, "", 100));
+            m_Others.Add(other);
+            return other;
+        }
+
+        [Fact]
+        public void AfterLoginTheMainWindowListsTheColleaguesAndShowsTheirPresence()
+        {
+            LogIn();
+            Assert.False(m_Login.Visible);
+            Assert.Equal("坐席1002", Colleague().Text);
+            Assert.Equal("客服部", Colleague().Parent.Text);
+            XmppClientConnection colleague = Connect(XmppTests.Other);
+            colleague.Send(new Presence(ShowType.dnd, "", 100));
+            Assert.True(Pump(() => Colleague().ImageIndex == 15, 10000));
+            colleague.Send(new Presence(ShowType.away, "", 100));
+            Assert.True(Pump(() => Colleague().ImageIndex == 14, 10000));
+        }
+
+        [Fact]
+        public void EachViewOpensWithItsPart()
+        {
+            LogIn();
+            var views = new Dictionary<string, string>
+            {
+                { "navBarGroupNote", "UcLeaveWords" }, { "navBarGroupMail", "eMails" }, { "navBarGroupLinkMan", "Linkmen" },
+                { "navBarGroupTask", "Schedule" }, { "navBarGroupMessage", "UserControl_MsgMain" }, { "navBarGroupFAX", "UcFax" },
+                { "navBarGroupAPP", "ucAPP" }, { "navBarGroupInstant", "UcDisplay" },
+            };
+            foreach (KeyValuePair<string, string> view in views)
+            {
+                NavBarGroup group = Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups[view.Key];
+                Get<Button>(group, "Header").PerformClick();
+                Pump(() => false, 300);
+                Assert.Equal(view.Value, Get<Control>(m_Main, "panelLeft").Controls[0].GetType().Name);
+                Assert.True(group.Expanded);
+            }
+        }
+
+        [Fact]
+        public void TheStatusBoxAndTheTraySetThePresence()
+        {
+            LogIn();
+            Get<BarEditItem>(m_Main, "barEditItemState").EditValue = "忙碌";
+            Assert.True(Pump(() => AgsConnection.CurrentAgsConnection.XmppCon.Show == ShowType.dnd, 5000));
+            Click(Get<BarItem>(m_Main, "popuLeave"));
+            Assert.True(Pump(() => AgsConnection.CurrentAgsConnection.XmppCon.Show == ShowType.away, 5000));
+            Assert.Equal("离开", Get<BarEditItem>(m_Main, "barEditItemState").EditValue);
+        }
+
+        [Fact]
+        public void LogoffGoesBackToTheLoginWindowAndExitEndsTheProgram()
+        {
+            LogIn();
+            Click(Get<BarItem>(m_Main, "popuLogon"));
+            Assert.True(Pump(() => m_Login.Visible, 10000));
+            Assert.False(m_Main.Visible);
+
+            // Logged in again; the exit item ends the program (its handler, Application.Exit, is
+            // replaced here: the tests go on).
+            m_Main = null;
+            LogIn();
+            bool exited = false;
+            typeof(Frm_Main).GetField("exitApp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_Main, (MethodInvoker)(() => exited = true));
+            Click(Get<BarItem>(m_Main, "popuExit"));
+            Assert.True(Pump(() => exited, 10000));
+        }
+    }
+}
