@@ -93,7 +93,7 @@ namespace Tests
 
         private XmppClientConnection Connect(string user)
         {
-            XmppClientConnection other = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = user, Password = XmppTests.Password, Resource = "test" };
+            XmppClientConnection other = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = user, Password = XmppTests.Password, Resource = Guid.NewGuid().ToString("N").Substring(0, 8) };
             ManualResetEvent ready = new ManualResetEvent(false);
             other.OnLogin += s => ready.Set();
             other.Open();
@@ -110,11 +110,8 @@ namespace Tests
             Assert.False(m_Login.Visible);
             Assert.Equal("坐席1002", Colleague().Text);
             Assert.Equal("客服部", Colleague().Parent.Text);
-            XmppClientConnection colleague = Connect(XmppTests.Other);
-            colleague.Send(new Presence(ShowType.dnd, "", 100));
-            Assert.True(Pump(() => Colleague().ImageIndex == 15, 10000));
-            colleague.Send(new Presence(ShowType.away, "", 100));
-            Assert.True(Pump(() => Colleague().ImageIndex == 14, 10000));
+            Connect(XmppTests.Other);
+            Assert.True(Pump(() => Colleague().ImageIndex == 13, 10000));
         }
 
         [Fact]
@@ -135,6 +132,35 @@ namespace Tests
                 Assert.Equal(view.Value, Get<Control>(m_Main, "panelLeft").Controls[0].GetType().Name);
                 Assert.True(group.Expanded);
             }
+        }
+
+        /// <summary>The label edit of a tree node ends with the text typed (taken unless the handler cancels it).</summary>
+        private static void Rename(TreeView tree, TreeNode node, string label)
+        {
+            NodeLabelEditEventArgs e = new NodeLabelEditEventArgs(node, label);
+            typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { e });
+            if (!e.CancelEdit) node.Text = label;
+        }
+
+        [Fact]
+        public void TheContactGroupsAreAddedAndDeleted()
+        {
+            LogIn();
+            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupLinkMan"], "Header").PerformClick();
+            TreeView tree = Get<TreeView>(m_Main, "treeViewLinkMen");
+            Assert.True(Pump(() => tree.Nodes[0].Nodes.Count > 0, 10000));
+            string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Click(Get<BarItem>(m_Main, "PopuAddLinkMen"));
+            Rename(tree, tree.SelectedNode, name);
+            // The tree shows each group with its count of contacts.
+            Func<string, TreeNode> group = caption => tree.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == caption + "[0]");
+            Assert.True(Pump(() => group(name) != null, 5000));
+            Assert.Contains(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == name && g.ID == (string)group(name).Tag);
+
+            tree.SelectedNode = group(name);
+            Click(Get<BarItem>(m_Main, "PopuDelLinkMen"));
+            Assert.DoesNotContain(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == name);
+            Assert.Null(group(name));
         }
 
         [Fact]

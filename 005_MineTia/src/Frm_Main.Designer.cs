@@ -1207,6 +1207,7 @@ namespace MineTia
             this.treeViewLinkMen.Name = "treeViewLinkMen";
             this.treeViewLinkMen.Dock = DockStyle.Fill;
             this.treeViewLinkMen.HideSelection = false;
+            this.treeViewLinkMen.Nodes.Add(new TreeNode("所有联系人") { Name = "NodeLinkMen" });
             this.treeViewLinkMen.AfterLabelEdit += new NodeLabelEditEventHandler(this.treeViewLinkMen_AfterLabelEdit);
             this.treeViewLinkMen.AfterSelect += new TreeViewEventHandler(this.treeViewLinkMen_AfterSelect);
             this.treeViewLinkMen.MouseUp += new MouseEventHandler(this.treeViewLinkMen_MouseUp);

@@ -3,10 +3,11 @@ using System.Runtime.InteropServices;
 namespace MineTia
 {
     /// <summary>
-    /// What the tree label being edited is for: a new group or a renamed one (colleague tree:
-    /// Add/Modify; contact-group tree: AddNodeOpe/UpdateNodeOpe).
+    /// What the tree label being edited is for: a new group or a renamed one. AddTreeNode and
+    /// RenameTreeNodeName set Add and Modify for both trees; the contact-group tree reads them as
+    /// AddNodeOpe and UpdateNodeOpe.
     /// </summary>
-    public enum TreeOperateType { None, Add, Modify, AddNodeOpe, UpdateNodeOpe }
+    public enum TreeOperateType { None, Add, Modify, AddNodeOpe = Add, UpdateNodeOpe = Modify }
 
     /// <summary>
     /// user32's GetLastInputInfo structure: its size and the tick of the last input.
