@@ -164,6 +164,25 @@ namespace Tests
         }
 
         [Fact]
+        public void AFriendsGroupIsAddedAndDeleted()
+        {
+            LogIn();
+            TreeView tree = Get<TreeView>(m_Main, "treeViewInstant");
+            string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            tree.SelectedNode = tree.Nodes[1];
+            m_OnDialog = f => { Get<Control>(f, "txtGroupName").Text = name; Get<Button>(f, "butOk").PerformClick(); };
+            Click(Get<BarItem>(m_Main, "PopuAddGroup"));
+            TreeNode group = tree.Nodes[1].Nodes[name];
+            Assert.NotNull(group);
+            Rename(tree, group, name);
+            Assert.Equal(name, group.Text);
+
+            tree.SelectedNode = group;
+            Click(Get<BarItem>(m_Main, "PopuDelGroup"));
+            Assert.Null(tree.Nodes[1].Nodes[name]);
+        }
+
+        [Fact]
         public void TheStatusBoxAndTheTraySetThePresence()
         {
             LogIn();

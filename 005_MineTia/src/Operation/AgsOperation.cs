@@ -112,6 +112,8 @@ namespace MineTia.Operation
                         m_Frm_Main.m_PublicOperation.ParseAgent(iq);
                         m_Frm_Main.InitDepartureTime();
                         m_Frm_Main.InitFirendsTreeView(AgsConnection.CurrentAgsConnection.RosterItems);
+                        // The friends' groups the agent keeps (m_groups, saved as they change).
+                        m_Frm_Main.m_RosterOperation.m_RosterManager.GetPrivateGroups();
                         m_Frm_Main.m_PublicOperation.GetAgentList();
                         m_Frm_Main.m_PublicOperation.GetXdataList();
                         break;
