@@ -1,0 +1,102 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using IxdaVia;
+using JALLEVIO.Login;
+using MineTia;
+using Xunit;
+using static Tests.Ui;
+
+namespace Tests
+{
+    /// <summary>
+    /// The colleague tree's jobs in the main window (005), started as the program joins it to the
+    /// login window: staff 1001 logs in and works through the tree's menus.
+    /// </summary>
+    [Collection("AgsConnection")]
+    public class MainTreeTests : IDisposable
+    {
+        private readonly List<string> m_Dialogs = new List<string>();
+        private readonly Timer m_Timer = new Timer { Interval = 100 };
+        private readonly NotifyIcon m_Tray = new NotifyIcon();
+        private readonly Frm_Login m_Login;
+        private Frm_Main m_Main;
+        private Action<Form> m_OnDialog;
+
+        public MainTreeTests()
+        {
+            Servers.Start();
+            m_Timer.Tick += delegate
+            {
+                AnswerMessageBoxes(m_Dialogs);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
+                Action<Form> act = m_OnDialog;
+                if (dialog != null && act != null) { m_OnDialog = null; dialog.BeginInvoke(act, dialog); }
+            };
+            m_Timer.Start();
+            m_Login = new Frm_Login(m_Tray, null);
+            typeof(Frm_Main).Assembly.GetType("MineTia.Program").GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { m_Login, m_Tray });
+            m_Login.Show();
+            Get<Control>(m_Login, "txtCJID").Text = "100_800";
+            Get<Control>(m_Login, "txtUJID").Text = "1001";
+            Get<Control>(m_Login, "txtPassWord").Text = "123456";
+            Get<Button>(m_Login, "btnLogin").PerformClick();
+            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Tree.Nodes[1].Nodes.Count > 0, 40000));
+        }
+
+        public void Dispose()
+        {
+            if (m_Main != null && !m_Main.IsDisposed)
+            {
+                Util.CloseType = Close_Type.None;
+                typeof(Frm_Main).GetField("m_isRealClose", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_Main, true);
+                m_Main.Close();
+                m_Main.Dispose();
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_Login).ToList()) f.Dispose();
+            Release(m_Login);
+            AgsConnection.CurrentAgsConnection.IsStartOk = false;
+            m_Timer.Dispose();
+        }
+
+        private TreeView Tree { get { return Get<TreeView>(m_Main, "treeViewInstant"); } }
+
+        private static void Click(BarItem item)
+        {
+            typeof(BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
+        }
+
+        /// <summary>The label edit of a tree node ends with the text typed (taken unless the handler cancels it).</summary>
+        private static void Rename(TreeView tree, TreeNode node, string label)
+        {
+            NodeLabelEditEventArgs e = new NodeLabelEditEventArgs(node, label);
+            typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { e });
+            if (!e.CancelEdit) node.Text = label;
+        }
+
+        /// <summary>A new friends' group made with the menu's dialog.</summary>
+        private TreeNode AddGroup()
+        {
+            string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Tree.SelectedNode = Tree.Nodes[1];
+            m_OnDialog = f => { Get<Control>(f, "txtGroupName").Text = name; Get<Button>(f, "butOk").PerformClick(); };
+            Click(Get<BarItem>(m_Main, "PopuAddGroup"));
+            return Tree.Nodes[1].Nodes[name];
+        }
+
+        [Fact]
+        public void AFriendsGroupIsRenamed()
+        {
+            TreeNode group = AddGroup();
+            Tree.SelectedNode = group;
+            Click(Get<BarItem>(m_Main, "PopuModifGroupName"));
+            Rename(Tree, group, "新名" + group.Text);
+            Assert.Equal("新名" + group.Name, group.Text);
+            Assert.Equal(group.Text, Get<Hashtable>(m_Main, "m_groups")[group.Name]);
+        }
+    }
+}
