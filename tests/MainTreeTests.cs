@@ -3,7 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using agsXMPP;
+using agsXMPP.protocol.client;
+using agsXMPP.protocol.iq.roster;
 using DevExpress.XtraBars;
 using IxdaVia;
 using JALLEVIO.Login;
@@ -21,7 +25,10 @@ namespace Tests
     public class MainTreeTests : IDisposable
     {
         private readonly List<string> m_Dialogs = new List<string>();
-        private readonly Timer m_Timer = new Timer { Interval = 100 };
+        private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
+        /// <summary>Staff 1001 on another resource: puts a friend in the roster, reads it back.</summary>
+        private readonly XmppClientConnection m_Me = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.User, Password = XmppTests.Password, Resource = "MainTreeTests" };
+        private readonly Jid m_Friend = new Jid(XmppTests.Other + "@localhost");
         private readonly NotifyIcon m_Tray = new NotifyIcon();
         private readonly Frm_Login m_Login;
         private Frm_Main m_Main;
@@ -40,16 +47,33 @@ namespace Tests
             m_Timer.Start();
             m_Login = new Frm_Login(m_Tray, null);
             typeof(Frm_Main).Assembly.GetType("MineTia.Program").GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { m_Login, m_Tray });
+            ManualResetEvent ready = new ManualResetEvent(false);
+            m_Me.OnLogin += s => ready.Set();
+            m_Me.Open();
+            Assert.True(ready.WaitOne(10000));
+        }
+
+        /// <summary>Logs in with the login window (staff 1002 a friend first, if asked).</summary>
+        private void LogIn(bool withFriend = false)
+        {
+            if (withFriend)
+            {
+                m_Me.RosterManager.AddRosterItem(m_Friend, "好友1002");
+                Assert.True(Pump(() => FriendGroups() != null, 10000));
+            }
             m_Login.Show();
             Get<Control>(m_Login, "txtCJID").Text = "100_800";
             Get<Control>(m_Login, "txtUJID").Text = "1001";
             Get<Control>(m_Login, "txtPassWord").Text = "123456";
             Get<Button>(m_Login, "btnLogin").PerformClick();
-            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Tree.Nodes[1].Nodes.Count > 0, 40000));
+            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Tree.Nodes[1].Nodes.Count > 0 && (!withFriend || Friend() != null), 40000));
         }
 
         public void Dispose()
         {
+            m_Me.RosterManager.RemoveRosterItem(m_Friend);
+            Pump(() => FriendGroups() == null, 10000);
+            m_Me.Close();
             if (m_Main != null && !m_Main.IsDisposed)
             {
                 Util.CloseType = Close_Type.None;
@@ -61,6 +85,22 @@ namespace Tests
             Release(m_Login);
             AgsConnection.CurrentAgsConnection.IsStartOk = false;
             m_Timer.Dispose();
+        }
+
+        /// <summary>The groups the server keeps for the friend 1002 in 1001's roster; null if not a friend.</summary>
+        private string[] FriendGroups()
+        {
+            IQ answer = null;
+            m_Me.IqGrabber.SendIq(new RosterIq(IqType.get), (s, iq, d) => answer = iq, null);
+            Pump(() => answer != null, 5000);
+            RosterItem item = answer.Query.SelectElements<RosterItem>().FirstOrDefault(i => i.Jid.Bare == m_Friend.Bare);
+            return item == null ? null : item.GetGroups();
+        }
+
+        private TreeNode Friend()
+        {
+            TreeNode[] found = Tree.Nodes[1].Nodes.Find(m_Friend.Bare, true);
+            return found.Length > 0 ? found[0] : null;
         }
 
         private TreeView Tree { get { return Get<TreeView>(m_Main, "treeViewInstant"); } }
@@ -91,12 +131,45 @@ namespace Tests
         [Fact]
         public void AFriendsGroupIsRenamed()
         {
+            LogIn();
             TreeNode group = AddGroup();
             Tree.SelectedNode = group;
             Click(Get<BarItem>(m_Main, "PopuModifGroupName"));
             Rename(Tree, group, "新名" + group.Text);
             Assert.Equal("新名" + group.Name, group.Text);
             Assert.Equal(group.Text, Get<Hashtable>(m_Main, "m_groups")[group.Name]);
+        }
+    
+        [Fact]
+        public void AFriendIsMovedToAnotherGroupByDragAndDrop()
+        {
+            LogIn(true);
+            TreeNode group = AddGroup();
+            TreeNode friend = Friend();
+            // The drag enters the tree on the friend it starts from and is dropped on the group.
+            Func<TreeNode, DragEventArgs> over = n =>
+            {
+                System.Drawing.Point at = Tree.PointToScreen(new System.Drawing.Point(n.Bounds.X + 2, n.Bounds.Y + 2));
+                Assert.Same(n, Tree.GetNodeAt(Tree.PointToClient(at)));
+                return new DragEventArgs(new DataObject(friend), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.None);
+            };
+            Raise(Tree, "OnDragEnter", over(friend));
+            Raise(Tree, "OnDragOver", over(friend));
+            Raise(Tree, "OnDragOver", over(group));
+            Raise(Tree, "OnDragDrop", over(group));
+            Assert.Same(group, friend.Parent);
+            Assert.True(Pump(() => (FriendGroups() ?? new string[0]).SequenceEqual(new[] { group.Text }), 5000));
+        }
+
+        [Fact]
+        public void AFriendIsDeleted()
+        {
+            LogIn(true);
+            Tree.SelectedNode = Friend();
+            Click(Get<BarItem>(m_Main, "PopuDelFread"));
+            Assert.Contains(m_Dialogs, d => d.Contains("确定要删除好友[好友1002]吗？"));
+            Assert.Null(Friend());
+            Assert.True(Pump(() => FriendGroups() == null, 5000));
         }
     }
 }

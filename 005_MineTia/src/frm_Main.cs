@@ -340,7 +340,7 @@ namespace MineTia
         /// This starts null, so the first selection has no previous node to compare with or
         /// restore.
         /// </summary>
-        TreeNode m_MyOldNode = null; //记录上一个选中的节点
+        TreeNode m_MyOldNode = new TreeNode(); //记录上一个选中的节点
         /// <summary>
         /// Hashtable is non-generic, so keys and values come back as object and need casts. A cast
         /// to the wrong type fails only at run time. Adding a key that is already present throws,
