@@ -171,5 +171,53 @@ namespace Tests
             Assert.Null(Friend());
             Assert.True(Pump(() => FriendGroups() == null, 5000));
         }
+    
+        /// <summary>Staff 1002's node in the colleague tree (我的同事 / 客服部).</summary>
+        private TreeNode Colleague()
+        {
+            return Tree.Nodes[0].Nodes.Find(m_Friend.Bare, true).FirstOrDefault();
+        }
+
+        /// <summary>The chat desk the main window holds.</summary>
+        private JALLEVIO.Chat.UcDisplay Desk()
+        {
+            object com = Get<object>(m_Main, "m_ComOperation");
+            object display = com.GetType().GetProperty("ComDisplayInstant", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(com);
+            return (JALLEVIO.Chat.UcDisplay)display.GetType().GetProperty("UcDisPlayInstant").GetValue(display);
+        }
+
+        [Fact]
+        public void TheCurrentCustomerIsForwardedToAColleague()
+        {
+            LogIn();
+            List<IQ> got = new List<IQ>();
+            XmppClientConnection colleague = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.Other, Password = XmppTests.Password, Resource = "MainTreeTests" };
+            ManualResetEvent ready = new ManualResetEvent(false);
+            colleague.OnLogin += s => ready.Set();
+            colleague.OnIq += (s, iq) => { lock (got) got.Add(iq); };
+            colleague.Open();
+            Assert.True(ready.WaitOne(10000));
+            colleague.Send(new Presence(ShowType.NONE, "", 127));
+            try
+            {
+                // A visitor's request reaches the main window's desk; the agent picks it in the queue.
+                string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Service("request " + visitor + " " + AgsConnection.CurrentAgsConnection.MyJid + " - 300");
+                JALLEVIO.Chat.UcManageList list = Get<JALLEVIO.Chat.UcManageList>(Desk(), "ucManageList1");
+                DevExpress.XtraGrid.Views.Grid.GridView queue = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gv_ManageList");
+                Func<int> row = () => Enumerable.Range(0, queue.RowCount).Where(i => queue.GetDataRow(i)[12].ToString() == visitor).DefaultIfEmpty(-1).First();
+                Assert.True(Pump(() => row() >= 0, 15000));
+                queue.FocusedRowHandle = row();
+                typeof(JALLEVIO.Chat.UcManageList).GetMethod("gv_ManageList_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty });
+
+                Tree.SelectedNode = Colleague();
+                Click(Get<BarItem>(m_Main, "PopuForwardUser"));
+                IQ forward = null;
+                Assert.True(Pump(() => { lock (got) forward = got.FirstOrDefault(iq => iq.GetAttribute("FaqIqType") == "AgentForward"); return forward != null; }, 10000));
+                Assert.Equal(visitor, forward.GetAttribute("userJid"));
+                Assert.False(string.IsNullOrEmpty(forward.GetAttribute("requestId")));
+            }
+            finally { colleague.Close(); }
+        }
     }
 }
