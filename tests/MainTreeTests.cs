@@ -12,6 +12,7 @@ using DevExpress.XtraBars;
 using IxdaVia;
 using JALLEVIO.Login;
 using MineTia;
+using Model;
 using Xunit;
 using static Tests.Ui;
 
@@ -218,6 +219,17 @@ namespace Tests
                 Assert.False(string.IsNullOrEmpty(forward.GetAttribute("requestId")));
             }
             finally { colleague.Close(); }
+        }
+    
+        [Fact]
+        public void AColleagueIsAddedToTheContacts()
+        {
+            LogIn();
+            FaqLocalDBHelper.Current.DeleteObjects<LinkmanInfo>(i => i.Jid != null && i.Jid.User == m_Friend.User);
+            Tree.SelectedNode = Colleague();
+            Click(Get<BarItem>(m_Main, "barButtonItemAddToLinkMen"));
+            Assert.Contains(m_Dialogs, d => d.Contains("添加到联系人成功"));
+            Assert.Single(FaqLocalDBHelper.Current.RetrieveAllObject<LinkmanInfo>(), i => i.Jid != null && i.Jid.User == m_Friend.User);
         }
     }
 }
