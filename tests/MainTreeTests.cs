@@ -231,5 +231,19 @@ namespace Tests
             Assert.Contains(m_Dialogs, d => d.Contains("添加到联系人成功"));
             Assert.Single(FaqLocalDBHelper.Current.RetrieveAllObject<LinkmanInfo>(), i => i.Jid != null && i.Jid.User == m_Friend.User);
         }
+    
+        [Fact]
+        public void AConferenceIsStarted()
+        {
+            LogIn();
+            string name = "t" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Click(Get<BarItem>(m_Main, "barButtonItemConference"));
+            JALLEVIO.Group.Frm_Conference conference = Application.OpenForms.OfType<JALLEVIO.Group.Frm_Conference>().Single();
+            Get<Control>(conference, "txtGroupId").Text = name;
+            Raise(Get<Control>(conference, "btnNewChat"), "OnClick", EventArgs.Empty);
+            JALLEVIO.Group.Frm_Chat chat = null;
+            Assert.True(Pump(() => (chat = Application.OpenForms.OfType<JALLEVIO.Group.Frm_Chat>().FirstOrDefault(f => f.Text == name + " 会议室")) != null, 10000));
+            Assert.True(Pump(() => Get<ListBox>(chat, "lstUsers").Items.Count == 1, 10000));
+        }
     }
 }
