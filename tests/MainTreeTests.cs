@@ -179,6 +179,27 @@ namespace Tests
             return Tree.Nodes[0].Nodes.Find(m_Friend.Bare, true).FirstOrDefault();
         }
 
+        /// <summary>Staff 1002 on his desk (the session of the highest priority); what he gets is kept in got.</summary>
+        private XmppClientConnectionScope ConnectColleague(List<agsXMPP.Xml.Dom.Element> got)
+        {
+            XmppClientConnection colleague = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.Other, Password = XmppTests.Password, Resource = "MainTreeTests" };
+            ManualResetEvent ready = new ManualResetEvent(false);
+            colleague.OnLogin += s => ready.Set();
+            colleague.OnIq += (s, iq) => { lock (got) got.Add(iq); };
+            colleague.OnMessage += (s, m) => { lock (got) got.Add(m); };
+            colleague.Open();
+            Assert.True(ready.WaitOne(10000));
+            colleague.Send(new Presence(ShowType.NONE, "", 127));
+            return new XmppClientConnectionScope(colleague);
+        }
+
+        private sealed class XmppClientConnectionScope : IDisposable
+        {
+            private readonly XmppClientConnection m_Con;
+            public XmppClientConnectionScope(XmppClientConnection con) { m_Con = con; }
+            public void Dispose() { m_Con.Close(); }
+        }
+
         /// <summary>The chat desk the main window holds.</summary>
         private JALLEVIO.Chat.UcDisplay Desk()
         {
@@ -191,15 +212,8 @@ namespace Tests
         public void TheCurrentCustomerIsForwardedToAColleague()
         {
             LogIn();
-            List<IQ> got = new List<IQ>();
-            XmppClientConnection colleague = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.Other, Password = XmppTests.Password, Resource = "MainTreeTests" };
-            ManualResetEvent ready = new ManualResetEvent(false);
-            colleague.OnLogin += s => ready.Set();
-            colleague.OnIq += (s, iq) => { lock (got) got.Add(iq); };
-            colleague.Open();
-            Assert.True(ready.WaitOne(10000));
-            colleague.Send(new Presence(ShowType.NONE, "", 127));
-            try
+            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
+            using (XmppClientConnectionScope colleague = ConnectColleague(got))
             {
                 // A visitor's request reaches the main window's desk; the agent picks it in the queue.
                 string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -214,11 +228,10 @@ namespace Tests
                 Tree.SelectedNode = Colleague();
                 Click(Get<BarItem>(m_Main, "PopuForwardUser"));
                 IQ forward = null;
-                Assert.True(Pump(() => { lock (got) forward = got.FirstOrDefault(iq => iq.GetAttribute("FaqIqType") == "AgentForward"); return forward != null; }, 10000));
+                Assert.True(Pump(() => { lock (got) forward = got.OfType<IQ>().FirstOrDefault(iq => iq.GetAttribute("FaqIqType") == "AgentForward"); return forward != null; }, 10000));
                 Assert.Equal(visitor, forward.GetAttribute("userJid"));
                 Assert.False(string.IsNullOrEmpty(forward.GetAttribute("requestId")));
             }
-            finally { colleague.Close(); }
         }
     
         [Fact]
@@ -244,6 +257,23 @@ namespace Tests
             JALLEVIO.Group.Frm_Chat chat = null;
             Assert.True(Pump(() => (chat = Application.OpenForms.OfType<JALLEVIO.Group.Frm_Chat>().FirstOrDefault(f => f.Text == name + " 会议室")) != null, 10000));
             Assert.True(Pump(() => Get<ListBox>(chat, "lstUsers").Items.Count == 1, 10000));
+        }
+    
+        [Fact]
+        public void AGroupMessageGoesToTheColleaguesOfADepartment()
+        {
+            LogIn();
+            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
+            using (ConnectColleague(got))
+            {
+                string text = "开会 " + Guid.NewGuid().ToString("N").Substring(0, 6);
+                Tree.SelectedNode = Colleague().Parent;
+                Click(Get<BarItem>(m_Main, "PopuGroupInform"));
+                SydeTix.Frm_multiInfo form = Application.OpenForms.OfType<SydeTix.Frm_multiInfo>().Single();
+                Get<TextBox>(form, "txtMsg").Text = text;
+                Get<Button>(form, "btnSend").PerformClick();
+                Assert.True(Pump(() => { lock (got) return got.OfType<agsXMPP.protocol.client.Message>().Any(m => m.Body == text); }, 10000));
+            }
         }
     }
 }
