@@ -275,5 +275,15 @@ namespace Tests
                 Assert.True(Pump(() => { lock (got) return got.OfType<agsXMPP.protocol.client.Message>().Any(m => m.Body == text); }, 10000));
             }
         }
+    
+        [Fact]
+        public void TheRefreshListsTheColleaguesAgain()
+        {
+            LogIn();
+            Colleague().Remove();
+            Click(Get<BarItem>(m_Main, "popupGRefresh"));
+            Assert.True(Pump(() => Colleague() != null, 10000));
+            Assert.Equal("客服部", Colleague().Parent.Text);
+        }
     }
 }
