@@ -285,5 +285,31 @@ namespace Tests
             Assert.True(Pump(() => Colleague() != null, 10000));
             Assert.Equal("客服部", Colleague().Parent.Text);
         }
+    
+        [Fact]
+        public void AContactGroupIsRenamed()
+        {
+            LogIn();
+            Get<Button>(Get<DevExpress.XtraNavBar.NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupLinkMan"], "Header").PerformClick();
+            TreeView tree = Get<TreeView>(m_Main, "treeViewLinkMen");
+            Assert.True(Pump(() => tree.Nodes[0].Nodes.Count > 0, 10000));
+            string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Click(Get<BarItem>(m_Main, "PopuAddLinkMen"));
+            Rename(tree, tree.SelectedNode, name);
+            // The tree shows each group with its count of contacts.
+            Func<string, TreeNode> group = caption => tree.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == caption + "[0]");
+            Assert.True(Pump(() => group(name) != null, 5000));
+
+            tree.SelectedNode = group(name);
+            Click(Get<BarItem>(m_Main, "PopuModifLinkMen"));
+            Assert.Equal(name, tree.SelectedNode.Text);
+            // Typed in the label's edit box and taken (Enter).
+            tree.Controls.OfType<TextBox>().Single().Text = "新" + name;
+            tree.SelectedNode.EndEdit(false);
+            Assert.True(Pump(() => group("新" + name) != null, 5000));
+            string id = (string)group("新" + name).Tag;
+            Assert.Contains(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == "新" + name && g.ID == id);
+            new JALLEVIO.Contact.DealLinkManGroup().DeleteGroup(id);
+        }
     }
 }
