@@ -239,6 +239,9 @@ namespace Tests
         {
             LogIn();
             FaqLocalDBHelper.Current.DeleteObjects<LinkmanInfo>(i => i.Jid != null && i.Jid.User == m_Friend.User);
+            // The contacts' view shows their groups with their counts (the add updates them).
+            Get<Button>(Get<DevExpress.XtraNavBar.NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupLinkMan"], "Header").PerformClick();
+            Assert.True(Pump(() => Get<TreeView>(m_Main, "treeViewLinkMen").Nodes[0].Nodes.Count > 0, 10000));
             Tree.SelectedNode = Colleague();
             Click(Get<BarItem>(m_Main, "barButtonItemAddToLinkMen"));
             Assert.Contains(m_Dialogs, d => d.Contains("添加到联系人成功"));
