@@ -30,7 +30,9 @@ namespace MineTia.com
 
         public void frmSNSSList_onLoginGroupRoom(SubjectRoom sr)
         {
-            // Entering the picked room belongs to the lists themselves (the menus' screens).
+            JALLEVIO.Group.Frm_SiteIMManager frm = new JALLEVIO.Group.Frm_SiteIMManager(sr);
+            frm.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            frm.Show();
         }
     }
 }

@@ -1,0 +1,142 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using agsXMPP.protocol.client;
+using DataHandler;
+using DevExpress.XtraBars;
+using IxdaVia;
+using JALLEVIO.Group;
+using JALLEVIO.Login;
+using MineTia;
+using SydeTix;
+using Xunit;
+using static Tests.Ui;
+
+namespace Tests
+{
+    /// <summary>
+    /// The main window's rights, tray, idle check and room lists, from the start as in MainTests.
+    /// </summary>
+    [Collection("AgsConnection")]
+    public class MainStatusTests : IDisposable
+    {
+        private readonly Timer m_Timer = new Timer { Interval = 100 };
+        private readonly NotifyIcon m_Tray = new NotifyIcon();
+        private readonly Frm_Login m_Login;
+        private Frm_Main m_Main;
+
+        public MainStatusTests()
+        {
+            Servers.Start();
+            m_Timer.Tick += delegate { AnswerMessageBoxes(new System.Collections.Generic.List<string>()); };
+            m_Timer.Start();
+            m_Login = new Frm_Login(m_Tray, null);
+            typeof(Frm_Main).Assembly.GetType("MineTia.Program").GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { m_Login, m_Tray });
+        }
+
+        public void Dispose()
+        {
+            if (m_Main != null && !m_Main.IsDisposed)
+            {
+                Util.CloseType = Close_Type.None;
+                typeof(Frm_Main).GetField("m_isRealClose", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_Main, true);
+                m_Main.Close();
+                m_Main.Dispose();
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_Login).ToList()) f.Dispose();
+            Release(m_Login);
+            AgsConnection.CurrentAgsConnection.IsStartOk = false;
+            m_Timer.Dispose();
+        }
+
+        /// <summary>Logs in as the staff given; the main window once the service has answered its start.</summary>
+        private void LogIn(string staff)
+        {
+            m_Main = null;
+            m_Login.Show();
+            Get<Control>(m_Login, "txtCJID").Text = "100_800";
+            Get<Control>(m_Login, "txtUJID").Text = staff;
+            Get<Control>(m_Login, "txtPassWord").Text = "123456";
+            Get<Button>(m_Login, "btnLogin").PerformClick();
+            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible)) != null && Util.MyUser != null
+                && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0, 40000));
+        }
+
+        private static void Click(BarItem item)
+        {
+            typeof(BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
+        }
+
+        [Fact]
+        public void TheMenusAreDisabledAsTheRightsServiceAnswers()
+        {
+            var rights = DataAssembly.RightsManage;
+            int group = rights.AddGroup("100_800", "g" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            // 1001: the desk itself; 1016: mail. No group message, no rights management.
+            Assert.True(rights.UpdateGroupItems(group, new[] { "1001", "1016" }));
+            Assert.True(rights.ChangUserRight(XmppTests.Other + "@localhost", group));
+            try
+            {
+                LogIn("1002");
+                Assert.True(Pump(() => !Get<BarItem>(m_Main, "PopuGroupInform").Enabled, 20000));
+                Assert.False(Get<BarItem>(m_Main, "barButtonItem_RightManager").Enabled);
+                Assert.False(Get<BarItem>(m_Main, "popuMobile").Enabled);
+                Assert.True(Get<BarItem>(m_Main, "popuSendEmail").Enabled);
+            }
+            finally
+            {
+                rights.ChangUserRight(XmppTests.Other + "@localhost", 1);
+                rights.DelGroup(group);
+            }
+        }
+
+        [Fact]
+        public void TheTrayShowsTheHiddenMainWindow()
+        {
+            LogIn("1001");
+            m_Main.Hide();
+            // (Maximised too, which takes a window manager: Xvfb has none.)
+            Click(Get<BarItem>(m_Main, "popuOpenJALLEVIO"));
+            Assert.True(m_Main.Visible);
+        }
+
+        [Fact]
+        public void TheAgentGoesAwayAfterTheIdleTime()
+        {
+            LogIn("1001");
+            // Away after one minute without input (X counts none in this run), from the next login on.
+            string config = Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + "\\PersonalConfig.Data";
+            Assert.True(XmlUpdate.SetXmlString(config, "DepartureTime", null, "1"));
+            try
+            {
+                Click(Get<BarItem>(m_Main, "popuLogon"));
+                Assert.True(Pump(() => m_Login.Visible, 10000));
+                LogIn("1001");
+                Assert.True(Pump(() => AgsConnection.CurrentAgsConnection.XmppCon.Show == ShowType.away, 75000));
+                Assert.Equal("离开", Get<BarEditItem>(m_Main, "barEditItemState").EditValue);
+            }
+            finally
+            {
+                XmlUpdate.SetXmlString(config, "DepartureTime", null, "5");
+            }
+        }
+
+        [Fact]
+        public void ARoomPickedInTheAccessPointListIsEntered()
+        {
+            LogIn("1001");
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8), password = "pw" + tag;
+            int company = Util.MyUser.CompanyID;
+            string added = DataAssembly.SNSSInfoHandler.AddGroupRoom(new DataHandler.SNSSInfoMan.SubjectRoomBase { OwnerCompanyID = company, RoomName = "hall" + tag, RoomPassword = password, RoomCount = 1, MaxRoomPeople = 10 });
+            DataHandler.SNSSInfoMan.SubjectRoom site = DataAssembly.SNSSInfoHandler.GetAGroupRoomAllInfo(int.Parse(added.Split('#')[1]));
+            string room = "1_" + site.ID + "_" + company + "@siteroom.localhost";
+            Service("siteroom " + room + " " + password + " " + XmppTests.User + "@localhost");
+
+            Click(Get<BarItem>(m_Main, "b500123"));
+            Frm_SNSSList list = Application.OpenForms.OfType<Frm_SNSSList>().Single();
+            ((Frm_SNSSList.LoginGroupRoomHandler)typeof(Frm_SNSSList).GetField("onLoginGroupRoom", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list))(site);
+            Assert.True(Pump(() => Application.OpenForms.OfType<Frm_SiteIMManager>().Any(f => f.Text == "聊天室：hall" + tag && f.Controls.Find(room, true).Length > 0), 10000));
+        }
+    }
+}
