@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using agsXMPP.protocol.client;
 using DataHandler;
 using DevExpress.XtraBars;
+using DevExpress.XtraNavBar;
 using IxdaVia;
 using JALLEVIO.Group;
 using JALLEVIO.Login;
@@ -99,6 +100,16 @@ namespace Tests
             // (Maximised too, which takes a window manager: Xvfb has none.)
             Click(Get<BarItem>(m_Main, "popuOpenJALLEVIO"));
             Assert.True(m_Main.Visible);
+        }
+
+        [Fact]
+        public void TheServiceHotKeySwitchesTheNavigationPanes()
+        {
+            LogIn("1001");
+            NavPaneState before = Get<NavBarControl>(m_Main, "navBarControlNavigate").OptionsNavPane.NavPaneState;
+            // Alt+N, the service key of the personal settings, pressed on the X display.
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "key alt+n") { UseShellExecute = false }).WaitForExit(10000);
+            Assert.True(Pump(() => Get<NavBarControl>(m_Main, "navBarControlNavigate").OptionsNavPane.NavPaneState != before, 10000));
         }
 
         [Fact]

@@ -41,8 +41,8 @@ namespace Tests
                     Directory.CreateDirectory(Path.GetDirectoryName(target));
                     File.Copy(file, target, true);
                 }
-                // The idle-time shim next to Agent.exe where the run loads it from (a shadow copy).
-                string agentDir = Path.GetDirectoryName(typeof(MineTia.Frm_Main).Assembly.Location), shim = "libGetLastInputInfo.so";
+                // The user32 stand-in (stubs/user32) next to Agent.exe where the run loads it from (a shadow copy).
+                string agentDir = Path.GetDirectoryName(typeof(MineTia.Frm_Main).Assembly.Location), shim = "libuser32x11.so";
                 if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, shim)) && !File.Exists(Path.Combine(agentDir, shim)))
                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, shim), Path.Combine(agentDir, shim));
                 s_Started = true;

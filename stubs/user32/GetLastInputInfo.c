@@ -1,7 +1,8 @@
 /* Stand-in for user32.dll's GetLastInputInfo under Mono on X (App.config maps the call here): the
  * main window's idle check reads the tick of the last input. X tells the time since the last input
  * through the XScreenSaver extension; dwTime is the clock Mono's Environment.TickCount reads
- * (CLOCK_MONOTONIC in milliseconds) less that time. Built with gcc by Agent.csproj. */
+ * (CLOCK_MONOTONIC in milliseconds) less that time. Built with gcc by Agent.csproj,
+ * with RegisterHotKey.c, into libuser32x11.so. */
 #include <time.h>
 #include <X11/Xlib.h>
 #include <X11/extensions/scrnsaver.h>
