@@ -171,10 +171,6 @@ namespace Tests
             return Get<UcChatControlAdd>(m_Display, "ucChatControlAdd1").GetUcChatToolByJid(m_Visitor);
         }
 
-        private static void ClickItem(DevExpress.XtraBars.BarItem item)
-        {
-            typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
-        }
 
         private SessionList Session(string requestId)
         {
@@ -300,7 +296,7 @@ namespace Tests
             Assert.True(Until(() => row() >= 0 && visitors.GetDataRow(row())["strState"].ToString() == "已拒绝", 10000));
             visitors.ClearSelection();
             visitors.SelectRow(row());
-            ClickItem(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "bBtnDelWebUser"));
+            Click(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "bBtnDelWebUser"));
             Assert.Equal(-1, row());
             Assert.Contains(m_Dialogs, d => d.Contains("确定要删除"));
         }
@@ -322,19 +318,19 @@ namespace Tests
                 ((WebUser)f.Controls.OfType<PropertyGrid>().Single().SelectedObject).NikeName = "王先生";
                 f.Controls.OfType<Button>().Single().PerformClick();
             };
-            ClickItem(cardItem);
+            Click(cardItem);
             Assert.Equal("王先生", DataAssembly.ClientAssHandler.QueryWebUser(uid, Util.MyUser.CompanyID).NikeName);
             Assert.Equal("王先生", m_List.GetWebUserByLinkMan(uid).NikeName);
 
             // 匹配客户: the contact kept under the visitor's id.
-            ClickItem(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "btnItemMethedClient"));
+            Click(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "btnItemMethedClient"));
             UcWebContact matched = Application.OpenForms.OfType<UcWebContact>().Single();
             Assert.Contains("王", matched.Controls.OfType<ListBox>().Single().Items[0].ToString());
 
             // 会话信息 and 会话评估.
-            ClickItem(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "btnItemUserInfo"));
+            Click(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "btnItemUserInfo"));
             Assert.Single(Application.OpenForms.OfType<Frm_WebUserInfo>());
-            ClickItem(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "btnClientAss"));
+            Click(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "btnClientAss"));
             Frm_ClientAssessment rate = Application.OpenForms.OfType<Frm_ClientAssessment>().Single();
             rate.Controls.OfType<Button>().Single().PerformClick();
             Assert.NotNull(Session(pane.RequestId).AssessmentTime);

@@ -33,21 +33,12 @@ namespace Tests
             m_Timer.Tick += delegate { AnswerMessageBoxes(new System.Collections.Generic.List<string>()); };
             m_Timer.Start();
             m_Login = new Frm_Login(m_Tray, null);
-            typeof(Frm_Main).Assembly.GetType("MineTia.Program").GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { m_Login, m_Tray });
+            StartProgram(m_Login, m_Tray);
         }
 
         public void Dispose()
         {
-            if (m_Main != null && !m_Main.IsDisposed)
-            {
-                Util.CloseType = Close_Type.None;
-                typeof(Frm_Main).GetField("m_isRealClose", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_Main, true);
-                m_Main.Close();
-                m_Main.Dispose();
-            }
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_Login).ToList()) f.Dispose();
-            Release(m_Login);
-            AgsConnection.CurrentAgsConnection.IsStartOk = false;
+            EndProgram(m_Main, m_Login);
             m_Timer.Dispose();
         }
 
@@ -55,18 +46,9 @@ namespace Tests
         private void LogIn(string staff)
         {
             m_Main = null;
-            m_Login.Show();
-            Get<Control>(m_Login, "txtCJID").Text = "100_800";
-            Get<Control>(m_Login, "txtUJID").Text = staff;
-            Get<Control>(m_Login, "txtPassWord").Text = "123456";
-            Get<Button>(m_Login, "btnLogin").PerformClick();
+            LogInAs(m_Login, staff);
             Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible)) != null && Util.MyUser != null
                 && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0, 40000));
-        }
-
-        private static void Click(BarItem item)
-        {
-            typeof(BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
         }
 
         [Fact]

@@ -48,33 +48,20 @@ namespace Tests
             };
             m_Timer.Start();
             m_Login = new Frm_Login(m_Tray, null);
-            typeof(Frm_Main).Assembly.GetType("MineTia.Program").GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { m_Login, m_Tray });
+            StartProgram(m_Login, m_Tray);
         }
 
         public void Dispose()
         {
             foreach (XmppClientConnection other in m_Others) other.Close();
-            if (m_Main != null && !m_Main.IsDisposed)
-            {
-                Util.CloseType = Close_Type.None;
-                typeof(Frm_Main).GetField("m_isRealClose", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_Main, true);
-                m_Main.Close();
-                m_Main.Dispose();
-            }
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_Login).ToList()) f.Dispose();
-            Release(m_Login);
-            AgsConnection.CurrentAgsConnection.IsStartOk = false;
+            EndProgram(m_Main, m_Login);
             m_Timer.Dispose();
         }
 
         /// <summary>Logs in with the login window; the main window once its colleagues are listed.</summary>
         private Frm_Main LogIn()
         {
-            m_Login.Show();
-            Get<Control>(m_Login, "txtCJID").Text = "100_800";
-            Get<Control>(m_Login, "txtUJID").Text = "1001";
-            Get<Control>(m_Login, "txtPassWord").Text = "123456";
-            Get<Button>(m_Login, "btnLogin").PerformClick();
+            LogInAs(m_Login, "1001");
             Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Colleague() != null, 40000));
             return m_Main;
         }
@@ -84,11 +71,6 @@ namespace Tests
         {
             TreeNode[] found = Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Find(XmppTests.Other + "@localhost", true);
             return found.Length > 0 ? found[0] : null;
-        }
-
-        private static void Click(BarItem item)
-        {
-            typeof(BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
         }
 
         private XmppClientConnection Connect(string user)

@@ -47,7 +47,7 @@ namespace Tests
             };
             m_Timer.Start();
             m_Login = new Frm_Login(m_Tray, null);
-            typeof(Frm_Main).Assembly.GetType("MineTia.Program").GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { m_Login, m_Tray });
+            StartProgram(m_Login, m_Tray);
             ManualResetEvent ready = new ManualResetEvent(false);
             m_Me.OnLogin += s => ready.Set();
             m_Me.Open();
@@ -62,11 +62,7 @@ namespace Tests
                 m_Me.RosterManager.AddRosterItem(m_Friend, "好友1002");
                 Assert.True(Pump(() => FriendGroups() != null, 10000));
             }
-            m_Login.Show();
-            Get<Control>(m_Login, "txtCJID").Text = "100_800";
-            Get<Control>(m_Login, "txtUJID").Text = "1001";
-            Get<Control>(m_Login, "txtPassWord").Text = "123456";
-            Get<Button>(m_Login, "btnLogin").PerformClick();
+            LogInAs(m_Login, "1001");
             Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Tree.Nodes[1].Nodes.Count > 0 && (!withFriend || Friend() != null), 40000));
         }
 
@@ -75,16 +71,7 @@ namespace Tests
             m_Me.RosterManager.RemoveRosterItem(m_Friend);
             Pump(() => FriendGroups() == null, 10000);
             m_Me.Close();
-            if (m_Main != null && !m_Main.IsDisposed)
-            {
-                Util.CloseType = Close_Type.None;
-                typeof(Frm_Main).GetField("m_isRealClose", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_Main, true);
-                m_Main.Close();
-                m_Main.Dispose();
-            }
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_Login).ToList()) f.Dispose();
-            Release(m_Login);
-            AgsConnection.CurrentAgsConnection.IsStartOk = false;
+            EndProgram(m_Main, m_Login);
             m_Timer.Dispose();
         }
 
@@ -105,11 +92,6 @@ namespace Tests
         }
 
         private TreeView Tree { get { return Get<TreeView>(m_Main, "treeViewInstant"); } }
-
-        private static void Click(BarItem item)
-        {
-            typeof(BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
-        }
 
         /// <summary>The label edit of a tree node ends with the text typed (taken unless the handler cancels it).</summary>
         private static void Rename(TreeView tree, TreeNode node, string label)

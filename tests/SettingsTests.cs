@@ -100,11 +100,7 @@ namespace Tests
                 }
                 m_Login = new Frm_Login(new NotifyIcon(), null);
                 m_Login.onLoginOk += () => loggedIn = true;
-                m_Login.Show();
-                Get<Control>(m_Login, "txtCJID").Text = "100_800";
-                Get<Control>(m_Login, "txtUJID").Text = "1001";
-                Get<Control>(m_Login, "txtPassWord").Text = "123456";
-                Get<Button>(m_Login, "btnLogin").PerformClick();
+                LogInAs(m_Login, "1001");
                 Pump(() => loggedIn, 25000);
             }
             Assert.True(loggedIn);

@@ -36,6 +36,43 @@ namespace Tests
             login.Dispose();
         }
 
+        /// <summary>The program's start (MineTia.Program.Start) with this login window and tray icon.</summary>
+        public static void StartProgram(JALLEVIO.Login.Frm_Login login, NotifyIcon tray)
+        {
+            typeof(MineTia.Frm_Main).Assembly.GetType("MineTia.Program").GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { login, tray });
+        }
+
+        /// <summary>Staff of company 100_800 logs in with the login window (password 123456).</summary>
+        public static void LogInAs(JALLEVIO.Login.Frm_Login login, string staff)
+        {
+            login.Show();
+            Get<Control>(login, "txtCJID").Text = "100_800";
+            Get<Control>(login, "txtUJID").Text = staff;
+            Get<Control>(login, "txtPassWord").Text = "123456";
+            Get<Button>(login, "btnLogin").PerformClick();
+        }
+
+        /// <summary>Closes the main window for good and every window but the login window, which lets go of the connection.</summary>
+        public static void EndProgram(MineTia.Frm_Main main, JALLEVIO.Login.Frm_Login login)
+        {
+            if (main != null && !main.IsDisposed)
+            {
+                IxdaVia.Util.CloseType = IxdaVia.Close_Type.None;
+                typeof(MineTia.Frm_Main).GetField("m_isRealClose", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, true);
+                main.Close();
+                main.Dispose();
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != login).ToList()) f.Dispose();
+            Release(login);
+            IxdaVia.AgsConnection.CurrentAgsConnection.IsStartOk = false;
+        }
+
+        /// <summary>Clicks a bar or menu item as the bar does.</summary>
+        public static void Click(DevExpress.XtraBars.BarItem item)
+        {
+            typeof(DevExpress.XtraBars.BarItem).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(item, new object[] { null });
+        }
+
         /// <summary>Lets the windows work until done() holds or the time is up; returns done().</summary>
         public static bool Pump(Func<bool> done, int ms)
         {
