@@ -161,10 +161,10 @@ namespace Tests
             return Tree.Nodes[0].Nodes.Find(m_Friend.Bare, true).FirstOrDefault();
         }
 
-        /// <summary>Staff 1002 on his desk (the session of the highest priority); what he gets is kept in got.</summary>
+        /// <summary>Staff 1002 on a desk of his own (the session of the highest priority); what he gets is kept in got.</summary>
         private XmppClientConnectionScope ConnectColleague(List<agsXMPP.Xml.Dom.Element> got)
         {
-            XmppClientConnection colleague = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.Other, Password = XmppTests.Password, Resource = "MainTreeTests" };
+            XmppClientConnection colleague = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.Other, Password = XmppTests.Password, Resource = "MainTreeTests" + Guid.NewGuid().ToString("N").Substring(0, 6) };
             ManualResetEvent ready = new ManualResetEvent(false);
             colleague.OnLogin += s => ready.Set();
             colleague.OnIq += (s, iq) => { lock (got) got.Add(iq); };
@@ -193,10 +193,10 @@ namespace Tests
         [Fact]
         public void TheCurrentCustomerIsForwardedToAColleague()
         {
-            LogIn();
             List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
             using (XmppClientConnectionScope colleague = ConnectColleague(got))
             {
+                LogIn();
                 // A visitor's request reaches the main window's desk; the agent picks it in the queue.
                 string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 Service("request " + visitor + " " + AgsConnection.CurrentAgsConnection.MyJid + " - 300");
@@ -216,6 +216,29 @@ namespace Tests
             }
         }
     
+        [Fact]
+        public void AColleaguesSessionsAreSupervised()
+        {
+            // Staff 1002's desk (run by the service) has a visitor before 1001 logs in.
+            string visitor = "s" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@visitor.localhost";
+            Service("open " + visitor + " " + m_Friend.Bare + "/Desk");
+            LogIn();
+            Assert.True(Pump(() => ((AgentStatus)Util.AgentAll[m_Friend.Bare]).PresenceType == PresenceType.available, 10000));
+            Tree.SelectedNode = Colleague();
+            Click(Get<BarItem>(m_Main, "popuSupervise"));
+            SydeTix.Frm_Scrutiny window = Application.OpenForms.OfType<SydeTix.Frm_Scrutiny>().Single();
+            try
+            {
+                TreeView agents = Get<TreeView>(window, "treeAgentList");
+                Assert.True(Pump(() => agents.Nodes.Find(visitor, true).Length == 1, 10000));
+            }
+            finally
+            {
+                window.Close();
+                Service("close " + visitor);
+            }
+        }
+
         [Fact]
         public void AColleagueIsAddedToTheContacts()
         {
@@ -247,10 +270,10 @@ namespace Tests
         [Fact]
         public void AGroupMessageGoesToTheColleaguesOfADepartment()
         {
-            LogIn();
             List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
             using (ConnectColleague(got))
             {
+                LogIn();
                 string text = "开会 " + Guid.NewGuid().ToString("N").Substring(0, 6);
                 Tree.SelectedNode = Colleague().Parent;
                 Click(Get<BarItem>(m_Main, "PopuGroupInform"));

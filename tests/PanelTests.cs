@@ -318,7 +318,7 @@ namespace Tests
             Get<SimpleButton>(report, "btnReport").PerformClick();
             Func<string> shown = () => new[] { "webBrowserReport", "webBrowser1", "webBrowser2" }.Select(b => Get<IxdaVia.UserControl.ExWebBrowser>(report, b).DocumentText ?? "").FirstOrDefault(t => t.Contains("1002")) ?? "";
             Assert.True(Pump(() => shown() != "", 10000));
-            Assert.Matches("<td>1002</td><td>离线</td><td>[1-9]\\d*</td><td>[1-9]", shown());
+            Assert.Matches("<td>1002</td><td>(在线|离线)</td><td>[1-9]\\d*</td><td>[1-9]", shown());
             string saved = Path.Combine(Path.GetTempPath(), "report" + m_Tag + ".html");
             m_SaveAs = saved;
             WithSaveDialog(() => typeof(NorvoVik.ucAgentReport).GetMethod("barbtnSave_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(report, new object[] { null, null }));

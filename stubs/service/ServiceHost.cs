@@ -42,8 +42,10 @@ static partial class ServiceHost
     static readonly HashSet<string> ResultRequests = new HashSet<string>();
     static readonly Dictionary<string, Action<Message>> MessageHandlers = new Dictionary<string, Action<Message>>();
     static readonly Dictionary<string, Action<string[]>> ControlHandlers = new Dictionary<string, Action<string[]>>();
-    /// <summary>The agents online, by bare Jid, with their full Jid.</summary>
+    /// <summary>The agents online, by bare Jid, with the full Jid of their desk of the highest priority.</summary>
     static readonly Dictionary<string, Jid> Online = new Dictionary<string, Jid>();
+    /// <summary>Each agent's desks online, by bare Jid, with their priorities, the latest presence last.</summary>
+    static readonly Dictionary<string, List<KeyValuePair<string, int>>> Desktops = new Dictionary<string, List<KeyValuePair<string, int>>>();
     static readonly List<Session> Sessions = new List<Session>();
 
     static void Main(string[] args)
@@ -102,8 +104,14 @@ static partial class ServiceHost
         if (p.From == null) return;
         lock (s_Lock)
         {
-            if (p.Type == PresenceType.unavailable) Online.Remove(p.From.Bare);
-            else if (p.Type == PresenceType.available) Online[p.From.Bare] = p.From;
+            if (p.Type != PresenceType.unavailable && p.Type != PresenceType.available) return;
+            List<KeyValuePair<string, int>> desks;
+            if (!Desktops.TryGetValue(p.From.Bare, out desks)) Desktops[p.From.Bare] = desks = new List<KeyValuePair<string, int>>();
+            desks.RemoveAll(d => d.Key == p.From.ToString());
+            if (p.Type == PresenceType.available) desks.Add(new KeyValuePair<string, int>(p.From.ToString(), p.Priority));
+            // The desk of the highest priority; of equal ones, the latest.
+            if (desks.Count == 0) Online.Remove(p.From.Bare);
+            else Online[p.From.Bare] = new Jid(desks.Last(d => d.Value == desks.Max(x => x.Value)).Key);
         }
     }
 

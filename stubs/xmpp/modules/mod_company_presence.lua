@@ -1,11 +1,18 @@
 -- Stand-in for the product's server, which shows the agents of a company to one another: an
 -- agent's presence (users <staff>_<company>_<platform>) also goes to the other agents of the same
 -- company and platform online, and an agent coming online is sent theirs, without their being in
--- each other's rosters.
+-- each other's rosters. The company's service account (<company>_<platform>) is sent its agents'
+-- presence the same way (it lists them with their desks' addresses).
 local st = require "util.stanza";
 
 local function company(user)
     return user and user:match("^%d+_(%d+_%d+)$");
+end
+
+-- The sessions of the user's company's service account.
+local function service(user)
+    local bare = prosody.bare_sessions[(company(user) or "") .. "@" .. module.host];
+    return bare and bare.sessions or {};
 end
 
 -- The sessions of the other agents of the user's company that are online.
@@ -26,6 +33,11 @@ module:hook("pre-presence/bare", function(event)
     local origin, stanza = event.origin, event.stanza;
     if stanza.attr.to ~= nil or origin.type ~= "c2s" or not origin.username or (stanza.attr.type and stanza.attr.type ~= "unavailable") then return; end
     local initial = not origin.presence and stanza.attr.type == nil;
+    for _, session in pairs(service(origin.username)) do
+        local copy = st.clone(stanza);
+        copy.attr.from, copy.attr.to = origin.full_jid, session.full_jid;
+        session.send(copy);
+    end
     for _, session in ipairs(colleagues(origin.username)) do
         local copy = st.clone(stanza);
         copy.attr.from, copy.attr.to = origin.full_jid, session.full_jid;
@@ -42,6 +54,9 @@ end, 10);
 module:hook("resource-unbind", function(event)
     local session = event.session;
     if not session.presence or not session.username then return; end
+    for _, other in pairs(service(session.username)) do
+        other.send(st.presence({ type = "unavailable", from = session.full_jid, to = other.full_jid }));
+    end
     for _, other in ipairs(colleagues(session.username)) do
         other.send(st.presence({ type = "unavailable", from = session.full_jid, to = other.full_jid }));
     end
