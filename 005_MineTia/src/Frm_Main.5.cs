@@ -825,7 +825,15 @@ namespace MineTia
                     currGroups.Add(node.Name);
                 }
             }
-            Frm_AddAgent.ShowFrmAddAgent(currGroups);
+            var added = Frm_AddAgent.ShowFrmAddAgent(currGroups);
+            if (added != null)
+            {
+                // The friend is shown under its group as the friends' tree lists it at login.
+                RemoveTreeNode(added.Jid, treeViewInstant);
+                TreeNode friend = treeViewInstant.Nodes[1].Nodes[added.GetGroups()[0]].Nodes.Add(added.Jid.Bare.ToLower(), added.Name);
+                friend.ImageIndex = friend.SelectedImageIndex = (int)DISPALYCOLOR.离开;
+                friend.Tag = added.Jid;
+            }
         }
 
         private void b500062_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
