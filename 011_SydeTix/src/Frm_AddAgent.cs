@@ -53,6 +53,7 @@ namespace SydeTix
                     cmbAgent.Properties.Items.Add(emp.NickName + " (" + emp.AgentID + ")");
                 }
             }
+            if (m_Agents.Count > 0) cmbAgent.SelectedIndex = 0;
         }
 
         private void cmbAgent_SelectedIndexChanged(object sender, EventArgs e)

@@ -21,6 +21,7 @@ namespace SydeTix
             Controls.Add(memoAgreement);
             Controls.Add(btnOk);
             AcceptButton = btnOk;
+            ActiveControl = btnOk;
             ClientSize = new Size(480, 360);
             StartPosition = FormStartPosition.CenterScreen;
             Text = "服务协议";

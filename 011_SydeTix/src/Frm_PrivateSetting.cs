@@ -175,10 +175,10 @@ namespace SydeTix
             this.xtraTabControl = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPageInfo = new DevExpress.XtraTab.XtraTabPage { Text = "个人资料" };
             this.xtraTabPagePassword = new DevExpress.XtraTab.XtraTabPage { Text = "修改密码" };
-            this.btnSave = new SimpleButton { Text = "保存", Location = new Point(200, 338), Size = new Size(75, 23) };
-            this.btnClose = new SimpleButton { Text = "关闭", Location = new Point(285, 338), Size = new Size(75, 23) };
+            this.btnSave = new SimpleButton { Text = "保存", Location = new Point(200, 368), Size = new Size(75, 23) };
+            this.btnClose = new SimpleButton { Text = "关闭", Location = new Point(285, 368), Size = new Size(75, 23) };
             this.xtraTabControl.Location = new Point(7, 3);
-            this.xtraTabControl.Size = new Size(360, 328);
+            this.xtraTabControl.Size = new Size(360, 358);
             this.xtraTabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] { this.xtraTabPageInfo, this.xtraTabPagePassword });
             this.labelJidUser = Row(xtraTabPageInfo, "帐      号：", 10, new System.Windows.Forms.Label { ForeColor = Color.Red, Text = "正在读取资料,请稍候..." });
             this.txtNickName = Row(xtraTabPageInfo, "昵      称：", 38, new TextEdit());
@@ -199,7 +199,7 @@ namespace SydeTix
             this.txtOldPassword.Properties.PasswordChar = this.txtNewPassword.Properties.PasswordChar = this.txtConfirmPassword.Properties.PasswordChar = '*';
             this.btnSave.Click += new EventHandler(this.btnSave_Click);
             this.btnClose.Click += delegate { this.Close(); };
-            this.ClientSize = new Size(374, 370);
+            this.ClientSize = new Size(374, 400);
             this.Controls.Add(this.xtraTabControl);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
