@@ -843,5 +843,39 @@ namespace MineTia
                 this.m_ComOperation.ComAPP.WebBrowser.OpenWeb(e.Link.Item.Caption, e.Link.Item.Tag.ToString());
             }
         }
+    
+
+        /// <summary>
+        /// 添加应用: the settings window saves the new link through fAPP_OnAddNav.
+        /// </summary>
+        private void barBtnAddAPP_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Frm_APPSetting fAPP = new Frm_APPSetting();
+            fAPP.OnAddNav += new Frm_APPSetting.AddNav(fAPP_OnAddNav);
+            fAPP.ShowDialog();
+        }
+
+        /// <summary>
+        /// 修改应用: the link last chosen in the APP group.
+        /// </summary>
+        private void barBtnModifyAPP_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            NavBarItemLink link = navBarGroupAPP.SelectedLink;
+            if (link == null) return;
+            Frm_APPSetting fAPP = new Frm_APPSetting(link.Item.Caption, link.Item.Tag.ToString());
+            fAPP.OnAddNav += new Frm_APPSetting.AddNav(fAPP_OnAddNav);
+            fAPP.ShowDialog();
+        }
+
+        /// <summary>
+        /// 删除应用: the link last chosen in the APP group, from the group and from APPConfig.Data.
+        /// </summary>
+        private void barBtnDelAPP_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            NavBarItemLink link = navBarGroupAPP.SelectedLink;
+            if (link == null || MessageBox.Show("确定要删除应用“" + link.Item.Caption + "”吗？", "提示", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+            m_ComOperation.ComAPP.DelAPPToXML(link.Item.Caption);
+            navBarGroupAPP.ItemLinks.Remove(link);
+        }
     }
 }

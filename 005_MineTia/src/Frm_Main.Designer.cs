@@ -851,6 +851,9 @@ namespace MineTia
             this.barBtnModifyAPP.Caption = "修改";
             this.barBtnDelAPP.Name = "barBtnDelAPP";
             this.barBtnDelAPP.Caption = "删除";
+            this.barBtnAddAPP.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnAddAPP_ItemClick);
+            this.barBtnModifyAPP.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnModifyAPP_ItemClick);
+            this.barBtnDelAPP.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barBtnDelAPP_ItemClick);
             this.barButtonItemModifyNick.Name = "barButtonItemModifyNick";
             this.PopuSendModilMsg.Name = "PopuSendModilMsg";
             this.popuSendMail.Name = "popuSendMail";
@@ -1127,6 +1130,7 @@ namespace MineTia
             this.popupMenuNotify.Manager = this.barManagerMain;
             this.popupAPP.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] { new DevExpress.XtraBars.LinkPersistInfo(this.barBtnAddAPP), new DevExpress.XtraBars.LinkPersistInfo(this.barBtnModifyAPP), new DevExpress.XtraBars.LinkPersistInfo(this.barBtnDelAPP) });
             this.popupAPP.Manager = this.barManagerMain;
+            this.barManagerMain.SetPopupContextMenu(this.navBarControlNavigate, this.popupAPP);
             // repositoryItemImageComboBox4: the presence states of the status box
             this.repositoryItemImageComboBox4.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
                 new DevExpress.XtraEditors.Controls.ImageComboBoxItem("空闲", "空闲", 13),

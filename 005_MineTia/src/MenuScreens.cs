@@ -49,8 +49,6 @@ namespace SydeTix
             FormClosed += (s, e) => { if (onCloseWindow != null) onCloseWindow(this, e); };
         }
     }
-
-    public class Frm_Opinion : Form { public Frm_Opinion(Model.SatisfactionFeedback feedback) { Text = "满意度调查结果"; } }
 }
 
 namespace MineTia.AgentReports

@@ -58,6 +58,8 @@ namespace DevExpress.XtraNavBar
             Group = group; Item = item;
             Label.Text = item.Caption; Label.Dock = DockStyle.Top; Label.Height = 20;
             Label.Click += delegate { group.SelectedLink = this; if (group.Owner != null) group.Owner.OnLinkClicked(this); item.OnClick(this); };
+            // A link is drawn by the bar itself: a mouse button let go on it is the bar's.
+            Label.MouseUp += (s, e) => { if (group.Owner != null) group.Owner.RaiseMouseUp(e); };
         }
         public NavBarItem Item { get; }
         public NavBarGroup Group { get; }
@@ -78,6 +80,12 @@ namespace DevExpress.XtraNavBar
         }
         public void AddRange(NavBarItemLink[] links) { foreach (NavBarItemLink l in links) Add(l.Item); }
         public new void Clear() { base.Clear(); _group.ItemPanel.Controls.Clear(); _group.SelectedLink = null; }
+        public new bool Remove(NavBarItemLink link)
+        {
+            _group.ItemPanel.Controls.Remove(link.Label);
+            if (_group.SelectedLink == link) _group.SelectedLink = null;
+            return base.Remove(link);
+        }
     }
 
     public class NavBarItemCollection : List<NavBarItem>
@@ -221,6 +229,7 @@ namespace DevExpress.XtraNavBar
         public event NavBarGroupEventHandler ActiveGroupChanged;
         public event NavBarLinkEventHandler LinkClicked;
         internal void OnLinkClicked(NavBarItemLink link) { if (LinkClicked != null) LinkClicked(this, new NavBarLinkEventArgs(link)); }
+        internal void RaiseMouseUp(MouseEventArgs e) { OnMouseUp(e); }
         private NavBarGroup _active;
         public NavBarGroup ActiveGroup
         {

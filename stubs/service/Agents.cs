@@ -2,8 +2,10 @@
 // its start: GetMyId answers who the asking agent is (an Agent child: staff id, company, nick name,
 // role; the company's first account is its administrator, as the web stand-in's staff list has it,
 // and is named in an Admin child), GetAgentList the company's agents (an AgentStatus child each, with
-// its presence now), GetXdataList the data forms (the service keeps none). The agents are the
-// accounts <staff>_<company>_<platform> of stubs/xmpp/accounts.
+// its presence now), GetXdataList the data forms the agents push to visitors (those of
+// xdata-sheets.xml beside this file). The agents are the accounts <staff>_<company>_<platform> of
+// stubs/xmpp/accounts.
+using System.IO;
 using System.Linq;
 using agsXMPP.protocol.client;
 using agsXMPP.Xml.Dom;
@@ -46,7 +48,14 @@ static partial class ServiceHost
             }
             return answer;
         };
-        IqHandlers["GetXdataList"] = iq => new IQ(IqType.result);
+        IqHandlers["GetXdataList"] = iq =>
+        {
+            IQ answer = new IQ(IqType.result);
+            Document forms = new Document();
+            forms.LoadFile(Path.Combine(s_Stubs, "service", "xdata-sheets.xml"));
+            foreach (Element sheet in forms.RootElement.SelectElements("XDataSheet")) answer.AddChild(sheet);
+            return answer;
+        };
     }
 
     /// <summary>The accounts of the asking agent's company and platform, in the order listed.</summary>

@@ -131,6 +131,7 @@ namespace MineTia.Operation
                         break;
                     case "GetXdataList":
                         X_DataSheet = new List<XDataSheet>(iq.SelectElements<XDataSheet>());
+                        m_Frm_Main.m_ComOperation.ComXDataControl.XDataControl.InitAll();
                         break;
                     case "AgentAssignment":
                         m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.bind_UcManageList_GirdView(new HistoryRecord(iq.SelectSingleElement<ServiceRequest>(), "", ""));
@@ -165,6 +166,16 @@ namespace MineTia.Operation
                 string type = msg.GetAttribute(typeof(FaqMessageType).Name);
                 if (type == "Notify" && msg.GetAttribute("WebUserID") != null)
                     m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.UpdateInviteWebUser(msg.GetAttribute("WebUserID"), int.Parse(msg.GetAttribute("InviteState")));
+                else if (type == "XDataFeedback" || type == "SatisfactionFeedback")
+                {
+                    // 表单结果和满意度: kept in the local store, which the data panel lists.
+                    Element feedback = type == "XDataFeedback" ? (Element)msg.SelectSingleElement<XDataFeedback>() : msg.SelectSingleElement<SatisfactionFeedback>();
+                    if (feedback == null) return;
+                    if (feedback is XDataFeedback) ((XDataFeedback)feedback).ArchiveDatetime = DateTime.Now;
+                    feedback.Remove();
+                    FaqLocalDBHelper.Current.StoreObject(feedback);
+                    m_Frm_Main.m_ComOperation.ComXDataControl.XDataControl.InitAll();
+                }
                 else if (msg.SelectSingleElement("invite", true) != null || msg.SelectSingleElement("decline", true) != null)
                     m_Frm_Main.JoinRoomInvite(msg);
                 else if (msg.Type == MessageType.chat && !string.IsNullOrEmpty(msg.Body))
