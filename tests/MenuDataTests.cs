@@ -120,6 +120,7 @@ namespace Tests
             AppSetting("barBtnModifyAPP", edited, "http://127.0.0.1:8087/Files.ashx");
             Assert.Null(App(title));
             Assert.Equal("http://127.0.0.1:8087/Files.ashx", App(edited).Item.Tag);
+            Assert.Equal(edited, Get<LinkLabel>(App(edited), "Label").Text);
             Assert.Equal(edited, Page().Text);
             Assert.DoesNotContain("<Title>" + title + "</Title>", AppConfig);
             Assert.Contains("<URL>http://127.0.0.1:8087/Files.ashx</URL>", AppConfig);
@@ -197,7 +198,7 @@ namespace Tests
             results.FocusedRowHandle = at;
             string value = null;
             m_OnDialog = f => { value = f.Controls[0].Controls[1].Text; f.Close(); };
-            Raise(Get<GridControl>(Panel, "gridXDataFeedback"), "OnDoubleClick", EventArgs.Empty);
+            Raise(Get<DataGridView>(Get<GridControl>(Panel, "gridXDataFeedback"), "Grid"), "OnDoubleClick", EventArgs.Empty);
             Assert.Equal("张三", value);
 
             Click(Get<BarItem>(m_Main, "barButtonItemSatifction"));
@@ -208,7 +209,7 @@ namespace Tests
             ratings.FocusedRowHandle = rateRow();
             string chosen = null;
             m_OnDialog = f => { chosen = Get<RadioButton[]>(f, "rbSatisfaction").Single(r => r.Checked).Text; f.Close(); };
-            Raise(Get<GridControl>(Panel, "gridControlSatisfaction"), "OnDoubleClick", EventArgs.Empty);
+            Raise(Get<DataGridView>(Get<GridControl>(Panel, "gridControlSatisfaction"), "Grid"), "OnDoubleClick", EventArgs.Empty);
             Assert.Equal("满意", chosen);
         }
 

@@ -99,7 +99,11 @@ namespace DevExpress.XtraGrid
                 ShowPicture(e);
                 (mainView as Views.Grid.GridView)?.RaiseCustomDrawCell(e);
             };
-            Grid.DoubleClick += (s, e) => mainView?.RaiseDoubleClick(e);
+            Grid.DoubleClick += (s, e) =>
+            {
+                mainView?.RaiseDoubleClick(e);
+                OnDoubleClick(e);
+            };
             Grid.KeyDown += (s, e) => mainView?.RaiseKeyDown(e);
             Grid.SelectionChanged += (s, e) =>
             {

@@ -41,7 +41,10 @@ namespace DevExpress.XtraNavBar
     public class NavBarItem : Component
     {
         public string Name { get; set; }
-        public string Caption { get; set; }
+        private string _caption;
+        /// <summary>The text of the item's links (a new caption shows in them at once).</summary>
+        public string Caption { get { return _caption; } set { _caption = value; if (CaptionChanged != null) CaptionChanged(); } }
+        internal event Action CaptionChanged;
         public object Tag { get; set; }
         public int SmallImageIndex { get; set; }
         public int LargeImageIndex { get; set; }
@@ -57,6 +60,7 @@ namespace DevExpress.XtraNavBar
         {
             Group = group; Item = item;
             Label.Text = item.Caption; Label.Dock = DockStyle.Top; Label.Height = 20;
+            item.CaptionChanged += () => Label.Text = item.Caption;
             Label.Click += delegate { group.SelectedLink = this; if (group.Owner != null) group.Owner.OnLinkClicked(this); item.OnClick(this); };
             // A link is drawn by the bar itself: a mouse button let go on it is the bar's.
             Label.MouseUp += (s, e) => { if (group.Owner != null) group.Owner.RaiseMouseUp(e); };
