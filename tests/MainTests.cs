@@ -165,6 +165,25 @@ namespace Tests
         }
 
         [Fact]
+        public void TheSmsAccountIsBoundFromTheSmsViewWhichShowsIt()
+        {
+            LogIn();
+            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupMessage"], "Header").PerformClick();
+            // As before any account was bound (an earlier test may have bound one).
+            foreach (string label in new[] { "lblSMSCID", "lblSMSUser", "lblSMSLeave" }) Get<Control>(m_Main, label).Text = "";
+            Get<Button>(m_Main, "btnSetSMSBind").PerformClick();
+            CyteVia.UI.frm_BindAccount bind = Application.OpenForms.OfType<CyteVia.UI.frm_BindAccount>().Single();
+            Get<Control>(bind, "txtUnitId").Text = "800";
+            Get<Control>(bind, "txtAccount").Text = "1001";
+            Get<Control>(bind, "txtPassword").Text = "123456";
+            Get<DevExpress.XtraEditors.SimpleButton>(bind, "btnBind").PerformClick();
+            bind.Close();
+            Assert.Equal("800", Get<Control>(m_Main, "lblSMSCID").Text);
+            Assert.Equal("1001", Get<Control>(m_Main, "lblSMSUser").Text);
+            Assert.Equal(new CyteVia.Operation.MessageOperation().GetBalance(), Get<Control>(m_Main, "lblSMSLeave").Text);
+        }
+
+        [Fact]
         public void TheStatusBoxAndTheTraySetThePresence()
         {
             LogIn();
