@@ -18,46 +18,11 @@ namespace SydeTix
 
     public class Frm_Agreement : Form { public Frm_Agreement() { Text = "服务协议"; } }
 
-    public class AutoUpdater
-    {
-        public void ClickCheckUpdate() { MessageBox.Show("检查更新", "检查更新"); }
-    }
-
     public class Frm_AddAgent : Form
     {
         public static void ShowFrmAddAgent(List<string> groups) { new Frm_AddAgent { Text = "添加好友" }.Show(); }
     }
 
-    public class Frm_ServicePointList : Form
-    {
-        public event System.EventHandler onCloseWindow;
-        public Frm_ServicePointList()
-        {
-            Text = "服务点";
-            FormClosed += (s, e) => { if (onCloseWindow != null) onCloseWindow(this, e); };
-        }
-    }
-
-    public class Frm_ChatRoomsInf : Form
-    {
-        public delegate void LoginGroupRoomHandler(DataHandler.SNSSInfoMan.SubjectRoom sr);
-        public event LoginGroupRoomHandler onLoginGroupRoom;
-        public event System.EventHandler onCloseWindow;
-        public Frm_ChatRoomsInf(List<string> admins)
-        {
-            Text = "内部讨论";
-            FormClosed += (s, e) => { if (onCloseWindow != null) onCloseWindow(this, e); };
-        }
-    }
-
     public class Frm_Opinion : Form { public Frm_Opinion(Model.SatisfactionFeedback feedback) { Text = "满意度调查结果"; } }
 }
 
-namespace MineTia.AgentReports
-{
-    public class AgentReports : Form
-    {
-        public AgentReports(string companyId) { Text = "负责人日报表"; }
-        public static AgentReports GetForm(string companyId) { AgentReports f = new AgentReports(companyId); f.Show(); return f; }
-    }
-}

@@ -85,6 +85,17 @@ public class ServicePointManService : WebService
         return Modify(Point(PointID, ProjectName, PointName, Description, ServiceURL, FAQURL, MenuID, Skill, AgentID, ShowFAQInMenu, ShowFAQInSession, PointType), null, Params ?? new ServicePointParam[0]);
     }
 
+    /// <summary>0 when the point is deleted, -1 when unknown.</summary>
+    [WebMethod]
+    public int DelServicePoint(int PointID, string Hash)
+    {
+        if (!Signed(PointID, Hash)) return -99;
+        List<PointRecord> all = Store.Load<PointRecord>("ServicePoints");
+        if (all.RemoveAll(r => r.Point.PointID == PointID) == 0) return -1;
+        Store.Save("ServicePoints", all);
+        return 0;
+    }
+
     [WebMethod]
     public ServicePoint[] QueryServicePoint(int CompanyID, string Hash)
     {

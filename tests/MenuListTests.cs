@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DataHandler;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using IxdaVia;
+using JALLEVIO.Group;
+using JALLEVIO.Login;
+using MineTia;
+using SydeTix;
+using Xunit;
+using static Tests.Ui;
+
+namespace Tests
+{
+    /// <summary>
+    /// The main window's menus that open the lists of service points, access points and chat rooms,
+    /// the agent reports, the update check, the account, the knowledge base and the web addresses,
+    /// from the start as in MainTests.
+    /// </summary>
+    [Collection("AgsConnection")]
+    public class MenuListTests : IDisposable
+    {
+        private readonly List<string> m_Dialogs = new List<string>();
+        private readonly Timer m_Timer = new Timer { Interval = 100 };
+        private readonly NotifyIcon m_Tray = new NotifyIcon();
+        private readonly Frm_Login m_Login;
+        private Frm_Main m_Main;
+        /// <summary>What the user does in the next modal window other than a message box.</summary>
+        private Action<Form> m_OnDialog;
+
+        public MenuListTests()
+        {
+            Servers.Start();
+            m_Timer.Tick += delegate
+            {
+                AnswerMessageBoxes(m_Dialogs);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
+                Action<Form> act = m_OnDialog;
+                if (dialog != null && act != null)
+                {
+                    m_OnDialog = null;
+                    dialog.BeginInvoke(act, dialog);
+                }
+            };
+            m_Timer.Start();
+            m_Login = new Frm_Login(m_Tray, null);
+            StartProgram(m_Login, m_Tray);
+            LogInAs(m_Login, "1001");
+            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible)) != null && Util.MyUser != null
+                && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0, 40000));
+        }
+
+        public void Dispose()
+        {
+            EndProgram(m_Main, m_Login);
+            m_Timer.Dispose();
+        }
+
+        /// <summary>The window a menu item opened.</summary>
+        private T Open<T>(string item) where T : Form
+        {
+            Click(Get<BarItem>(m_Main, item));
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        /// <summary>Clicks a list window's tool button; a modal editor it opens is handled by edit, then closed.</summary>
+        private void Tool(Form list, string text, Action<Form> edit = null)
+        {
+            m_OnDialog = edit == null ? null : new Action<Form>(d => { try { edit(d); } finally { d.Close(); } });
+            list.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
+        }
+
+        private static ListViewItem Row(Form list, string text)
+        {
+            return list.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == text));
+        }
+
+        [Fact]
+        public void AServicePointIsAddedEditedAndDeletedFromItsList()
+        {
+            string name = "点" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Frm_ServicePointList list = Open<Frm_ServicePointList>("b500121");
+            Tool(list, "新建", d =>
+            {
+                Get<TextBox>(d, "txtProjectName").Text = "官网";
+                Get<TextBox>(d, "txtPointName").Text = name;
+                Get<RadioButton>(d, "rdBtnPointType_URL").Checked = true;
+                Get<Button>(d, "btnSave").PerformClick();
+            });
+            Assert.Contains("添加成功！", string.Join("\n", m_Dialogs));
+            Row(list, name).Selected = true;
+            string shown = null;
+            Tool(list, "修改", d =>
+            {
+                shown = Get<TextBox>(d, "txtPointName").Text;
+                Get<TextBox>(d, "txtPointName").Text = name + "x";
+                Get<Button>(d, "btnSave").PerformClick();
+            });
+            Assert.Equal(name, shown);
+            Assert.Null(Row(list, name));
+            Row(list, name + "x").Selected = true;
+            Tool(list, "删除");
+            Assert.Null(Row(list, name + "x"));
+            Assert.DoesNotContain(DataAssembly.ServicePoint.QueryServicePoint(Util.MyUser.CompanyID), p => p.PointName == name + "x");
+        }
+
+        [Fact]
+        public void AnAccessPointIsAddedWithItsEditorFromTheMenu()
+        {
+            string name = "接入" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DataAssembly.SNSSInfoHandler.AddSiteInfo(Util.MyUser.CompanyID, "http://127.0.0.1/site", "官网");
+            Frm_SNSSList list = Open<Frm_SNSSList>("b500123");
+            Tool(list, "新建", d =>
+            {
+                Get<TextBox>(d, "txtPointName").Text = name;
+                Get<Button>(d, "btnOK").PerformClick();
+            });
+            Assert.NotNull(Row(list, name));
+        }
+
+        [Fact]
+        public void AChatRoomIsAddedEditedAndEnteredFromTheDiscussionList()
+        {
+            string name = "讨论" + Guid.NewGuid().ToString("N").Substring(0, 8), password = "pw" + name;
+            Frm_ChatRoomsInf list = Open<Frm_ChatRoomsInf>("b500124");
+            Tool(list, "新建", d =>
+            {
+                Get<TextBox>(d, "txtRoomName").Text = name;
+                Get<TextBox>(d, "txtRoomPassword").Text = password;
+                Get<Button>(d, "btnOK").PerformClick();
+            });
+            Row(list, name).Selected = true;
+            string shown = null;
+            Tool(list, "修改", d =>
+            {
+                shown = Get<TextBox>(d, "txtRoomName").Text;
+                Get<NumericUpDown>(d, "numMaxRoomPeople").Value = 9;
+                Get<Button>(d, "btnOK").PerformClick();
+            });
+            Assert.Equal(name, shown);
+            ListViewItem row = Row(list, name);
+            Assert.Equal("9", row.SubItems[1].Text);
+
+            string room = "1_" + ((DataHandler.SNSSInfoMan.SubjectRoom)row.Tag).ID + "_" + Util.MyUser.CompanyID + "@siteroom.localhost";
+            Service("siteroom " + room + " " + password + " " + XmppTests.User + "@localhost");
+            row.Selected = true;
+            Tool(list, "进入");
+            Assert.True(Pump(() => Application.OpenForms.OfType<Frm_SiteIMManager>().Any(f => f.Text == "聊天室：" + name && f.Controls.Find(room, true).Length > 0), 10000));
+        }
+
+        [Fact]
+        public void TheAgentReportListsTheLeaveWordsOfTheDay()
+        {
+            string topic = "报表" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Service("leaveword " + AgsConnection.CurrentAgsConnection.MyJid.Bare + " 王五 " + topic + " 请回电话");
+            MineTia.AgentReports.AgentReports report = Open<MineTia.AgentReports.AgentReports>("b500064");
+            DataGridView grid = Get<DataGridView>(report, "gridReport");
+            Assert.True(Pump(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["Topic"].Value as string == topic), 10000));
+        }
+
+        [Fact]
+        public void TheUpdateCheckTellsOfTheNewerVersion()
+        {
+            Click(Get<BarItem>(m_Main, "b60005"));
+            Assert.Contains(m_Dialogs, d => d.Contains("发现新版本 1.0.1.0") && d.Contains("http://127.0.0.1:8087/Agent-1.0.1.0.zip"));
+        }
+
+        [Fact]
+        public void TheAccountScreenShowsTheUnpaidAccount()
+        {
+            frm_Account account = Open<frm_Account>("barButtonItem12");
+            Assert.Equal("余额：0.00 元", Get<LabelControl>(account, "lblBalance").Text);
+        }
+
+        [Fact]
+        public void TheKnowledgeBaseOpensWithTheAgents()
+        {
+            Frm_KnowledgeManagement kb = Open<Frm_KnowledgeManagement>("b50007");
+            Assert.NotNull(Get<TreeView>(kb, "treeAgent").Nodes["客服部"]);
+        }
+
+        [Fact]
+        public void TheWebManageAndHelpAddressesAreOpened()
+        {
+            // Mono 6.8 opens no address with Process.Start (its shell execute finds xdg-open and
+            // still fails): the program logs the address it tried, which is what is checked here.
+            string log = Path.Combine(Util.AppPath, "Log", "error.log");
+            foreach (string[] item in new[] { new[] { "b50008", "WebManage" }, new[] { "b60006", "UCDeskService" }, new[] { "barButtonItemHelp", "UCDeskService" } })
+            {
+                int before = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+                Click(Get<BarItem>(m_Main, item[0]));
+                Assert.EndsWith("网址：http://127.0.0.1:8087/" + item[1] + ".html。错误信息：Cannot find the specified file", File.ReadAllLines(log).Skip(before).Single());
+            }
+        }
+    }
+}
