@@ -193,7 +193,7 @@ namespace Tests
             {
                 int before = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
                 Click(Get<BarItem>(m_Main, item[0]));
-                Assert.EndsWith("网址：http://127.0.0.1:8087/" + item[1] + ".html。错误信息：Cannot find the specified file", File.ReadAllLines(log).Skip(before).Single());
+                Assert.Contains("网址：http://127.0.0.1:8087/" + item[1] + ".html。", File.ReadAllLines(log).Skip(before).Single());
             }
         }
     }

@@ -27,7 +27,8 @@ public class OnlineServiceEPService : WebService
     public SystemLabelIcon[] GetLabelIconList(string hashstr)
     {
         if (Store.Md5(Key) != hashstr) return null;
-        string host = "http://" + (Context.Request.Headers["Host"] ?? Context.Request.Url.Authority) + "/images/";
-        return Enumerable.Range(1, 3).Select(i => new SystemLabelIcon { IconID = i, OnlineIconURL = host + "label" + i + "_on.gif", OfflineIconURL = host + "label" + i + "_off.gif", Description = "图标" + i }).ToArray();
+        // Each icon is the blank placeholder label.gif of this folder, under its own address.
+        string host = "http://" + (Context.Request.Headers["Host"] ?? Context.Request.Url.Authority) + "/label.gif?";
+        return Enumerable.Range(1, 3).Select(i => new SystemLabelIcon { IconID = i, OnlineIconURL = host + i + "_on", OfflineIconURL = host + i + "_off", Description = "图标" + i }).ToArray();
     }
 }

@@ -65,6 +65,15 @@ public class WebHost : MarshalByRefObject
         }
         public override void SendUnknownResponseHeader(string name, string value) { m_Ctx.Response.Headers[name] = value; }
         public override void SendResponseFromMemory(byte[] data, int length) { m_Ctx.Response.OutputStream.Write(data, 0, length); }
+        // A plain file of this folder (label.gif, the label icons), as ASP.NET's static file handler sends it.
+        public override void SendResponseFromFile(string filename, long offset, long length)
+        {
+            using (FileStream f = File.OpenRead(filename))
+            {
+                f.Position = offset;
+                f.CopyTo(m_Ctx.Response.OutputStream);
+            }
+        }
         public override void FlushResponse(bool finalFlush) { if (finalFlush) m_Ctx.Response.Close(); }
         public override void EndOfRequest() { }
     }
