@@ -28,6 +28,8 @@ namespace Tests
             lock (typeof(Servers))
             {
                 if (s_Started) return;
+                // As the program's App.config (connectionManagement): more than Mono's two connections to this machine.
+                System.Net.ServicePointManager.DefaultConnectionLimit = 100;
                 Environment.SetEnvironmentVariable("CUPS_SERVER", "127.0.0.1:2631");
                 if (!Directory.Exists("/dev/snd"))
                     Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(Root, "stubs", "alsa.conf"));
