@@ -20,28 +20,8 @@ namespace Tests
     /// The main window's rights, tray, idle check and room lists, from the start as in MainTests.
     /// </summary>
     [Collection("AgsConnection")]
-    public class MainStatusTests : IDisposable
+    public class MainStatusTests : MainWindowTests
     {
-        private readonly Timer m_Timer = new Timer { Interval = 100 };
-        private readonly NotifyIcon m_Tray = new NotifyIcon();
-        private readonly Frm_Login m_Login;
-        private Frm_Main m_Main;
-
-        public MainStatusTests()
-        {
-            Servers.Start();
-            m_Timer.Tick += delegate { AnswerMessageBoxes(new System.Collections.Generic.List<string>()); };
-            m_Timer.Start();
-            m_Login = new Frm_Login(m_Tray, null);
-            StartProgram(m_Login, m_Tray);
-        }
-
-        public void Dispose()
-        {
-            EndProgram(m_Main, m_Login);
-            m_Timer.Dispose();
-        }
-
         /// <summary>Logs in as the staff given; the main window once the service has answered its start.</summary>
         private void LogIn(string staff)
         {

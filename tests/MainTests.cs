@@ -21,41 +21,14 @@ namespace Tests
     /// in, the main window opens and is driven through its own trees, menus and tray items.
     /// </summary>
     [Collection("AgsConnection")]
-    public class MainTests : IDisposable
+    public class MainTests : MainWindowTests
     {
-        private readonly List<string> m_Dialogs = new List<string>();
-        private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
         private readonly List<XmppClientConnection> m_Others = new List<XmppClientConnection>();
-        private readonly NotifyIcon m_Tray = new NotifyIcon();
-        private readonly Frm_Login m_Login;
-        private Frm_Main m_Main;
-        /// <summary>What the user does in the next modal window other than a message box.</summary>
-        private Action<Form> m_OnDialog;
 
-        public MainTests()
-        {
-            Servers.Start();
-            m_Timer.Tick += delegate
-            {
-                AnswerMessageBoxes(m_Dialogs);
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
-                Action<Form> act = m_OnDialog;
-                if (dialog != null && act != null)
-                {
-                    m_OnDialog = null;
-                    dialog.BeginInvoke(act, dialog);
-                }
-            };
-            m_Timer.Start();
-            m_Login = new Frm_Login(m_Tray, null);
-            StartProgram(m_Login, m_Tray);
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (XmppClientConnection other in m_Others) other.Close();
-            EndProgram(m_Main, m_Login);
-            m_Timer.Dispose();
+            base.Dispose();
         }
 
         /// <summary>Logs in with the login window; the main window once its colleagues are listed.</summary>

@@ -23,31 +23,14 @@ namespace Tests
     /// login window: staff 1001 logs in and works through the tree's menus.
     /// </summary>
     [Collection("AgsConnection")]
-    public class MainTreeTests : IDisposable
+    public class MainTreeTests : MainWindowTests
     {
-        private readonly List<string> m_Dialogs = new List<string>();
-        private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
         /// <summary>Staff 1001 on another resource: puts a friend in the roster, reads it back.</summary>
         private readonly XmppClientConnection m_Me = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.User, Password = XmppTests.Password, Resource = "MainTreeTests" };
         private readonly Jid m_Friend = new Jid(XmppTests.Other + "@localhost");
-        private readonly NotifyIcon m_Tray = new NotifyIcon();
-        private readonly Frm_Login m_Login;
-        private Frm_Main m_Main;
-        private Action<Form> m_OnDialog;
 
         public MainTreeTests()
         {
-            Servers.Start();
-            m_Timer.Tick += delegate
-            {
-                AnswerMessageBoxes(m_Dialogs);
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
-                Action<Form> act = m_OnDialog;
-                if (dialog != null && act != null) { m_OnDialog = null; dialog.BeginInvoke(act, dialog); }
-            };
-            m_Timer.Start();
-            m_Login = new Frm_Login(m_Tray, null);
-            StartProgram(m_Login, m_Tray);
             ManualResetEvent ready = new ManualResetEvent(false);
             m_Me.OnLogin += s => ready.Set();
             m_Me.Open();
@@ -66,13 +49,12 @@ namespace Tests
             Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Tree.Nodes[1].Nodes.Count > 0 && (!withFriend || Friend() != null), 40000));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             m_Me.RosterManager.RemoveRosterItem(m_Friend);
             Pump(() => FriendGroups() == null, 10000);
             m_Me.Close();
-            EndProgram(m_Main, m_Login);
-            m_Timer.Dispose();
+            base.Dispose();
         }
 
         /// <summary>The groups the server keeps for the friend 1002 in 1001's roster; null if not a friend.</summary>

@@ -31,45 +31,22 @@ namespace Tests
     /// pushed to a visitor, the answers that come back, the phrases and links), logged in as 1001.
     /// </summary>
     [Collection("AgsConnection")]
-    public class MenuDataTests : IDisposable
+    public class MenuDataTests : MainWindowTests
     {
-        private readonly List<string> m_Dialogs = new List<string>();
-        private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
-        private readonly NotifyIcon m_Tray = new NotifyIcon();
-        private readonly Frm_Login m_Login;
         private readonly string m_Id = Guid.NewGuid().ToString("N").Substring(0, 6);
         private readonly List<Element> m_Got = new List<Element>();
         private XmppClientConnection m_Visitor;
-        private Frm_Main m_Main;
-        /// <summary>What the user does in the next modal window other than a message box.</summary>
-        private Action<Form> m_OnDialog;
 
         public MenuDataTests()
         {
-            Servers.Start();
-            m_Timer.Tick += delegate
-            {
-                AnswerMessageBoxes(m_Dialogs);
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
-                Action<Form> act = m_OnDialog;
-                if (dialog != null && act != null)
-                {
-                    m_OnDialog = null;
-                    dialog.BeginInvoke(act, dialog);
-                }
-            };
-            m_Timer.Start();
-            m_Login = new Frm_Login(m_Tray, null);
-            StartProgram(m_Login, m_Tray);
             LogInAs(m_Login, "1001");
             Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0, 40000));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (m_Visitor != null) m_Visitor.Close();
-            EndProgram(m_Main, m_Login);
-            m_Timer.Dispose();
+            base.Dispose();
         }
 
         private NavBarGroup Apps { get { return Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupAPP"]; } }

@@ -22,42 +22,13 @@ namespace Tests
     /// from the start as in MainTests.
     /// </summary>
     [Collection("AgsConnection")]
-    public class MenuListTests : IDisposable
+    public class MenuListTests : MainWindowTests
     {
-        private readonly List<string> m_Dialogs = new List<string>();
-        private readonly Timer m_Timer = new Timer { Interval = 100 };
-        private readonly NotifyIcon m_Tray = new NotifyIcon();
-        private readonly Frm_Login m_Login;
-        private Frm_Main m_Main;
-        /// <summary>What the user does in the next modal window other than a message box.</summary>
-        private Action<Form> m_OnDialog;
-
         public MenuListTests()
         {
-            Servers.Start();
-            m_Timer.Tick += delegate
-            {
-                AnswerMessageBoxes(m_Dialogs);
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
-                Action<Form> act = m_OnDialog;
-                if (dialog != null && act != null)
-                {
-                    m_OnDialog = null;
-                    dialog.BeginInvoke(act, dialog);
-                }
-            };
-            m_Timer.Start();
-            m_Login = new Frm_Login(m_Tray, null);
-            StartProgram(m_Login, m_Tray);
             LogInAs(m_Login, "1001");
             Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible)) != null && Util.MyUser != null
                 && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0, 40000));
-        }
-
-        public void Dispose()
-        {
-            EndProgram(m_Main, m_Login);
-            m_Timer.Dispose();
         }
 
         /// <summary>The window a menu item opened.</summary>

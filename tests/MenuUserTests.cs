@@ -22,36 +22,9 @@ namespace Tests
     /// tree's view-info and add-friend items: staff 1001 logs in and opens each screen.
     /// </summary>
     [Collection("AgsConnection")]
-    public class MenuUserTests : IDisposable
+    public class MenuUserTests : MainWindowTests
     {
-        private readonly List<string> m_Dialogs = new List<string>();
-        private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
-        private readonly NotifyIcon m_Tray = new NotifyIcon();
-        private readonly Frm_Login m_Login;
         private readonly Jid m_Colleague = new Jid(XmppTests.Other + "@localhost");
-        private Frm_Main m_Main;
-        private Action<Form> m_OnDialog;
-
-        public MenuUserTests()
-        {
-            Servers.Start();
-            m_Timer.Tick += delegate
-            {
-                AnswerMessageBoxes(m_Dialogs);
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
-                Action<Form> act = m_OnDialog;
-                if (dialog != null && act != null) { m_OnDialog = null; dialog.BeginInvoke(act, dialog); }
-            };
-            m_Timer.Start();
-            m_Login = new Frm_Login(m_Tray, null);
-            StartProgram(m_Login, m_Tray);
-        }
-
-        public void Dispose()
-        {
-            EndProgram(m_Main, m_Login);
-            m_Timer.Dispose();
-        }
 
         private TreeView Tree { get { return Get<TreeView>(m_Main, "treeViewInstant"); } }
 

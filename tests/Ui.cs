@@ -137,4 +137,45 @@ namespace Tests
             }
         }
     }
+
+    /// <summary>
+    /// A test class of the main window (005): the program started as it joins the login window,
+    /// whose message boxes are answered (their texts kept in m_Dialogs) and whose next other modal
+    /// window is handed to m_OnDialog; at the end the program is closed.
+    /// </summary>
+    public abstract class MainWindowTests : IDisposable
+    {
+        protected readonly List<string> m_Dialogs = new List<string>();
+        protected readonly NotifyIcon m_Tray = new NotifyIcon();
+        protected readonly JALLEVIO.Login.Frm_Login m_Login;
+        protected MineTia.Frm_Main m_Main;
+        /// <summary>What the user does in the next modal window other than a message box.</summary>
+        protected Action<Form> m_OnDialog;
+        private readonly Timer m_Timer = new Timer { Interval = 100 };
+
+        protected MainWindowTests()
+        {
+            Servers.Start();
+            m_Timer.Tick += delegate
+            {
+                Ui.AnswerMessageBoxes(m_Dialogs);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name != "MessageBoxForm");
+                Action<Form> act = m_OnDialog;
+                if (dialog != null && act != null)
+                {
+                    m_OnDialog = null;
+                    dialog.BeginInvoke(act, dialog);
+                }
+            };
+            m_Timer.Start();
+            m_Login = new JALLEVIO.Login.Frm_Login(m_Tray, null);
+            Ui.StartProgram(m_Login, m_Tray);
+        }
+
+        public virtual void Dispose()
+        {
+            Ui.EndProgram(m_Main, m_Login);
+            m_Timer.Dispose();
+        }
+    }
 }
