@@ -175,6 +175,8 @@ namespace Tests
             m_Friend.Open();
             Assert.True(ready.WaitOne(10000));
             m_Friend.Send(new Presence(ShowType.NONE, "", 100));
+            // An approval of 1001's gateway account left by an earlier run would answer his request unasked.
+            m_Friend.RosterManager.RemoveRosterItem(new Jid("u1001@qq.localhost"));
             RegisterIq reg = new RegisterIq(IqType.set, new Jid("qq.localhost"));
             reg.Query.Username = account;
             reg.Query.Password = "456";
