@@ -25,10 +25,7 @@ namespace Tests
         /// <summary>Logs in as the staff given; the main window once the service has answered its start.</summary>
         private void LogIn(string staff)
         {
-            m_Main = null;
-            LogInAs(m_Login, staff);
-            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible)) != null && Util.MyUser != null
-                && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0, 40000));
+            OpenMainWindow(staff, () => Util.MyUser != null && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0);
         }
 
         [Fact]

@@ -32,18 +32,9 @@ namespace Tests
         }
 
         /// <summary>Logs in with the login window; the main window once its colleagues are listed.</summary>
-        private Frm_Main LogIn()
+        private void LogIn()
         {
-            LogInAs(m_Login, "1001");
-            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Colleague() != null, 40000));
-            return m_Main;
-        }
-
-        /// <summary>Staff 1002's node in the colleague tree (我的同事 / 客服部).</summary>
-        private TreeNode Colleague()
-        {
-            TreeNode[] found = Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Find(XmppTests.Other + "@localhost", true);
-            return found.Length > 0 ? found[0] : null;
+            OpenMainWindow("1001", () => Colleague() != null);
         }
 
         private XmppClientConnection Connect(string user)
@@ -89,52 +80,56 @@ namespace Tests
             }
         }
 
-        /// <summary>The label edit of a tree node ends with the text typed (taken unless the handler cancels it).</summary>
-        private static void Rename(TreeView tree, TreeNode node, string label)
+        private TreeView ContactTree { get { return Get<TreeView>(m_Main, "treeViewLinkMen"); } }
+
+        /// <summary>A contact group's node by its name (the tree shows each group with its count of contacts).</summary>
+        private TreeNode ContactGroup(string name)
         {
-            NodeLabelEditEventArgs e = new NodeLabelEditEventArgs(node, label);
-            typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { e });
-            if (!e.CancelEdit) node.Text = label;
+            return ContactTree.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == name + "[0]");
+        }
+
+        /// <summary>A new contact group made with the contact view's menu; its name.</summary>
+        private string AddContactGroup()
+        {
+            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupLinkMan"], "Header").PerformClick();
+            TreeView tree = ContactTree;
+            Assert.True(Pump(() => tree.Nodes[0].Nodes.Count > 0, 10000));
+            string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Click(Get<BarItem>(m_Main, "PopuAddLinkMen"));
+            Rename(tree, tree.SelectedNode, name);
+            Assert.True(Pump(() => ContactGroup(name) != null, 5000));
+            return name;
         }
 
         [Fact]
         public void TheContactGroupsAreAddedAndDeleted()
         {
             LogIn();
-            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupLinkMan"], "Header").PerformClick();
-            TreeView tree = Get<TreeView>(m_Main, "treeViewLinkMen");
-            Assert.True(Pump(() => tree.Nodes[0].Nodes.Count > 0, 10000));
-            string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Click(Get<BarItem>(m_Main, "PopuAddLinkMen"));
-            Rename(tree, tree.SelectedNode, name);
-            // The tree shows each group with its count of contacts.
-            Func<string, TreeNode> group = caption => tree.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == caption + "[0]");
-            Assert.True(Pump(() => group(name) != null, 5000));
-            Assert.Contains(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == name && g.ID == (string)group(name).Tag);
+            string name = AddContactGroup();
+            Assert.Contains(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == name && g.ID == (string)ContactGroup(name).Tag);
 
-            tree.SelectedNode = group(name);
+            ContactTree.SelectedNode = ContactGroup(name);
             Click(Get<BarItem>(m_Main, "PopuDelLinkMen"));
             Assert.DoesNotContain(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == name);
-            Assert.Null(group(name));
+            Assert.Null(ContactGroup(name));
         }
 
         [Fact]
-        public void AFriendsGroupIsAddedAndDeleted()
+        public void AContactGroupIsRenamed()
         {
             LogIn();
-            TreeView tree = Get<TreeView>(m_Main, "treeViewInstant");
-            string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            tree.SelectedNode = tree.Nodes[1];
-            m_OnDialog = f => { Get<Control>(f, "txtGroupName").Text = name; Get<Button>(f, "butOk").PerformClick(); };
-            Click(Get<BarItem>(m_Main, "PopuAddGroup"));
-            TreeNode group = tree.Nodes[1].Nodes[name];
-            Assert.NotNull(group);
-            Rename(tree, group, name);
-            Assert.Equal(name, group.Text);
-
-            tree.SelectedNode = group;
-            Click(Get<BarItem>(m_Main, "PopuDelGroup"));
-            Assert.Null(tree.Nodes[1].Nodes[name]);
+            string name = AddContactGroup();
+            TreeView tree = ContactTree;
+            tree.SelectedNode = ContactGroup(name);
+            Click(Get<BarItem>(m_Main, "PopuModifLinkMen"));
+            Assert.Equal(name, tree.SelectedNode.Text);
+            // Typed in the label's edit box and taken (Enter).
+            tree.Controls.OfType<TextBox>().Single().Text = "新" + name;
+            tree.SelectedNode.EndEdit(false);
+            Assert.True(Pump(() => ContactGroup("新" + name) != null, 5000));
+            string id = (string)ContactGroup("新" + name).Tag;
+            Assert.Contains(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == "新" + name && g.ID == id);
+            new JALLEVIO.Contact.DealLinkManGroup().DeleteGroup(id);
         }
 
         [Fact]
@@ -177,7 +172,6 @@ namespace Tests
 
             // Logged in again; the exit item ends the program (its handler, Application.Exit, is
             // replaced here: the tests go on).
-            m_Main = null;
             LogIn();
             bool exited = false;
             typeof(Frm_Main).GetField("exitApp", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(m_Main, (MethodInvoker)(() => exited = true));

@@ -45,8 +45,7 @@ namespace Tests
                 m_Me.RosterManager.AddRosterItem(m_Friend, "好友1002");
                 Assert.True(Pump(() => FriendGroups() != null, 10000));
             }
-            LogInAs(m_Login, "1001");
-            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Tree.Nodes[1].Nodes.Count > 0 && (!withFriend || Friend() != null), 40000));
+            OpenMainWindow("1001", () => Tree.Nodes[1].Nodes.Count > 0 && (!withFriend || Friend() != null));
         }
 
         public override void Dispose()
@@ -75,14 +74,6 @@ namespace Tests
 
         private TreeView Tree { get { return Get<TreeView>(m_Main, "treeViewInstant"); } }
 
-        /// <summary>The label edit of a tree node ends with the text typed (taken unless the handler cancels it).</summary>
-        private static void Rename(TreeView tree, TreeNode node, string label)
-        {
-            NodeLabelEditEventArgs e = new NodeLabelEditEventArgs(node, label);
-            typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { e });
-            if (!e.CancelEdit) node.Text = label;
-        }
-
         /// <summary>A new friends' group made with the menu's dialog.</summary>
         private TreeNode AddGroup()
         {
@@ -91,6 +82,20 @@ namespace Tests
             m_OnDialog = f => { Get<Control>(f, "txtGroupName").Text = name; Get<Button>(f, "butOk").PerformClick(); };
             Click(Get<BarItem>(m_Main, "PopuAddGroup"));
             return Tree.Nodes[1].Nodes[name];
+        }
+
+        [Fact]
+        public void AFriendsGroupIsAddedAndDeleted()
+        {
+            LogIn();
+            TreeNode group = AddGroup();
+            Assert.NotNull(group);
+            Rename(Tree, group, group.Name);
+            Assert.Equal(group.Name, group.Text);
+
+            Tree.SelectedNode = group;
+            Click(Get<BarItem>(m_Main, "PopuDelGroup"));
+            Assert.Null(Tree.Nodes[1].Nodes[group.Name]);
         }
 
         [Fact]
@@ -137,11 +142,6 @@ namespace Tests
             Assert.True(Pump(() => FriendGroups() == null, 5000));
         }
     
-        /// <summary>Staff 1002's node in the colleague tree (我的同事 / 客服部).</summary>
-        private TreeNode Colleague()
-        {
-            return Tree.Nodes[0].Nodes.Find(m_Friend.Bare, true).FirstOrDefault();
-        }
 
         /// <summary>Staff 1002 on a desk of his own (the session of the highest priority); what he gets is kept in got.</summary>
         private XmppClientConnectionScope ConnectColleague(List<agsXMPP.Xml.Dom.Element> got)
@@ -274,32 +274,6 @@ namespace Tests
             Click(Get<BarItem>(m_Main, "popupGRefresh"));
             Assert.True(Pump(() => Colleague() != null, 10000));
             Assert.Equal("客服部", Colleague().Parent.Text);
-        }
-    
-        [Fact]
-        public void AContactGroupIsRenamed()
-        {
-            LogIn();
-            Get<Button>(Get<DevExpress.XtraNavBar.NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupLinkMan"], "Header").PerformClick();
-            TreeView tree = Get<TreeView>(m_Main, "treeViewLinkMen");
-            Assert.True(Pump(() => tree.Nodes[0].Nodes.Count > 0, 10000));
-            string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Click(Get<BarItem>(m_Main, "PopuAddLinkMen"));
-            Rename(tree, tree.SelectedNode, name);
-            // The tree shows each group with its count of contacts.
-            Func<string, TreeNode> group = caption => tree.Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == caption + "[0]");
-            Assert.True(Pump(() => group(name) != null, 5000));
-
-            tree.SelectedNode = group(name);
-            Click(Get<BarItem>(m_Main, "PopuModifLinkMen"));
-            Assert.Equal(name, tree.SelectedNode.Text);
-            // Typed in the label's edit box and taken (Enter).
-            tree.Controls.OfType<TextBox>().Single().Text = "新" + name;
-            tree.SelectedNode.EndEdit(false);
-            Assert.True(Pump(() => group("新" + name) != null, 5000));
-            string id = (string)group("新" + name).Tag;
-            Assert.Contains(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == "新" + name && g.ID == id);
-            new JALLEVIO.Contact.DealLinkManGroup().DeleteGroup(id);
         }
     }
 }

@@ -39,8 +39,7 @@ namespace Tests
 
         public MenuDataTests()
         {
-            LogInAs(m_Login, "1001");
-            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0, 40000));
+            OpenMainWindow("1001", () => Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0);
         }
 
         public override void Dispose()

@@ -26,9 +26,7 @@ namespace Tests
     {
         public MenuListTests()
         {
-            LogInAs(m_Login, "1001");
-            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault(f => f.Visible)) != null && Util.MyUser != null
-                && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0, 40000));
+            OpenMainWindow("1001", () => Util.MyUser != null && Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0);
         }
 
         /// <summary>The window a menu item opened.</summary>

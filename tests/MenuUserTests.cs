@@ -31,9 +31,7 @@ namespace Tests
         /// <summary>Logs in; the main window once its colleagues and friends' groups are listed.</summary>
         private void LogIn()
         {
-            LogInAs(m_Login, "1001");
-            Assert.True(Pump(() => (m_Main = Application.OpenForms.OfType<Frm_Main>().FirstOrDefault()) != null
-                && Tree.Nodes[0].Nodes.Find(m_Colleague.Bare, true).Length > 0 && Tree.Nodes[1].Nodes.Count > 0, 40000));
+            OpenMainWindow("1001", () => Colleague() != null && Tree.Nodes[1].Nodes.Count > 0);
         }
 
         /// <summary>Clicks a menu item with what the user does in the screen it opens.</summary>
@@ -113,7 +111,7 @@ namespace Tests
         public void AColleaguesInformationIsShownReadOnly()
         {
             LogIn();
-            Tree.SelectedNode = Tree.Nodes[0].Nodes.Find(m_Colleague.Bare, true)[0];
+            Tree.SelectedNode = Colleague();
             string jid = null, nick = null;
             bool readOnly = false, canSave = true;
             Open("PopuViewUserInfo", f =>

@@ -124,6 +124,14 @@ namespace Tests
             if (dialog.DialogResult == DialogResult.None) dialog.DialogResult = DialogResult.Cancel;
         }
 
+        /// <summary>The label edit of a tree node ends with the text typed (taken unless the handler cancels it).</summary>
+        public static void Rename(TreeView tree, TreeNode node, string label)
+        {
+            NodeLabelEditEventArgs e = new NodeLabelEditEventArgs(node, label);
+            typeof(TreeView).GetMethod("OnAfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { e });
+            if (!e.CancelEdit) node.Text = label;
+        }
+
         /// <summary>A line to the service stand-in's control port, answered once done.</summary>
         public static void Service(string line)
         {
@@ -170,6 +178,20 @@ namespace Tests
             m_Timer.Start();
             m_Login = new JALLEVIO.Login.Frm_Login(m_Tray, null);
             Ui.StartProgram(m_Login, m_Tray);
+        }
+
+        /// <summary>Logs in as the staff given with the login window; the main window it shows, once ready says so.</summary>
+        protected void OpenMainWindow(string staff, Func<bool> ready)
+        {
+            m_Main = null;
+            Ui.LogInAs(m_Login, staff);
+            Assert.True(Ui.Pump(() => (m_Main = Application.OpenForms.OfType<MineTia.Frm_Main>().FirstOrDefault(f => f.Visible)) != null && ready(), 40000));
+        }
+
+        /// <summary>Staff 1002's node in the colleague tree (我的同事 / 客服部); null while he is not listed.</summary>
+        protected TreeNode Colleague()
+        {
+            return Ui.Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Find(XmppTests.Other + "@localhost", true).FirstOrDefault();
         }
 
         public virtual void Dispose()
