@@ -8,6 +8,7 @@ using agsXMPP;
 using agsXMPP.protocol.client;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
+using DevExpress.XtraScheduler;
 using IxdaVia;
 using JALLEVIO.Login;
 using MineTia;
@@ -78,6 +79,71 @@ namespace Tests
                 Assert.Equal(view.Value, Get<Control>(m_Main, "panelLeft").Controls[0].GetType().Name);
                 Assert.True(group.Expanded);
             }
+        }
+
+        /// <summary>Opens a view with its group's header in the navigation bar; the part it shows.</summary>
+        private Control OpenView(string group)
+        {
+            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups[group], "Header").PerformClick();
+            return Get<Control>(m_Main, "panelLeft").Controls[0];
+        }
+
+        [Fact]
+        public void TheTaskViewsItemsSwitchTheCalendar()
+        {
+            LogIn();
+            SchedulerControl calendar = Get<SchedulerControl>(OpenView("navBarGroupTask"), "schedulerControlAppointment");
+            var views = new Dictionary<string, SchedulerViewType>
+            {
+                { "barWorkWeek", SchedulerViewType.WorkWeek }, { "barTimeLine", SchedulerViewType.Timeline }, { "barDay", SchedulerViewType.Day },
+            };
+            foreach (KeyValuePair<string, SchedulerViewType> view in views)
+            {
+                Click(Get<BarItem>(m_Main, view.Key));
+                Assert.Equal(view.Value, calendar.ActiveViewType);
+            }
+        }
+
+        [Fact]
+        public void TheCallReminderStaysHiddenInEachViewWhileLineCallsAreOff()
+        {
+            LogIn();
+            BarItem reminder = Get<BarItem>(m_Main, "b5000902");
+            foreach (string group in new[] { "navBarGroupMail", "navBarGroupTask", "navBarGroupInstant" })
+            {
+                Assert.Equal(BarItemVisibility.Never, reminder.Visibility);
+                OpenView(group);
+            }
+            Assert.Equal(BarItemVisibility.Never, reminder.Visibility);
+        }
+
+        [Fact]
+        public void APendingMailIsArchivedFromItsBoxInTheMailTree()
+        {
+            LogIn();
+            // A customer's mail handed to 1001 for handling, in his mail store.
+            string subject = "待处理" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            new JALLEVIO.EmailControl.DealEmail().SaveEmail(new Model.Email
+            {
+                MailId = Guid.NewGuid().ToString(), EmailFrom = "customer@example.com", EmailTitle = subject,
+                EmailReceivedTime = DateTime.Now, MailBoxType = Model.EmailBoxType.Dealling, ExpireLimit = TimeSpan.FromHours(2)
+            }, null);
+            Control mails = OpenView("navBarGroupMail");
+            TreeView tree = Get<TreeView>(m_Main, "treeViewMail");
+            DataGridView grid = Get<Control>(mails, "gdControleMails").Controls.OfType<DataGridView>().Single();
+            Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((System.Data.DataRowView)r.DataBoundItem)["Subject"].ToString() == subject);
+            tree.SelectedNode = tree.Nodes["NodeSendBox"];
+            tree.SelectedNode = tree.Nodes["NodeClient"].Nodes["NodeMailDealingBox"];
+
+            grid.CurrentCell = row().Cells[0];
+            Raise(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            m_OnDialog = note => note.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text == "确定").PerformClick();
+            ContextMenuStrip menu = Get<ContextMenuStrip>(mails, "popEmails");
+            menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "归档").PerformClick();
+            menu.Close();
+            Assert.Null(row());
+            tree.SelectedNode = tree.Nodes["NodeClient"].Nodes["NodeMailDealedBox"];
+            Assert.NotNull(row());
         }
 
         private TreeView ContactTree { get { return Get<TreeView>(m_Main, "treeViewLinkMen"); } }

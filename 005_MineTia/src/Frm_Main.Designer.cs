@@ -13,7 +13,7 @@ namespace MineTia
         /// The main window: menu, tool and status bars over the navigation bar (left), the view
         /// (panelLeft) and the info bar (right, panelRight); the colleague, leave-word, mail,
         /// contact-group and fax trees and the popup menus. An item's Tag lists the views it shows in
-        /// (CreateMenu and SetTool match on it).
+        /// (CreateMenu and SetTool match on it); an item without one keeps the visibility the code gives it.
         /// </summary>
         private void InitializeComponent()
         {
@@ -573,7 +573,6 @@ namespace MineTia
             this.b5000901.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.b5000901_ItemClick);
             this.b5000902.Name = "b5000902";
             this.b5000902.Caption = "来电提醒";
-            this.b5000902.Tag = all;
             this.b5000902.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.b5000902_ItemClick);
             this.b50010.Name = "b50010";
             this.b50010.Caption = "公告管理";
@@ -719,7 +718,7 @@ namespace MineTia
             this.barWorkWeek.Name = "barWorkWeek";
             this.barWorkWeek.Caption = "工作周";
             this.barWorkWeek.Tag = "task,Task,Diary,任务中心";
-            this.barWorkWeek.Description = "workweek";
+            this.barWorkWeek.Description = "workWeek";
             this.barWorkWeek.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barMonth_ItemClick);
             this.barWeek.Name = "barWeek";
             this.barWeek.Caption = "周";
@@ -734,7 +733,7 @@ namespace MineTia
             this.barTimeLine.Name = "barTimeLine";
             this.barTimeLine.Caption = "时间线";
             this.barTimeLine.Tag = "task,Task,Diary,任务中心";
-            this.barTimeLine.Description = "timeline";
+            this.barTimeLine.Description = "timeLine";
             this.barTimeLine.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barMonth_ItemClick);
             this.barTimeMsg.Name = "barTimeMsg";
             this.barTimeMsg.Caption = "定时短信";
@@ -1204,6 +1203,9 @@ namespace MineTia
                 new TreeNode("内部邮件", new TreeNode[] {
                     new TreeNode("收件箱[0]") { Name = "NodeMailInBox", Tag = Model.EmailBoxType.Inbox },
                     new TreeNode("已删除邮件[0]") { Name = "NodeInsideMailUnsettedBox", Tag = Model.EmailBoxType.Removed }}) { Name = "NodeInside" },
+                new TreeNode("客户邮件", new TreeNode[] {
+                    new TreeNode("待处理邮件") { Name = "NodeMailDealingBox", Tag = Model.EmailBoxType.Undisposed },
+                    new TreeNode("已处理邮件") { Name = "NodeMailDealedBox", Tag = Model.EmailBoxType.Disposed }}) { Name = "NodeClient" },
                 new TreeNode("已发送邮件[0]") { Name = "NodeSendBox", Tag = Model.EmailBoxType.Submitted },
                 new TreeNode("垃圾邮件[0]") { Name = "NodeGarbageBox", Tag = Model.EmailBoxType.Unapproved },
                 new TreeNode("草稿箱[0]") { Name = "NodeDraftBox", Tag = Model.EmailBoxType.Saved }});
