@@ -132,6 +132,14 @@ namespace Tests
         }
 
         [Fact]
+        public void TheTagCodeListOffersTheCompanysSkillsAndEachAgentOnce()
+        {
+            Frm_TagCodeList list = Open<Frm_TagCodeList>("b500031");
+            Assert.Equal(new[] { "售前咨询" }, Get<TreeView>(list, "treeViewSkill").Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "坐席1001", "坐席1002" }, Get<TreeView>(list, "treeViewAgent").Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+        }
+
+        [Fact]
         public void TheUpdateCheckTellsOfTheNewerVersion()
         {
             Click(Get<BarItem>(m_Main, "b60005"));

@@ -806,6 +806,9 @@ namespace MineTia
                         if (m_tagCodeList == null)
                         {
                             m_tagCodeList = new Frm_TagCodeList();
+                            // The company's skills, as the service-point editor has them.
+                            DataHandler.ServerWeb.ModSkill[] skills = DataHandler.DataAssembly.ServersHandler.GetAllSkill() ?? new DataHandler.ServerWeb.ModSkill[0];
+                            m_tagCodeList.InitialSkill(new List<DataHandler.ServerWeb.ModSkill>(skills).ConvertAll(s => new Model.Skill { SkillId = s.SkillID.ToString(), SkillName = s.Skill }));
                             m_tagCodeList.onCloserEvent += new EventHandler(m_tagCodeList_onCloserEvent);
                             m_tagCodeList.Show();
                         }

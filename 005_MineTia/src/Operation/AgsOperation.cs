@@ -120,10 +120,14 @@ namespace MineTia.Operation
                     case "GetAgentList":
                         if (iq.Type != IqType.result) break;
                         List<AgentStatus> agents = new List<AgentStatus>();
+                        Util.AgentAll.Clear();
                         foreach (AgentStatus agent in iq.SelectElements<AgentStatus>())
                         {
                             agents.Add(agent);
-                            Util.AgentAll[Util.CheckIsWebJid(agent.AgentJid.ToString())] = agent;
+                            // The colleagues of the agent logged in now: not himself (the tree and the tag codes list
+                            // him apart), nor those of an agent logged in before in this program.
+                            if (Util.CheckIsWebJid(agent.AgentJid.ToString()) != Util.CheckIsWebJid(Util.MyUser.Jid.ToString()))
+                                Util.AgentAll[Util.CheckIsWebJid(agent.AgentJid.ToString())] = agent;
                         }
                         m_Frm_Main.InittreeViewInstant(agents);
                         m_Frm_Main.m_PublicOperation.InitDisposeRequest();
