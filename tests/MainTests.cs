@@ -105,16 +105,16 @@ namespace Tests
         }
 
         [Fact]
-        public void TheCallReminderStaysHiddenInEachViewWhileLineCallsAreOff()
+        public void TheCallItemsStayHiddenInEachViewForAnAgentWithoutLineCalls()
         {
-            LogIn();
-            BarItem reminder = Get<BarItem>(m_Main, "b5000902");
-            foreach (string group in new[] { "navBarGroupMail", "navBarGroupTask", "navBarGroupInstant" })
+            // 1002 is no administrator (话务管理 is the administrator's) and has line calls off (来电提醒).
+            OpenMainWindow("1002", () => Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Count > 0);
+            foreach (string group in new[] { "navBarGroupMail", "navBarGroupTask", "navBarGroupInstant", null })
             {
-                Assert.Equal(BarItemVisibility.Never, reminder.Visibility);
-                OpenView(group);
+                Assert.Equal(BarItemVisibility.Never, Get<BarItem>(m_Main, "b5000901").Visibility);
+                Assert.Equal(BarItemVisibility.Never, Get<BarItem>(m_Main, "b5000902").Visibility);
+                if (group != null) OpenView(group);
             }
-            Assert.Equal(BarItemVisibility.Never, reminder.Visibility);
         }
 
         [Fact]

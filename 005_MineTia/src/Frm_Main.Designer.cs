@@ -569,7 +569,7 @@ namespace MineTia
             this.b50009.Tag = all;
             this.b5000901.Name = "b5000901";
             this.b5000901.Caption = "话务管理";
-            this.b5000901.Tag = all;
+            this.b5000901.Visibility = BarItemVisibility.Never;
             this.b5000901.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.b5000901_ItemClick);
             this.b5000902.Name = "b5000902";
             this.b5000902.Caption = "来电提醒";
