@@ -199,6 +199,24 @@ namespace Tests
         }
     
         [Fact]
+        public void TheQueueKeepsItsFocusedRequestWhenItsHeaderIsClicked()
+        {
+            LogIn();
+            Service("request 800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8) + " " + AgsConnection.CurrentAgsConnection.MyJid + " - 300");
+            JALLEVIO.Chat.UcManageList list = Get<JALLEVIO.Chat.UcManageList>(Desk(), "ucManageList1");
+            DevExpress.XtraGrid.Views.Grid.GridView queue = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gv_ManageList");
+            Assert.True(Pump(() => queue.RowCount == 1, 15000));
+            // The only request comes selected; the header is clicked as Windows Forms does (down, up, click).
+            DataGridView grid = Get<DataGridView>(queue.GridControl, "Grid");
+            MouseEventArgs header = new MouseEventArgs(MouseButtons.Left, 1, 40, 5, 0);
+            Raise(grid, "OnMouseDown", header);
+            Raise(grid, "OnMouseUp", header);
+            Raise(grid, "OnClick", EventArgs.Empty);
+            Assert.Equal(0, queue.FocusedRowHandle);
+            Assert.True(Get<DevExpress.XtraEditors.LabelControl>(list, "lbl_Response").Enabled);
+        }
+
+        [Fact]
         public void AColleaguesSessionsAreSupervised()
         {
             // Staff 1002's desk (run by the service) has a visitor before 1001 logs in.

@@ -395,7 +395,7 @@ namespace Tests
             DevExpress.XtraGrid.Views.Grid.GridView requests = Get<DevExpress.XtraGrid.Views.Grid.GridView>(query, "gridView1");
             int row = Enumerable.Range(0, requests.RowCount).Single(i => requests.GetDataRow(i)["RequestID"].ToString() == request);
             requests.FocusedRowHandle = row;
-            Raise(Get<Control>(query, "gridControl1"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Raise(Get<DataGridView>(Get<Control>(query, "gridControl1"), "Grid"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Assert.Contains("退货" + m_Tag, Get<IxdaVia.UserControl.ExWebBrowser>(query, "webService").DocumentText);
             query.Close();
         }

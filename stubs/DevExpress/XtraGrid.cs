@@ -2,9 +2,10 @@
 // calls: the grid control is a control holding a DataGridView bound to the DataSource; its MainView
 // (a card, grid, banded grid or layout view) decides which columns the DataGridView shows, with
 // their captions, widths and edit settings. Every view shows its records as rows. A row handle is
-// the row's index in the DataGridView, the focused row is its current row, the selected rows are
-// its selected rows, and the main view raises the mouse, key, click, double-click and selection
-// events of the DataGridView. A right click focuses the row under the mouse, as in the DevExpress
+// the row's index in the DataGridView, the focused row is its current row (the first row while it
+// has none), the selected rows are its selected rows, and the main view raises the mouse, key,
+// click, double-click and selection events of the DataGridView, the grid control its mouse clicks
+// and double-clicks. A right click focuses the row under the mouse, as in the DevExpress
 // grid. A grid view sorts its records by its grouped columns, then by its other sorted ones (groups
 // are not drawn), and its CustomDrawCell sets a cell's font and colour. A column edited by an image
 // combo box shows the item's picture. Levels, bands captions, cards' layout, format conditions,
@@ -94,6 +95,7 @@ namespace DevExpress.XtraGrid
                 OnMouseUp(e);
             };
             Grid.Click += (s, e) => mainView?.RaiseClick(e);
+            Grid.MouseClick += (s, e) => OnMouseClick(e);
             Grid.CellFormatting += (s, e) =>
             {
                 ShowPicture(e);
@@ -458,10 +460,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowCount => Grid?.Rows.Count ?? 0;
         public int DataRowCount => RowCount;
 
-        /// <summary>The current row's handle; -1 when there is none.</summary>
+        /// <summary>
+        /// The current row's handle; -1 when there are no rows. Mono's DataGridView makes no row
+        /// current as the first records come: the first row is focused then, as in the DevExpress grid.
+        /// </summary>
         public int FocusedRowHandle
         {
-            get => Grid?.CurrentCellAddress.Y ?? -1;
+            get => RowCount == 0 ? -1 : Math.Max(0, Grid.CurrentCellAddress.Y);
             set
             {
                 if (IsRow(value) && Grid.Columns.Count > 0)
