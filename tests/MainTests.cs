@@ -133,6 +133,46 @@ namespace Tests
         }
 
         [Fact]
+        public void AContactSavedWithSaveAndNewKeepsItsEmail()
+        {
+            LogIn();
+            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupLinkMan"], "Header").PerformClick();
+            Assert.True(Pump(() => ContactTree.Nodes[0].Nodes.Count > 0, 10000));
+            string name = "赵" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Click(Get<BarItem>(m_Main, "barButtonItemNewLinkMan"));
+            JALLEVIO.Contact.frmAddLinkman form = Application.OpenForms.OfType<JALLEVIO.Contact.frmAddLinkman>().Single(f => f.Visible);
+            Get<Control>(form, "txtSurname").Text = name;
+            Get<Control>(form, "txtemail").Text = "zhao@example.com";
+            Get<Bar>(form, "bar1").Items.Cast<ToolStripItem>().First(i => i.Text.Trim() == "保存并新建").PerformClick();
+            form.Close();
+            // The contact opened again from the list.
+            DataGridView list = Get<Control>(Get<Control>(m_Main, "panelLeft").Controls[0], "gdLinkman").Controls.OfType<DataGridView>().Single();
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => ((System.Data.DataRowView)r.DataBoundItem)["FullName"].ToString() == name).Cells[0];
+            Raise(list, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Raise(list, "OnDoubleClick", EventArgs.Empty);
+            form = Application.OpenForms.OfType<JALLEVIO.Contact.frmAddLinkman>().Single(f => f.Visible);
+            Assert.Equal("zhao@example.com", Get<Control>(form, "txtemail").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void ALeaveWordsTextIsShownInItsDetailPane()
+        {
+            LogIn();
+            string id = Guid.NewGuid().ToString("N").Substring(0, 6);
+            Service("leaveword " + AgsConnection.CurrentAgsConnection.MyJid.Bare + " 李四 退货" + id + " 请回电话" + id);
+            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupNote"], "Header").PerformClick();
+            DevExpress.XtraGrid.Views.Grid.GridView words = Get<DevExpress.XtraGrid.Views.Grid.GridView>(Get<Control>(m_Main, "panelLeft").Controls[0], "gv_UcLeaverword");
+            Func<int> row = () => Enumerable.Range(0, words.RowCount).Where(i => words.GetDataRow(i)["title"].ToString() == "退货" + id).DefaultIfEmpty(-1).First();
+            Assert.True(Pump(() => row() >= 0, 15000));
+            DataGridView grid = Get<DataGridView>(words.GridControl, "Grid");
+            grid.CurrentCell = grid.Rows[row()].Cells[0];
+            Raise(grid, "OnClick", EventArgs.Empty);
+            Control detail = Get<Control>(m_Main, "panelRight").Controls[0];
+            Assert.Contains("内   容 :   请回电话" + id, Get<TextBox>(Get<IxdaVia.UserControl.ExWebBrowser>(detail, "webBrowser1"), "m_Text").Text.Replace('\u00a0', ' '));
+        }
+
+        [Fact]
         public void TheSmsAccountIsBoundFromTheSmsViewWhichShowsIt()
         {
             LogIn();

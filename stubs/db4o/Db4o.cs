@@ -1,12 +1,15 @@
 // Stand-in for the db4o object database (Db4objects.Db4o), written from the program's calls: a
 // container per file that keeps stored objects in memory, answers native (predicate) queries and
 // the SODA queries of Query.cs, and writes every stored object to its file on Commit and Close, so
-// what is stored survives a restart (the file format is in ObjectFile.cs).
+// what is stored survives a restart (the file format is in ObjectFile.cs). As db4o keeps what Store
+// was handed, the container keeps a copy of the object as it was then and answers queries with it;
+// the object handed and the copies a query gave stand for the same stored object.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
 using Db4objects.Db4o.Query;
 
 namespace Db4objects.Db4o
@@ -62,6 +65,8 @@ namespace Db4objects.Db4o
     {
         private readonly string m_Path;
         private readonly List<object> m_Objects = new List<object>();
+        /// <summary>The stored object each object handed to Store, or stored copy, stands for.</summary>
+        private readonly ConditionalWeakTable<object, Entry> m_Entries = new ConditionalWeakTable<object, Entry>();
         private bool m_Changed;
         private bool m_Closed;
 
@@ -78,8 +83,15 @@ namespace Db4objects.Db4o
             lock (m_Objects)
             {
                 CheckOpen();
-                if (IndexOf(obj) < 0)
-                    m_Objects.Add(obj);
+                Entry entry = m_Entries.GetValue(obj, o => new Entry());
+                int i = IndexOf(entry.Stored ?? obj);
+                object copy = ObjectFile.Copy(obj);
+                if (i < 0)
+                    m_Objects.Add(copy);
+                else
+                    m_Objects[i] = copy;
+                entry.Stored = copy;
+                m_Entries.Add(copy, entry);
                 m_Changed = true;
             }
         }
@@ -89,7 +101,8 @@ namespace Db4objects.Db4o
             lock (m_Objects)
             {
                 CheckOpen();
-                int i = IndexOf(obj);
+                Entry entry;
+                int i = IndexOf(m_Entries.TryGetValue(obj, out entry) ? entry.Stored : obj);
                 if (i >= 0)
                 {
                     m_Objects.RemoveAt(i);
@@ -176,6 +189,11 @@ namespace Db4objects.Db4o
                     return i;
             }
             return -1;
+        }
+
+        private sealed class Entry
+        {
+            internal object Stored;
         }
 
         private void CheckOpen()

@@ -45,6 +45,19 @@ namespace Db4objects.Db4o
             }
         }
 
+        /// <summary>A copy of the object and of all it refers to, as written and read back.</summary>
+        internal static object Copy(object obj)
+        {
+            using (MemoryStream data = new MemoryStream())
+            {
+                BinaryWriter output = new BinaryWriter(data, Encoding.UTF8);
+                new Writer(output).Write(obj);
+                output.Flush();
+                data.Position = 0;
+                return new Reader(new BinaryReader(data, Encoding.UTF8)).ReadAll();
+            }
+        }
+
         /// <summary>Objects of classes with their own ISerializable form are written through it.</summary>
         private static bool HasOwnForm(Type type)
         {
