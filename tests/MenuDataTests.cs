@@ -190,6 +190,33 @@ namespace Tests
         }
 
         [Fact]
+        public void ALinkDeletedInTheLinkEditorLeavesItsTree()
+        {
+            NormalWordGroup db = new NormalWordGroup();
+            OftenClass links = new OftenClass("网址" + m_Id, null, OftenType.otNetworkStation);
+            links.AddOftenObject(new OftenNetWorkStation("官网", "http://127.0.0.1:8087/", "", "1001"), OftenType.otNetworkStation);
+            db.AddGroup(links, OftenType.otNetworkStation);
+            int left = -1;
+            m_OnDialog = f =>
+            {
+                TreeNode group = Get<TreeView>(f, "treeGroupList").Nodes.Cast<TreeNode>().Single(n => n.Text == links.Caption);
+                group.TreeView.SelectedNode = group.Nodes[0];
+                Raise(Get<Control>(f, "btnDelete"), "OnClick", EventArgs.Empty);
+                left = group.Nodes.Count;
+                f.Close();
+            };
+            try
+            {
+                Click(Get<BarItem>(m_Main, "b40004"));
+                Assert.Equal(0, left);
+            }
+            finally
+            {
+                db.DeleteGroup(links.Id);
+            }
+        }
+
+        [Fact]
         public void ThePhraseAndLinkMenusOpenTheirEditorsAndThePanelShowsWhatWasSaved()
         {
             NormalWordGroup db = new NormalWordGroup();

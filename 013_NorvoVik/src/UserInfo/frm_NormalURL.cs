@@ -621,7 +621,7 @@ namespace NorvoVik.UserInfo
                             {
                                 // The node is removed from the tree only after the store reports
                                 // success, so the tree and the store stay in step.
-                                this.treeGroupList.Nodes.Remove(node);
+                                node.Remove();
                                 InformEvent();
                             }
                         }
@@ -638,7 +638,7 @@ namespace NorvoVik.UserInfo
                         {
                             if (DeleteNormalWord(oftClass, onw))
                             {
-                                this.treeGroupList.Nodes.Remove(node);
+                                node.Remove();
                                 ShowNormalURL(null);
                                 InformEvent();
                             }

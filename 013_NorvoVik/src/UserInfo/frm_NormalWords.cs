@@ -1336,7 +1336,7 @@ namespace NorvoVik.UserInfo
                         {
                             if (DeleteGroup(oftenClass))
                             {
-                                treeGroupList.Nodes.Remove(node);
+                                node.Remove();
                                 InformEvent();
                             }
                         }
@@ -1354,7 +1354,7 @@ namespace NorvoVik.UserInfo
                             if (DeleteNormalWord(oftenClass, op))
                             {
                                 m_NormalWord = null;
-                                treeGroupList.Nodes.Remove(node);
+                                node.Remove();
                                 ShowNormalWord(null);
                                 InformEvent();
                             }

@@ -283,7 +283,7 @@ namespace CyteVia.UserControl
             // insert or edit removes the selected node. For a rename, that removes the existing
             // category node from the tree.
             MessageBox.Show("不能创建相同的分类！", treeKind.SelectedNode.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            treeKind.Nodes.Remove(treeKind.SelectedNode);
+            treeKind.SelectedNode.Remove();
         }
 
         /// <summary>
@@ -394,12 +394,12 @@ namespace CyteVia.UserControl
                     }
                     // The node is removed from the tree only after storage reports success.
                     if (m_ClassOperation.DelMessageClass(new MessageClass(treeKind.SelectedNode.Text, treeKind.SelectedNode.Name)))
-                        treeKind.Nodes.Remove(treeKind.SelectedNode);
+                        treeKind.SelectedNode.Remove();
                 }
                 else
                 {
                     if (m_ClassOperation.DeleteOftenMessage(GetSelectNode().Name))
-                        treeKind.Nodes.Remove(treeKind.SelectedNode);
+                        treeKind.SelectedNode.Remove();
                 }
             }
             catch (Exception)
