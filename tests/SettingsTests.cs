@@ -549,9 +549,10 @@ namespace Tests
                 Assert.Equal(agent.NickName + "[" + sessions.Nodes.Count + "]", sessions.Text);
 
                 ScrutinyControl watch = Watch(window, sessions.Nodes[first]);
-                Assert.True(Pump(() => Get<string>(watch, "m_Document").Contains("你好"), 10000));
+                IxdaVia.UserControl.ExWebBrowser shown = Get<IxdaVia.UserControl.ExWebBrowser>(watch, "wbsInfo");
+                Assert.True(Pump(() => (shown.DocumentText ?? "").Contains("你好"), 10000));
                 Service("say " + first + " 再见");
-                Assert.True(Pump(() => Get<string>(watch, "m_Document").Contains("再见"), 10000));
+                Assert.True(Pump(() => shown.DocumentText.Contains("再见"), 10000));
 
                 string file = Path.Combine(m_Temp, "chat.html");
                 m_OnDialog = d => SaveAs(d, file);

@@ -33,7 +33,7 @@ namespace JALLEVIO.Chat
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.panelControl4 = new DevExpress.XtraEditors.PanelControl();
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webBrowser1 = new IxdaVia.UserControl.ExWebBrowser();
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.memoEdit1 = new DevExpress.XtraEditors.MemoEdit();
             this.sbtn_guidang = new DevExpress.XtraEditors.SimpleButton();
@@ -318,7 +318,7 @@ namespace JALLEVIO.Chat
         private DevExpress.XtraEditors.SimpleButton sbtn_Revert;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private DevExpress.XtraEditors.PanelControl panelControl4;
-        private System.Windows.Forms.WebBrowser webBrowser1;
+        private IxdaVia.UserControl.ExWebBrowser webBrowser1;
         private DevExpress.XtraEditors.SimpleButton sbtn_guidang;
         private DevExpress.XtraEditors.LabelControl labelControl2;
     }

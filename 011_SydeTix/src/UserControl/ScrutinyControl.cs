@@ -43,7 +43,7 @@ namespace SydeTix.UserControl
         public delegate void PuHandle(Jid agentJid, Jid jid);
 
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.WebBrowser wbsInfo;
+        private IxdaVia.UserControl.ExWebBrowser wbsInfo;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.LabelControl lblInfo;
         private DevExpress.XtraEditors.PanelControl panelControl2;
@@ -215,7 +215,7 @@ namespace SydeTix.UserControl
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ScrutinyControl));
-            this.wbsInfo = new System.Windows.Forms.WebBrowser();
+            this.wbsInfo = new IxdaVia.UserControl.ExWebBrowser();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.lblTimeLong = new DevExpress.XtraEditors.LabelControl();
             this.lblStartTime = new DevExpress.XtraEditors.LabelControl();
