@@ -437,7 +437,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal void RaiseFocusedRowChanged()
         {
-            int row = FocusedRowHandle;
+            int row = Grid?.CurrentCellAddress.Y ?? -1;
             if (row == focusedRow) return;
             FocusedRowChangedEventArgs e = new FocusedRowChangedEventArgs(focusedRow, row);
             focusedRow = row;
