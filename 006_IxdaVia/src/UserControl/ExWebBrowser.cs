@@ -34,7 +34,7 @@ namespace IxdaVia.UserControl
                 base.DocumentText = value;
                 if (m_Text == null) return;
                 m_Text.Tag = value;
-                string text = Regex.Replace(value ?? "", @"<br\s*/?>|</p>|</div>", "\n", RegexOptions.IgnoreCase);
+                string text = Regex.Replace(value ?? "", @"</?br\s*/?>|</p>|</div>", "\n", RegexOptions.IgnoreCase);
                 m_Text.Text = Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(text, "<[^>]*>", "")), "\r?\n", "\r\n");
             }
         }
