@@ -1,16 +1,24 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using agsXMPP;
 using agsXMPP.protocol.client;
+using agsXMPP.protocol.extensions.bytestreams;
+using agsXMPP.protocol.extensions.featureneg;
+using agsXMPP.protocol.extensions.si;
+using agsXMPP.protocol.x.data;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using IxdaVia;
 using JALLEVIO.Login;
+using JALLEVIO.Chat;
 using MineTia;
+using NorvoVik.UserInfo;
 using Xunit;
 using static Tests.Ui;
 
@@ -58,6 +66,173 @@ namespace Tests
             Assert.Equal("客服部", Colleague().Parent.Text);
             Connect(XmppTests.Other);
             Assert.True(Pump(() => Colleague().ImageIndex == 13, 10000));
+        }
+
+        /// <summary>The main window's controls, all levels down.</summary>
+        private static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
+        /// <summary>What the connection is sent, IQs and messages, kept as they come.</summary>
+        private static List<agsXMPP.Xml.Dom.Element> Received(XmppClientConnection con)
+        {
+            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
+            con.OnIq += (s, iq) => { lock (got) got.Add(iq); };
+            con.OnMessage += (s, m) => { lock (got) got.Add(m); };
+            return got;
+        }
+
+        private static T WaitFor<T>(List<agsXMPP.Xml.Dom.Element> got, Func<T, bool> match) where T : agsXMPP.Xml.Dom.Element
+        {
+            T found = null;
+            Assert.True(Pump(() => { lock (got) found = got.OfType<T>().FirstOrDefault(match); return found != null; }, 15000));
+            return found;
+        }
+
+        /// <summary>The colleague's program offers 1001 a file as TransferFile.SendSiIq (FaqIqType file) or TransferPic.SendPic (picture) does.</summary>
+        private static SIIq Offer(XmppClientConnection colleague, string type, string sid, string name, long size)
+        {
+            SIIq offer = new SIIq { Type = IqType.set, To = AgsConnection.CurrentAgsConnection.MyJid };
+            offer.GenerateId();
+            offer.Attributes.Add("FaqIqType", type);
+            offer.SI.Id = sid;
+            offer.SI.File = new agsXMPP.protocol.extensions.filetransfer.File(name, size);
+            Field method = new Field(FieldType.List_Single) { Var = "stream-method" };
+            method.AddOption().SetValue("http://jabber.org/protocol/bytestreams");
+            Data form = new Data(XDataFormType.form);
+            form.AddField(method);
+            offer.SI.FeatureNeg = new FeatureNeg { Data = form };
+            colleague.Send(offer);
+            return offer;
+        }
+
+        /// <summary>The colleague's program names its stream host (its own address, or the proxy); the host 1001 used.</summary>
+        private static void SendStreamHost(XmppClientConnection colleague, List<agsXMPP.Xml.Dom.Element> got, string sid, Jid jid, string host, int port)
+        {
+            ByteStreamIq hosts = new ByteStreamIq(IqType.set, AgsConnection.CurrentAgsConnection.MyJid);
+            hosts.GenerateId();
+            hosts.Query.Sid = sid;
+            hosts.Attributes.Add("ip", Util.GetRemoteIp());
+            hosts.Query.AddStreamHost(jid, host, port);
+            colleague.Send(hosts);
+            WaitFor<IQ>(got, iq => iq.Id == hosts.Id && iq.Type == IqType.result);
+        }
+
+        [Fact]
+        public void AFileAColleagueSendsIsAcceptedIntoTheReceiveFolder()
+        {
+            LogIn();
+            XmppClientConnection colleague = Connect(XmppTests.Other);
+            List<agsXMPP.Xml.Dom.Element> got = Received(colleague);
+            string sid = Guid.NewGuid().ToString(), name = "报价" + sid.Substring(0, 8) + ".txt";
+            byte[] bytes = Encoding.UTF8.GetBytes(string.Concat(Enumerable.Repeat("报价单" + sid + "\n", 2000)));
+            SIIq offer = Offer(colleague, "CS_TransferFile", sid, name, bytes.Length);
+            // The row with 接收/另存为/拒绝 in the panel; 接收 keeps it in his folder.
+            TransmitFileInfoUI row = null;
+            Assert.True(Pump(() => (row = All(m_Main).OfType<TransmitFileInfoUI>().FirstOrDefault(r => r.Sid == sid)) != null, 10000));
+            Assert.True(Get<LinkLabel>(row, "lnkRefuse").Visible);
+            Raise(Get<LinkLabel>(row, "lnkAccept"), "OnClick", EventArgs.Empty);
+            WaitFor<IQ>(got, iq => iq.Id == offer.Id && iq.Type == IqType.result);
+            // The colleague's program is the stream host on its own address.
+            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            agsXMPP.net.JEP65Socket host = new agsXMPP.net.JEP65Socket { Initiator = colleague.MyJID, Target = AgsConnection.CurrentAgsConnection.MyJid, SID = sid };
+            host.Listen(port);
+            SendStreamHost(colleague, got, sid, colleague.MyJID, "127.0.0.1", port);
+            Assert.True(Pump(() => host.Connected, 3000));
+            host.Socket.Send(bytes);
+            string saved = Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + "\\ReceiveFile\\" + name;
+            Assert.True(Pump(() => File.Exists(saved) && new FileInfo(saved).Length == bytes.Length, 10000));
+            host.Disconnect();
+            Assert.Equal(bytes, File.ReadAllBytes(saved));
+            File.Delete(saved);
+        }
+
+        [Fact]
+        public void AFileSentToAColleagueIsRefusedOrCancelledAndTheProgramGoesOn()
+        {
+            LogIn();
+            XmppClientConnection colleague = Connect(XmppTests.Other);
+            List<agsXMPP.Xml.Dom.Element> got = Received(colleague);
+            // His node, once he is on, opens the chat with him there; a file is dragged into its box.
+            Assert.True(Pump(() => colleague.MyJID.Equals(Colleague().Tag as Jid, new agsXMPP.Collections.FullJidComparer()), 10000));
+            TreeView tree = Get<TreeView>(m_Main, "treeViewInstant");
+            tree.SelectedNode = Colleague();
+            Raise(tree, "OnDoubleClick", EventArgs.Empty);
+            UcChatTool pane = All(m_Main).OfType<UcChatTool>().Single();
+            string file = Path.Combine(Path.GetTempPath(), "quote" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt");
+            File.WriteAllText(file, "报价单");
+            int offers = 0;
+            Func<string> offered = () =>
+            {
+                Raise(Get<Control>(pane, "rtx_InfoDisp"), "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+                offers++;
+                WaitFor<IQ>(got, iq => got.OfType<IQ>().Count(x => x.GetAttribute("FaqIqType") == "CS_TransferFile") == offers);
+                IQ offer;
+                lock (got) offer = got.OfType<IQ>().Last(x => x.GetAttribute("FaqIqType") == "CS_TransferFile");
+                // His program tells it has the offer (UserInfo_HistoryRecord.StartFileTransfer(IQ)).
+                IQ has = new IQ(IqType.set) { To = offer.From };
+                has.GenerateId();
+                has.Attributes.Add("FaqIqType", "CancelReceiveFileIQ");
+                has.Attributes.Add("CancelType", "HasReceiveTransferFileIQ");
+                has.Attributes.Add("Sid", ((SI)offer.SelectSingleElement(typeof(SI))).Id);
+                colleague.Send(has);
+                return offer.Id;
+            };
+            string first = offered();
+            // He takes longer than the 10 s the offer waits for his program, then refuses (TransferFile.RefuseFile).
+            Pump(() => false, 11000);
+            IQ refuse = new IQ(IqType.error) { To = AgsConnection.CurrentAgsConnection.MyJid, Id = first };
+            refuse.Error = new Error(ErrorCondition.Forbidden) { Code = ErrorCode.Forbidden };
+            colleague.Send(refuse);
+            Assert.True(Pump(() => pane.DocumentText.Contains("拒绝接收文件“" + Path.GetFileName(file)), 10000));
+            Assert.DoesNotContain("失败", pane.DocumentText);
+            // Offered again and cancelled with the row's 取消, clicked as the mouse does: he is told, the program goes on.
+            offered();
+            TransmitFileInfoUI row = All(m_Main).OfType<TransmitFileInfoUI>().Single();
+            LinkLabel cancel = Get<LinkLabel>(row, "lnkCancel");
+            foreach (int message in new[] { 0x201, 0x202 })
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cancel, new object[] { System.Windows.Forms.Message.Create(cancel.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)(4 << 16 | 4)) });
+            Assert.Equal(row.Sid, WaitFor<IQ>(got, iq => iq.GetAttribute("FaqIqType") == "Cancel").GetTag("siId"));
+            Assert.True(Pump(() => row.IsDisposed, 3000));
+            Assert.True(m_Main.Visible);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void AScreenshotFromAColleagueIsShownInHisChat()
+        {
+            LogIn();
+            XmppClientConnection colleague = Connect(XmppTests.Other);
+            List<agsXMPP.Xml.Dom.Element> got = Received(colleague);
+            string sid = Guid.NewGuid().ToString(), name = DateTime.Now.ToString("yyyyMMddHHmmss") + sid.Substring(0, 4) + ".jpg";
+            MemoryStream jpg = new MemoryStream();
+            new System.Drawing.Bitmap(40, 20).Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            byte[] bytes = jpg.ToArray();
+            // His pane's 发送 with a cut area: the picture's message, then the picture (UcChatTool.sbtn_UCT_SendInfo_Click).
+            agsXMPP.protocol.client.Message message = new agsXMPP.protocol.client.Message(AgsConnection.CurrentAgsConnection.MyJid, MessageType.chat, "!@#$%^&**&^%sender_name@mail.example$#@!!@#$%^&*(");
+            message.Value = name;
+            message.Attributes.Add("FaqMessageType", "ChatMessage");
+            colleague.Send(message);
+            SIIq offer = Offer(colleague, "SendPic", sid, name, bytes.Length);
+            WaitFor<IQ>(got, iq => iq.Id == offer.Id && iq.Type == IqType.result);
+            // His address is out of reach: he is joined through the proxy, which he activates (TransferPic.SendStreamHostsResult).
+            SendStreamHost(colleague, got, sid, new Jid("proxy.localhost"), "proxy.localhost", 7777);
+            agsXMPP.net.JEP65Socket sender = new agsXMPP.net.JEP65Socket { Address = "proxy.localhost", Port = 7777, Initiator = colleague.MyJID, Target = AgsConnection.CurrentAgsConnection.MyJid, SID = sid, ConnectTimeout = 5000 };
+            sender.SyncConnect();
+            Assert.True(sender.Connected);
+            ByteStreamIq activate = new ByteStreamIq(IqType.set, new Jid("proxy.localhost"));
+            activate.GenerateId();
+            activate.Query.Sid = sid;
+            activate.Query.Activate = new Activate(AgsConnection.CurrentAgsConnection.MyJid);
+            colleague.Send(activate);
+            WaitFor<IQ>(got, iq => iq.Id == activate.Id && iq.Type == IqType.result);
+            sender.Socket.Send(bytes);
+            sender.Disconnect();
+            string saved = Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + "\\cutPic\\" + name;
+            UcChatTool pane = null;
+            Assert.True(Pump(() => (pane = All(m_Main).OfType<UcChatTool>().FirstOrDefault()) != null && pane.DocumentText.Contains("<img src='" + saved + "'>"), 10000));
+            Assert.Equal(bytes, File.ReadAllBytes(saved));
         }
 
         [Fact]

@@ -155,6 +155,27 @@ namespace MineTia.Operation
                     case "closeSession":
                         if (fs != null) fs.StopSession(iq.From, iq.GetAttributeJid("userJid"));
                         break;
+                    // 文件传输: a colleague's offer reaches the history panel (the bytestreams then reach
+                    // its TransferFile), his receipt of ours and a cancel from either side reach the row.
+                    case "CS_TransferFile":
+                        m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.StartFileTransfer(iq);
+                        break;
+                    case "CancelReceiveFileIQ":
+                        m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.RequestHasReceiveTransferFileIQ(iq.GetAttribute("Sid"));
+                        break;
+                    case "CS_TransferFileCancel":
+                        m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.ExceptionCancelTransferFile(iq.GetTag("siId"));
+                        break;
+                    case "Cancel":
+                        if (iq.GetAttribute("CancelType") == "Err") m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.ExceptionCancelTransferFile(iq.GetTag("siId"));
+                        else m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.CancelTransferFile(iq.GetTag("siId"));
+                        break;
+                    // 截图: a colleague's picture is received into cutPic and shown in his chat pane.
+                    case "SendPic":
+                        TransferPic pic = new TransferPic(iq);
+                        pic.OnReceiveImageOk += (name, from) => OnWindow(delegate { m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.RestHttp(name, from); });
+                        pic.ReceivePic();
+                        break;
                 }
             });
         }

@@ -396,8 +396,9 @@ namespace MineTia.Operation
                         int index = node.ImageIndex;
                         if (leve == 0)
                         {
-                            // 我的客服
+                            // 我的客服: his node keeps the resource he is on, which a file or picture is sent to.
                             Util.GetRosterImageIndex(node, presType, showType);
+                            node.Tag = jid;
                             if (index != node.ImageIndex)
                             {
                                 // Image 16 marks the offline state in this tree; a node is moved

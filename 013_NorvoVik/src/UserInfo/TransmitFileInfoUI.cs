@@ -37,8 +37,9 @@ namespace NorvoVik.UserInfo
             Controls.Add(buttons);
             Controls.Add(progress);
             Controls.Add(lblName);
-            lnkAccept.Click += delegate { Raise(InOprationType.AcceptFile); };
-            lnkSave.Click += delegate { Raise(InOprationType.SaveFile); };
+            // 接收 keeps the file in the default folder (SaveFile), 另存为 asks where (AcceptFile).
+            lnkAccept.Click += delegate { Raise(InOprationType.SaveFile); };
+            lnkSave.Click += delegate { Raise(InOprationType.AcceptFile); };
             lnkRefuse.Click += delegate { Raise(InOprationType.RefuseFile); };
             lnkCancel.Click += delegate { Raise(InOprationType.CancelFile); };
             lnkClose.Click += delegate { Raise(InOprationType.CloseFile); };
@@ -46,10 +47,11 @@ namespace NorvoVik.UserInfo
                 tf.On_UpdateProcess += UpdateProcess;
         }
 
+        /// <summary>After the link's click has returned: refusing, cancelling or closing disposes the row.</summary>
         private void Raise(InOprationType type)
         {
             if (On_FileOperation != null)
-                On_FileOperation(Sid, type, IsSender);
+                BeginInvoke(On_FileOperation, Sid, type, IsSender);
         }
 
         private void UpdateProcess(long size, DateTime startTime)

@@ -1,5 +1,6 @@
 -- The client sends some requests as an IQ that carries them in attributes and has no child element
--- (the phone manager's PM_* requests, FaqIqType requests to other agents). The product's own
+-- (the phone manager's PM_* requests, FaqIqType requests to other agents), or in several child
+-- elements (a file transfer's cancel to the colleague: the file's name, id and kind). The product's own
 -- server passed such an IQ on; prosody's router refuses it before any module sees it, so this
 -- hands it to the connected resource it is addressed to, or for a bare Jid to that user's resource of
 -- the highest priority (the newest of those) (or answers service-unavailable).
@@ -10,7 +11,7 @@ local full_sessions = prosody.full_sessions;
 local bare_sessions = prosody.bare_sessions;
 
 local function pass_on(stanza, session)
-    if st.is_stanza(stanza) and stanza.name == "iq" and not stanza.attr.xmlns and #stanza.tags == 0
+    if st.is_stanza(stanza) and stanza.name == "iq" and not stanza.attr.xmlns and #stanza.tags ~= 1
         and (stanza.attr.type == "get" or stanza.attr.type == "set") and session.full_jid then
         stanza.attr.from = session.full_jid;
         local to = jid_prep(stanza.attr.to or "") or "";
