@@ -23,7 +23,7 @@ using Message = agsXMPP.protocol.client.Message;
 namespace Tests
 {
     /// <summary>
-    /// The web-visitor desk (002): the queue and invitation list of UcDisplay, the leave-words, the
+    /// The web-visitor desk (002): the queue of UcDisplay, the leave-words, the
     /// records, logged in as 1001. Web visitors are made by the service stand-in's control lines; what
     /// it sends the desk is handed on as the main window does.
     /// </summary>
@@ -258,47 +258,6 @@ namespace Tests
             HistoryRecord history = DataAssembly.Request.GetHistoryRecoed(forward.GetAttribute("requestId"));
             Assert.Equal(m_Visitor.ToString(), history.ServiceRequestInfo.UserLogonInfo.UserJid.ToString());
             Assert.True(Until(() => DataAssembly.AgentToWebClient.GetContentByRequestId(forward.GetAttribute("requestId")).Contains("said" + m_Id), 10000));
-        }
-
-        [Fact]
-        public void AVisitorOnTheSiteIsListedInvitedFilteredAndDeletedOnceRefused()
-        {
-            Service("browse " + m_Id + "0000 产品页 http://example.invalid/p");
-            m_Display.StartGetInviteList();
-            GridView visitors = Get<GridView>(m_List, "gridView1");
-            Func<int> row = () =>
-            {
-                for (int i = 0; i < visitors.RowCount; i++)
-                    if (visitors.GetDataRow(i)["WebUserID"].ToString() == m_Id + "0000") return i;
-                return -1;
-            };
-            Assert.True(Until(() => row() >= 0, 15000));
-            Assert.Equal("正在浏览", visitors.GetDataRow(row())["strState"]);
-            // All the visitors shown (the list starts with those who may be invited).
-            ComboBoxEdit filter = Get<ComboBoxEdit>(m_List, "cmbbInviteSelect");
-            filter.SelectedIndex = 0;
-            // Invited just after the list is fetched again (a fetch under way would bring back the visitor as it was).
-            System.Windows.Forms.Timer poll = Get<System.Windows.Forms.Timer>(m_List, "tmr_Invite");
-            Assert.True(Until(() => !poll.Enabled, 10000) && Until(() => poll.Enabled, 10000));
-            visitors.ClearSelection();
-            visitors.SelectRow(row());
-            m_Answers[typeof(Frm_WebChatInvite)] = f => f.Controls.OfType<Button>().Single().PerformClick();
-            Raise(Get<SimpleButton>(m_List, "sBtnInvite"), "OnClick", EventArgs.Empty);
-            Assert.Equal("正在邀请", visitors.GetDataRow(row())["strState"]);
-
-            filter.SelectedIndex = 2;
-            Assert.Equal(-1, row());
-            filter.SelectedIndex = 3;
-            Assert.True(row() >= 0);
-
-            filter.SelectedIndex = 0;
-            Service("refuse " + m_Id + "0000");
-            Assert.True(Until(() => row() >= 0 && visitors.GetDataRow(row())["strState"].ToString() == "已拒绝", 10000));
-            visitors.ClearSelection();
-            visitors.SelectRow(row());
-            Click(Get<DevExpress.XtraBars.BarButtonItem>(m_List, "bBtnDelWebUser"));
-            Assert.Equal(-1, row());
-            Assert.Contains(m_Dialogs, d => d.Contains("确定要删除"));
         }
 
         [Fact]

@@ -159,67 +159,6 @@ namespace Tests
             Assert.True(Pump(() => Get<ListBoxControl>(chat, "lstUsers").Items.Contains("1002"), 10000));
         }
 
-        /// <summary>A room the colleague opens (named, so that it is listed) and invites 1001 to; the invitation as 1001's client gets it.</summary>
-        private Message InvitedBy(XmppClientConnection colleague, string room)
-        {
-            List<Message> mine = new List<Message>();
-            MessageHandler keep = (s, m) => { lock (mine) mine.Add(m); };
-            AgsConnection.CurrentAgsConnection.XmppCon.OnMessage += keep;
-            try
-            {
-                Enter(colleague, room, "1002");
-                IQ config = new IQ(IqType.set) { To = new Jid(room) };
-                config.AddChild(new Element("query", null, "http://jabber.org/protocol/muc#owner"));
-                // Opened as the room window opens it, named.
-                agsXMPP.protocol.x.data.Data form = new agsXMPP.protocol.x.data.Data(agsXMPP.protocol.x.data.XDataFormType.submit);
-                form.AddField(new agsXMPP.protocol.x.data.Field { Var = "FORM_TYPE" }).SetValue("http://jabber.org/protocol/muc#roomconfig");
-                form.AddField(new agsXMPP.protocol.x.data.Field { Var = "muc#roomconfig_roomname" }).SetValue(new Jid(room).User);
-                config.Query.AddChild(form);
-                Assert.Equal(IqType.result, colleague.IqGrabber.SendIq(config, 10000).Type);
-                new MucManager(colleague).Invite(new Jid(XmppTests.User + "@localhost"), new Jid(room), "please come");
-                Message got = null;
-                Assert.True(Pump(() => { lock (mine) got = mine.FirstOrDefault(m => Invited(m, room, "invite")); return got != null; }, 10000));
-                return got;
-            }
-            finally
-            {
-                AgsConnection.CurrentAgsConnection.XmppCon.OnMessage -= keep;
-            }
-        }
-
-        /// <summary>The invitation window as the main window opens it for an invitation.</summary>
-        private static Frm_BackInvite Answer(Message msg)
-        {
-            string from = msg.From.ToString();
-            Frm_BackInvite back = new Frm_BackInvite(from.Substring(0, from.IndexOf('@')), msg.SelectSingleElement("invite", true).GetAttribute("from"), msg.SelectSingleElement("reason", true).Value);
-            back.Show();
-            return back;
-        }
-
-        [Fact]
-        public void AnInvitedColleagueAcceptsOrDeclines()
-        {
-            XmppClientConnection colleague = Connect(XmppTests.Other, "localhost");
-            string accepted = "a" + m_Tag, room = accepted + "_conference_" + JALLEVIO.Login.ToolBox.GetService() + "@" + Conference;
-            Frm_BackInvite back = Answer(InvitedBy(colleague, room));
-            Assert.Equal(accepted + " 会议邀请", back.Text);
-            Assert.StartsWith("1002_", Get<TextEdit>(back, "txtMan").Text);
-            Assert.Equal("please come", Get<MemoEdit>(back, "txtExplain").Text);
-            Raise(Get<SimpleButton>(back, "btnAccept"), "OnClick", EventArgs.Empty);
-            Frm_Chat chat = Open<Frm_Chat>(f => f.Text == accepted + " 会议室");
-            WaitFor<Presence>(colleague, p => p.From.Bare == room && p.From.Resource == Get<string>(chat, "myNick") && p.Type == PresenceType.available);
-
-            string declined = "d" + m_Tag, other = declined + "_conference_" + JALLEVIO.Login.ToolBox.GetService() + "@" + Conference;
-            back = Answer(InvitedBy(colleague, other));
-            Get<TextEdit>(back, "txtWhysText").Text = "busy now";
-            Raise(Get<SimpleButton>(back, "btnRefuse"), "OnClick", EventArgs.Empty);
-            Message decline = WaitFor<Message>(colleague, m => Invited(m, other, "decline"));
-            Assert.StartsWith(XmppTests.User + "@localhost", decline.SelectSingleElement("decline", true).GetAttribute("from"));
-            Assert.Equal("busy now", decline.SelectSingleElement("reason", true).Value);
-            Assert.True(back.IsDisposed);
-            Assert.Empty(Application.OpenForms.OfType<Frm_Chat>().Where(f => f.Text.StartsWith(declined)));
-        }
-
         [Fact]
         public void ACooperationBringsTheVisitorAndTheTickedColleaguesIntoOneRoom()
         {

@@ -163,12 +163,17 @@ namespace Tests
         }
 
         [Fact]
-        public void LogoffGoesBackToTheLoginWindowAndExitEndsTheProgram()
+        public void LogoffEndsTheSessionAndGoesBackToTheLoginWindowAndExitEndsTheProgram()
         {
             LogIn();
+            // The colleague sees the agent's desk go offline.
+            string desk = AgsConnection.CurrentAgsConnection.MyJid.ToString();
+            bool offline = false;
+            Connect(XmppTests.Other).OnPresence += (s, p) => offline |= p.From.ToString() == desk && p.Type == PresenceType.unavailable;
             Click(Get<BarItem>(m_Main, "popuLogon"));
             Assert.True(Pump(() => m_Login.Visible, 10000));
             Assert.False(m_Main.Visible);
+            Assert.True(Pump(() => offline, 10000));
 
             // Logged in again; the exit item ends the program (its handler, Application.Exit, is
             // replaced here: the tests go on).

@@ -161,6 +161,7 @@ namespace Tests
         {
             private readonly XmppClientConnection m_Con;
             public XmppClientConnectionScope(XmppClientConnection con) { m_Con = con; }
+            public XmppClientConnection Con { get { return m_Con; } }
             public void Dispose() { m_Con.Close(); }
         }
 
@@ -170,6 +171,112 @@ namespace Tests
             object com = Get<object>(m_Main, "m_ComOperation");
             object display = com.GetType().GetProperty("ComDisplayInstant", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(com);
             return (JALLEVIO.Chat.UcDisplay)display.GetType().GetProperty("UcDisPlayInstant").GetValue(display);
+        }
+
+        /// <summary>What the colleague got that matches; null until then.</summary>
+        private static T Got<T>(List<agsXMPP.Xml.Dom.Element> got, Func<T, bool> match) where T : agsXMPP.Xml.Dom.Element
+        {
+            T found = null;
+            Pump(() => { lock (got) found = got.OfType<T>().FirstOrDefault(match); return found != null; }, 10000);
+            return found;
+        }
+
+        [Fact]
+        public void AVisitorOnTheSiteIsListedSoonAfterLoginInvitedFilteredAndDeletedOnceRefused()
+        {
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8) + "0000";
+            Service("browse " + id + " 产品页 http://example.invalid/p");
+            LogIn();
+            JALLEVIO.Chat.UcManageList list = Get<JALLEVIO.Chat.UcManageList>(Desk(), "ucManageList1");
+            DevExpress.XtraGrid.Views.Grid.GridView visitors = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gridView1");
+            Func<int> row = () => Enumerable.Range(0, visitors.RowCount).Where(i => visitors.GetDataRow(i)["WebUserID"].ToString() == id).DefaultIfEmpty(-1).First();
+            Assert.True(Pump(() => row() >= 0, 15000));
+            Assert.Equal("正在浏览", visitors.GetDataRow(row())["strState"]);
+            // All the visitors shown (the list starts with those who may be invited).
+            DevExpress.XtraEditors.ComboBoxEdit filter = Get<DevExpress.XtraEditors.ComboBoxEdit>(list, "cmbbInviteSelect");
+            filter.SelectedIndex = 0;
+            // Invited just after the list is fetched again (a fetch under way would bring back the visitor as it was).
+            System.Windows.Forms.Timer poll = Get<System.Windows.Forms.Timer>(list, "tmr_Invite");
+            Assert.True(Pump(() => !poll.Enabled, 10000) && Pump(() => poll.Enabled, 10000));
+            visitors.ClearSelection();
+            visitors.SelectRow(row());
+            m_OnDialog = f => f.Controls.OfType<Button>().Single().PerformClick();
+            Raise(Get<Control>(list, "sBtnInvite"), "OnClick", EventArgs.Empty);
+            Assert.Equal("正在邀请", visitors.GetDataRow(row())["strState"]);
+
+            filter.SelectedIndex = 2;
+            Assert.Equal(-1, row());
+            filter.SelectedIndex = 3;
+            Assert.True(row() >= 0);
+
+            filter.SelectedIndex = 0;
+            Service("refuse " + id);
+            Assert.True(Pump(() => row() >= 0 && visitors.GetDataRow(row())["strState"].ToString() == "已拒绝", 10000));
+            visitors.ClearSelection();
+            visitors.SelectRow(row());
+            Click(Get<BarItem>(list, "bBtnDelWebUser"));
+            Assert.Equal(-1, row());
+            Assert.Contains(m_Dialogs, d => d.Contains("确定要删除"));
+        }
+
+        [Fact]
+        public void AColleaguesAudioVideoRequestIsAcceptedOrRefusedInThePanel()
+        {
+            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
+            using (XmppClientConnectionScope colleague = ConnectColleague(got))
+            {
+                LogIn();
+                foreach (string answer in new[] { "AcceptVideo", "RefuseVideo" })
+                {
+                    // As the colleague's client asks (ComDisplayInstant: the page's query names both).
+                    IQ request = new IQ(IqType.get) { To = AgsConnection.CurrentAgsConnection.MyJid, Value = "?me=" + XmppTests.User + "&you=" + XmppTests.Other };
+                    request.GenerateId();
+                    request.Attributes.Add("FaqIqType", "AudioDvRequest");
+                    colleague.Con.Send(request);
+                    Control panel = null;
+                    Assert.True(Pump(() => (panel = Get<Control>(m_Main, "panelRight").Controls.OfType<NorvoVik.UserInfo.UserInfo_HistoryRecord>().FirstOrDefault()) != null && Get<Control>(panel, "pnlVAbutton").Visible, 10000));
+                    Assert.Equal("1002请求和您语音视频，您是否接受？", Get<Control>(panel, "lblRequest").Text);
+                    Get<Button>(panel, answer == "AcceptVideo" ? "btnAccept" : "btnRefuse").PerformClick();
+                    Assert.NotNull(Got<IQ>(got, iq => iq.GetAttribute("FaqIqType") == answer));
+                }
+            }
+        }
+
+        [Fact]
+        public void AColleaguesRoomInvitationIsShownAndAcceptedOrDeclined()
+        {
+            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
+            using (XmppClientConnectionScope colleague = ConnectColleague(got))
+            {
+                LogIn();
+                foreach (bool accept in new[] { true, false })
+                {
+                    string name = (accept ? "a" : "d") + Guid.NewGuid().ToString("N").Substring(0, 6), room = name + "_conference_" + ToolBox.GetService() + "@conference.localhost";
+                    // 1002 opens the room (an instant room) and invites 1001, as the server delivers it: inside <x>.
+                    Presence enter = new Presence { To = new Jid(room + "/1002") };
+                    enter.AddChild(new agsXMPP.protocol.x.muc.Muc());
+                    colleague.Con.Send(enter);
+                    IQ config = new IQ(IqType.set) { To = new Jid(room) };
+                    agsXMPP.Xml.Dom.Element query = new agsXMPP.Xml.Dom.Element("query", null, "http://jabber.org/protocol/muc#owner");
+                    query.AddChild(new agsXMPP.protocol.x.data.Data(agsXMPP.protocol.x.data.XDataFormType.submit));
+                    config.AddChild(query);
+                    Assert.Equal(IqType.result, colleague.Con.IqGrabber.SendIq(config, 10000).Type);
+                    m_OnDialog = f =>
+                    {
+                        Get<Control>(f, "txtWhysText").Text = "busy now";
+                        Raise(Get<Control>(f, accept ? "btnAccept" : "btnRefuse"), "OnClick", EventArgs.Empty);
+                    };
+                    new agsXMPP.protocol.x.muc.MucManager(colleague.Con).Invite(new Jid(XmppTests.User + "@localhost"), new Jid(room), "please come");
+                    if (accept)
+                    {
+                        JALLEVIO.Group.Frm_Chat chat = null;
+                        Assert.True(Pump(() => (chat = Application.OpenForms.OfType<JALLEVIO.Group.Frm_Chat>().FirstOrDefault(f => f.Text == name + " 会议室")) != null, 10000));
+                        Assert.True(Pump(() => Get<ListBox>(chat, "lstUsers").Items.Contains("1002"), 10000));
+                    }
+                    else
+                        Assert.Equal("busy now", Got<agsXMPP.protocol.client.Message>(got, m => m.From.Bare == room && m.SelectSingleElement("decline", true) != null).SelectSingleElement("reason", true).Value);
+                }
+            }
         }
 
         [Fact]

@@ -182,25 +182,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AnAudioVideoRequestIsAcceptedOrRefused()
-        {
-            List<UserInfo_HistoryRecord.RequestType> answers = new List<UserInfo_HistoryRecord.RequestType>();
-            m_Panel.On_VARequestClick += (type, jid, nick) => answers.Add(type);
-            Jid visitor = new Jid("guest@visitor.localhost");
-            m_Panel.StartVideo_Audio(visitor, "访客", "about:blank", true);
-            Assert.Equal("访客请求和您语音视频，您是否接受？", Text("lblRequest"));
-            Assert.True(Get<Control>(m_Panel, "pnlVAbutton").Visible);
-            Get<SimpleButton>(m_Panel, "btnAccept").PerformClick();
-            Assert.Equal(UserInfo_HistoryRecord.RequestType.NormalAccept, answers.Single());
-            Assert.True(m_Panel.IsInVA);
-            m_Panel.StopVideo_Audio();
-            m_Panel.StartVideo_Audio(visitor, "", "about:blank", true);
-            Get<SimpleButton>(m_Panel, "btnRefuse").PerformClick();
-            Assert.Equal(UserInfo_HistoryRecord.RequestType.RefuseVA, answers.Last());
-            Assert.False(m_Panel.IsInVA);
-        }
-
-        [Fact]
         public void TheKnowledgeBaseOpensForAManagerOnly()
         {
             string dir = Path.Combine(Util.AppPath, AgsConnection.CurrentAgsConnection.UserName);

@@ -103,8 +103,8 @@ namespace MineTia
         internal void JoinRoomInvite(agsXMPP.protocol.client.Message msg)
         {
             //接受到邀请时，弹出群菜单用户选择是否接受邀请
-            Element element = msg.SelectSingleElement("invite");
-            Element element1 = msg.SelectSingleElement("decline");
+            Element element = msg.SelectSingleElement("invite", true);
+            Element element1 = msg.SelectSingleElement("decline", true);
             if (element != null)
             {
                 if (this.WindowState == FormWindowState.Minimized || m_PublicOperation.WindowPall(this.Handle))
@@ -841,6 +841,8 @@ namespace MineTia
                 m_ComOperation.ComQQ.UnQQIm();
                 //清空推送窗体注册资源
                 m_PublicOperation.UnReg();
+                //断开服务器: the colleagues see the agent offline
+                AgsConnection.CurrentAgsConnection.XmppCon.Close();
 
                 //退出程序
                 if (Util.CloseType == Close_Type.退出 || Util.CloseType == Close_Type.重启 || Util.CloseType == Close_Type.打烊)

@@ -116,6 +116,8 @@ namespace MineTia.Operation
                         m_Frm_Main.m_RosterOperation.m_RosterManager.GetPrivateGroups();
                         m_Frm_Main.m_PublicOperation.GetAgentList();
                         m_Frm_Main.m_PublicOperation.GetXdataList();
+                        // 访客邀请列表: the site's visitors are fetched now, then as the list's timer says.
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.StartGetInviteList();
                         break;
                     case "GetAgentList":
                         if (iq.Type != IqType.result) break;
@@ -141,6 +143,12 @@ namespace MineTia.Operation
                         if (iq.Type != IqType.set) break;
                         HistoryRecord history = DataHandler.DataAssembly.Request.GetHistoryRecoed(iq.GetAttribute("requestId"));
                         if (history != null) m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.bind_UcManageList_GirdView(history);
+                        break;
+                    case "AudioDvRequest":
+                        // 语音视频请求: the panel asks to accept or refuse; the page is the AV server's, with the request's query.
+                        if (iq.Type != IqType.get) break;
+                        m_Frm_Main.m_ComOperation.ShowCom(ComType.HistoryRecordInfo);
+                        m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.StartVideo_Audio(iq.From, "", "http://" + JALLEVIO.Login.ToolBox.GetAVServer() + "/" + iq.Value, true);
                         break;
                     // 监控: the answers of a watched desk reach the monitoring window.
                     case "supervise3":
