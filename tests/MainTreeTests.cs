@@ -312,7 +312,8 @@ namespace Tests
             string visitor = "s" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@visitor.localhost";
             Service("open " + visitor + " " + m_Friend.Bare + "/Desk");
             LogIn();
-            Assert.True(Pump(() => ((AgentStatus)Util.AgentAll[m_Friend.Bare]).PresenceType == PresenceType.available, 10000));
+            // (The colleague list comes after the friends'; the presence kept may be an earlier test's.)
+            Assert.True(Pump(() => Colleague() != null && ((AgentStatus)Util.AgentAll[m_Friend.Bare]).PresenceType == PresenceType.available, 10000));
             Tree.SelectedNode = Colleague();
             Click(Get<BarItem>(m_Main, "popuSupervise"));
             SydeTix.Frm_Scrutiny window = Application.OpenForms.OfType<SydeTix.Frm_Scrutiny>().Single();
