@@ -158,6 +158,39 @@ namespace Tests
         }
 
         [Fact]
+        public void TheWindowShowsItsButtonsAndProxyFieldsWhole()
+        {
+            Start();
+            Get<Button>(m_Form, "btnOption").PerformClick();
+            UCAgencySet proxy = Get<UCAgencySet>(m_Form, "ucAgencySet");
+            // Each lies inside every control that holds it, up to the window (none is cut off).
+            foreach (Control c in new[] { Get<Control>(m_Form, "btnOption"), Get<Control>(m_Form, "btnLogin"), Get<Control>(proxy, "labProxyUserName"), Get<Control>(proxy, "txtProxyUserName"), Get<Control>(proxy, "labProxyDomain"), Get<Control>(proxy, "txtProxyDomain") })
+                for (Control holder = c.Parent; holder != null; holder = holder.Parent)
+                    Assert.True(holder.ClientRectangle.Contains(holder.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name + " cut off by " + holder.Name);
+        }
+
+        [Fact]
+        public void AProxyWithoutAnAddressIsRefusedAndTheUserCorrectsItAndLogsIn()
+        {
+            Start();
+            Get<Button>(m_Form, "btnOption").PerformClick();
+            UCAgencySet proxy = Get<UCAgencySet>(m_Form, "ucAgencySet");
+            Get<ComboBox>(proxy, "cmbProxy").SelectedIndex = 1;
+            Get<Control>(proxy, "txtProxyServer").Text = "";
+            Get<Control>(proxy, "txtProxyPort").Text = "1080";
+            Fill("100_800", "1001", "123456");
+            ClickLogin();
+            Assert.True(Pump(() => m_Dialogs.Count > 0, 5000));
+            Assert.Contains("代理地址不可为空", m_Dialogs[0]);
+
+            Assert.True(Get<Button>(m_Form, "btnLogin").Visible);
+            Assert.True(proxy.Enabled);
+            Get<Control>(proxy, "txtProxyServer").Text = "127.0.0.1";
+            ClickLogin();
+            Assert.True(Pump(() => m_LoggedIn, 20000));
+        }
+
+        [Fact]
         public void TheRegisterLinkOpensTheAddressInEPData()
         {
             Start();

@@ -28,8 +28,12 @@ namespace Tests
             lock (typeof(Servers))
             {
                 if (s_Started) return;
-                // As the program's App.config (connectionManagement): more than Mono's two connections to this machine.
-                System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+                // The program's connection limit, as Mono reads it from the program's settings (Agent.exe.config),
+                // which the test host does not read: the limit a domain with those settings gets is taken.
+                AppDomain agent = AppDomain.CreateDomain("Agent.exe.config", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Agent.exe.config") });
+                agent.DoCallBack(() => AppDomain.CurrentDomain.SetData("limit", System.Net.ServicePointManager.DefaultConnectionLimit));
+                System.Net.ServicePointManager.DefaultConnectionLimit = (int)agent.GetData("limit");
+                AppDomain.Unload(agent);
                 Environment.SetEnvironmentVariable("CUPS_SERVER", "127.0.0.1:2631");
                 if (!Directory.Exists("/dev/snd"))
                     Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(Root, "stubs", "alsa.conf"));

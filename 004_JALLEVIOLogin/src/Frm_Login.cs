@@ -730,6 +730,7 @@ namespace JALLEVIO.Login
 
             if (!this.ucAgencySet.SaveInfo())
             {
+                SetCon(true);
                 hasTryLogin = false;
                 return;
             }
