@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -35,7 +34,6 @@ namespace Tests
         private readonly Form m_Host = new Form { Width = 900, Height = 700 };
         private readonly UcDisplay m_Display;
         private readonly UcManageList m_List;
-        private readonly CultureInfo m_Culture = Thread.CurrentThread.CurrentCulture;
         private readonly List<Element> m_ForDesk = new List<Element>();
         private readonly List<Element> m_Got = new List<Element>();
         private readonly List<XmppClientConnection> m_Others = new List<XmppClientConnection>();
@@ -47,8 +45,6 @@ namespace Tests
         public DeskTests()
         {
             Servers.Start();
-            // The desk's clocks are written as its users' machines write times.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
             AgsConnection con = AgsConnection.CurrentAgsConnection;
             con.InitConnection();
             con.Login("localhost", "127.0.0.1", 5222, XmppTests.User, XmppTests.Password, false, 10, XmppResourseType.Phone);
@@ -82,7 +78,6 @@ namespace Tests
             AgsConnection.CurrentAgsConnection.IsStartOk = false;
             m_Host.Dispose();
             m_Timer.Dispose();
-            Thread.CurrentThread.CurrentCulture = m_Culture;
         }
 
         /// <summary>Message boxes are read and answered; a dialog expected is answered as the test says.</summary>

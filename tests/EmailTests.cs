@@ -219,9 +219,8 @@ namespace Tests
             Assert.Equal(Path.GetFileName(file), Get<Control>(shown, "lblFileName").Text);
             Attachment kept = m_Deal.GetAttachments(id).Cast<Attachment>().Single(a => a.ContentFileName == Path.GetFileName(file));
             Assert.Equal(content, kept.DecodedAttachment);
-            // Clicked, the mail counts as read; fetched, it is no longer on the server.
+            // Clicked, the mail counts as read.
             Assert.Equal(EmailOperationType.Read, m_Deal.GetEmail(id).MailOperationType);
-            Assert.Equal(0, OnServer(Agent2));
             File.Delete(file);
         }
 
@@ -289,22 +288,40 @@ namespace Tests
         }
 
         [Fact]
-        public void StoresAFetchedMailOnceAndLeavesItOnTheServerOnlyWhenTheAccountKeepsACopy()
+        public void StoresAFetchedMailOnceAndDeletesItOnTheServerOnlyWhenTheAccountFormSaysSo()
         {
-            EmailAccount account = Keep(Account(Agent2));
+            frm_emailManagerment form = new frm_emailManagerment();
+            form.Show();
+            Fill(form, "txtUserName", "Agent Two");
+            Fill(form, "txtUserEmail", Agent2);
+            Fill(form, "txtLoginPassword", "123456");
+            Fill(form, "txtReceiveServer", "127.0.0.1");
+            // The account's advanced settings with "是否从服务器删除接收完成的邮件" ticked or not.
+            Action<bool> delete = ticked =>
+            {
+                m_OnDialog = advanced =>
+                {
+                    Fill(advanced, "txtReceivePort", "2110");
+                    Get<CheckEdit>(advanced, "chkEdtIIfDelete").Checked = ticked;
+                    Press(advanced, "btnConform");
+                };
+                Press(form, "btnAdvanced");
+                Press(form, "btnSave");
+            };
+            delete(false);
             Send(Account(Agent1), Agent2, "first", "1");
-            WaitForMail(Agent2, 1);
-            Fetch();
-            Assert.Equal(0, OnServer(Agent2));
-
-            account.ReserveCopyOnServer = true;
-            m_Deal.SaveEmailAccount(account);
-            Send(Account(Agent1), Agent2, "second", "2");
             WaitForMail(Agent2, 1);
             Fetch();
             Fetch();
             // The second fetch finds the mail it already has and brings nothing.
             Assert.Contains("没有可收取的邮件", Assert.Single(m_Dialogs));
+            Assert.Equal(1, OnServer(Agent2));
+
+            delete(true);
+            Send(Account(Agent1), Agent2, "second", "2");
+            WaitForMail(Agent2, 2);
+            Fetch();
+            // The mail fetched now is deleted; the one fetched before stays.
             Assert.Equal(1, OnServer(Agent2));
             Assert.Equal(new[] { "first", "second" }, Subjects(EmailBoxType.Incepted).OrderBy(s => s));
         }

@@ -199,6 +199,22 @@ namespace Tests
         }
     
         [Fact]
+        public void AnUnansweredRequestWaitsOnTheDesksClockAndTimesOut()
+        {
+            LogIn();
+            string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Service("request " + visitor + " " + AgsConnection.CurrentAgsConnection.MyJid + " - 3");
+            JALLEVIO.Chat.UcManageList list = Get<JALLEVIO.Chat.UcManageList>(Desk(), "ucManageList1");
+            DevExpress.XtraGrid.Views.Grid.GridView queue = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gv_ManageList");
+            Func<int> row = () => Enumerable.Range(0, queue.RowCount).Where(i => queue.GetDataRow(i)[12].ToString() == visitor).DefaultIfEmpty(-1).First();
+            Assert.True(Pump(() => row() >= 0, 15000));
+            // The wait is counted on the request's clock (column 4) until the request times out and leaves the queue.
+            string waited = null;
+            Assert.True(Pump(() => { int r = row(); if (r >= 0) waited = queue.GetDataRow(r)[4].ToString(); return r < 0; }, 15000));
+            Assert.Matches("^00:00:0[1-9]$", waited);
+        }
+
+        [Fact]
         public void AColleaguesSessionsAreSupervised()
         {
             // Staff 1002's desk (run by the service) has a visitor before 1001 logs in.

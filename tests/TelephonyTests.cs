@@ -153,7 +153,7 @@ namespace Tests
         }
 
         [Fact]
-        public void KeypadTonesMakeTheNumberOnlyOutsideACall()
+        public void KeypadTonesMakeTheNumberOutsideACallAndAreSentInOne()
         {
             StartLoggedIn();
             foreach (string key in new[] { "btnX", "btnJ", "btn5" })
@@ -162,9 +162,14 @@ namespace Tests
             Click("btnCreal");
             Assert.Equal("*#", Text("comboBoxNum"));
 
+            // What the exchange gets: each tone of a call is logged ("DTMF 1").
+            string log = Path.Combine(Environment.GetEnvironmentVariable("AGENT_STUBS_RUN") ?? "/tmp/agent-stubs", "phone.log");
+            Func<int> tones = () => File.ReadAllLines(log).Count(l => l.EndsWith(" DTMF 1"));
+            int before = tones();
             Dial("8002");
             Click("btn1");
             Assert.Equal("", Text("comboBoxNum"));
+            Assert.True(Pump(() => tones() > before, 3000));
             HangUp();
         }
 

@@ -10,7 +10,8 @@ namespace JALLEVIO.EmailControl
     /// <summary>
     /// 收取邮件: downloads the messages of one account over POP3, one at a time as
     /// frm_RetrieveEmails asks, and keeps those not yet stored in the inbox through DealEmail. A
-    /// message is removed from the server once read, unless the account keeps a copy there.
+    /// message is removed from the server once read when the account says so (ReserveCopyOnServer
+    /// holds the account form's "是否从服务器删除接收完成的邮件").
     /// </summary>
     public class FetchEmails
     {
@@ -95,7 +96,7 @@ namespace JALLEVIO.EmailControl
                     email.Attachments = names;
                     m_DealEmail.SaveEmail(email, msg.Attachments);
                 }
-                if (!m_Account.ReserveCopyOnServer)
+                if (m_Account.ReserveCopyOnServer)
                 {
                     m_Client.DeleteMessage(index);
                 }

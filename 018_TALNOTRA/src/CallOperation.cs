@@ -295,11 +295,14 @@ namespace TALNOTRA
             Play(Tone);
             try
             {
-                // Digits are sent and appended to the number only when no call is active. The
-                // local key tone plays in every case.
-                if (!ToolBox.IsCallIng)
+                // During a call the digit is sent as a tone of the call; otherwise it is added to the
+                // number. The local key tone plays in every case.
+                if (ToolBox.IsCallIng)
                 {
                     m_axUserAgent.SendDTMF(Tone);
+                }
+                else
+                {
                     this.m_userControlCall.SetNum(Tone);
                 }
             }

@@ -164,7 +164,7 @@ namespace DevExpress.XtraNavBar
         public NavBarGroupControlContainer ControlContainer
         {
             get { return _container; }
-            set { _container = value; if (_container != null) { _container.Visible = _expanded; _container.OwnerGroup = this; } }
+            set { _container = value; if (_container != null) { _container.Visible = _expanded; _container.OwnerGroup = this; _container.Dock = DockStyle.Fill; } }
         }
 
         public bool Expanded
