@@ -153,6 +153,33 @@ namespace Tests
         }
 
         [Fact]
+        public void TheCompanysKnowledgeBaseAColleaguesMobileAndTheLeaderReportComeFromTheService()
+        {
+            // Company 800 has the knowledge base on: the panel shows its upper part (bulletins, knowledge base).
+            object com = Get<object>(m_Main, "m_ComOperation");
+            object info = com.GetType().GetProperty("ComHistoryRecordInfo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(com);
+            object panel = info.GetType().GetProperty("UserInfo_HistoryRecord").GetValue(info);
+            Assert.True(Pump(() => Get<BarItem>(m_Main, "b400026").Enabled, 10000));
+            Assert.Equal(DevExpress.XtraEditors.SplitPanelVisibility.Both, Get<SplitContainerControl>(panel, "splitContainerCtrl").PanelVisibility);
+            // 发送短信 on the colleague writes to the mobile of his SMS account.
+            TreeView tree = Get<TreeView>(m_Main, "treeViewInstant");
+            TreeNode colleague = tree.Nodes[0].Nodes.Find(XmppTests.Other + "@localhost", true).Single();
+            Raise(tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, colleague.Bounds.X + 2, colleague.Bounds.Y + 2, 0));
+            BarItem sms = Get<BarItem>(m_Main, "popuMobile");
+            Assert.True(sms.Enabled);
+            string title = null;
+            m_OnDialog = f => { title = f.Text; f.Close(); };
+            Click(sms);
+            Assert.Equal("发送给--13800001002(坐席1002)", title);
+            // The leader report lists the agents of the leader's department, its button inside the window.
+            Click(Get<BarItem>(m_Main, "b50001"));
+            WindowsApplication.frm_LeaderReport report = Application.OpenForms.OfType<WindowsApplication.frm_LeaderReport>().Single();
+            Assert.Contains(Get<DevExpress.XtraTreeList.TreeList>(report, "m_Agents").Nodes, n => (string)n[0] == "1002");
+            Control button = report.Controls.Find("btnReport", true).Single();
+            Assert.True(report.ClientRectangle.Contains(report.RectangleToClient(button.RectangleToScreen(button.ClientRectangle))));
+        }
+
+        [Fact]
         public void TheWebManageAndHelpAddressesAreOpened()
         {
             // Mono 6.8 opens no address with Process.Start (its shell execute finds xdg-open and

@@ -26,7 +26,8 @@ namespace WindowsApplication
         {
             Name = "frm_LeaderReport";
             Text = "座席报表";
-            Width = 1000; Height = 520;
+            // The agents on the left (300), the report (ucAgentReport, 751 wide: its button at its right) beside them.
+            ClientSize = new System.Drawing.Size(300 + 751, 500);
             m_Agents.OptionsSelection.MultiSelect = true;
             foreach (string c in new[] { "工号", "昵称", "部门", "技能", "角色" })
                 m_Agents.Columns.AddRange(new[] { new TreeListColumn { Caption = c, FieldName = c, Visible = true, Width = 60 } });

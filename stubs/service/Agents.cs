@@ -1,8 +1,9 @@
 // The company's agents (part of the service stand-in, ServiceHost.cs), as the main window asks at
 // its start: GetMyId answers who the asking agent is (an Agent child: staff id, company, nick name,
-// role; the company's first account is its administrator, as the web stand-in's staff list has it,
-// and is named in an Admin child), GetAgentList the company's agents (an AgentStatus child each, with
-// its presence now), GetXdataList the data forms the agents push to visitors (those of
+// role, department; the company's first account is its administrator, as the web stand-in's staff
+// list has it, and is named in an Admin child; with the company's knowledge-base switch,
+// faqlibstatus), GetAgentList the company's agents (an AgentStatus child each, with its presence now
+// and the mobile of its SMS account, stubs/web/sms-accounts), GetXdataList the data forms the agents push to visitors (those of
 // xdata-sheets.xml beside this file). The agents are the accounts <staff>_<company>_<platform> of
 // stubs/xmpp/accounts.
 using System.IO;
@@ -12,6 +13,9 @@ using agsXMPP.Xml.Dom;
 
 static partial class ServiceHost
 {
+    /// <summary>The companies (platforms) whose knowledge base is on.</summary>
+    static readonly string[] KnowledgeBases = { "800" };
+
     static void RegisterAgents()
     {
         IqHandlers["GetMyId"] = iq =>
@@ -26,7 +30,11 @@ static partial class ServiceHost
             agent.SetTag("IsAgent", "true");
             agent.SetTag("Role", agents[0] == iq.From.User ? "Admin" : "General");
             agent.SetTag("Jid", iq.From.Bare);
+            Element dept = new Element("DeptEntity") { Namespace = "Faq:DeptEntity" };
+            dept.SetTag("DeptName", "客服部");
+            agent.AddChild(dept);
             IQ answer = new IQ(IqType.result);
+            answer.Attributes.Add("faqlibstatus", KnowledgeBases.Contains(iq.From.User.Split('_').Last()).ToString().ToLower());
             answer.AddChild(agent);
             answer.AddChild(new Element("Admin", agents[0] + "@" + iq.From.Server));
             return answer;
@@ -34,6 +42,7 @@ static partial class ServiceHost
         IqHandlers["GetAgentList"] = iq =>
         {
             IQ answer = new IQ(IqType.result);
+            string[][] sms = File.ReadAllLines(Path.Combine(s_Stubs, "web", "sms-accounts")).Select(l => l.Split(' ')).ToArray();
             foreach (string user in Agents(iq.From.User))
             {
                 string staff = user.Split('_')[0], bare = user + "@" + iq.From.Server;
@@ -44,6 +53,8 @@ static partial class ServiceHost
                 status.SetTag("DeptName", "客服部");
                 status.SetTag("PresenceType", Online.ContainsKey(bare) ? "available" : "unavailable");
                 if (Online.ContainsKey(bare)) status.SetTag("ShowType", "NONE");
+                string[] mobile = sms.FirstOrDefault(a => a.Length > 4 && a[0] == user.Split('_')[2] && a[1] == staff);
+                if (mobile != null) status.SetTag("Mobile", mobile[4]);
                 answer.AddChild(status);
             }
             return answer;

@@ -1,6 +1,7 @@
 // Stand-in for the product's SMS gateway (EP.Data SendMsg, SendMsg.ashx) and its scheduled-SMS
 // service (EP.Data SendScheduleSMS, SendScheduleSMS.asmx): the SMS accounts with the balance they
-// were given (stubs/web/sms-accounts: unit id, account, password, messages), the messages sent
+// were given (stubs/web/sms-accounts: unit id, account, password, messages, the mobile of the
+// agent it belongs to, which the service stand-in lists), the messages sent
 // (one a number, each costing one of the balance), and the timed or cyclic schedules, which are sent
 // when a request finds them due. Nothing leaves this machine.
 using System;
@@ -29,7 +30,7 @@ public static class Sms
         foreach (string line in File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("AGENT_STUBS") ?? ".", "web/sms-accounts")))
         {
             string[] p = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (p.Length == 4) all.Add(new SmsAccount { CoId = p[0], Acc = p[1], Pw = p[2], Balance = int.Parse(p[3]) });
+            if (p.Length >= 4) all.Add(new SmsAccount { CoId = p[0], Acc = p[1], Pw = p[2], Balance = int.Parse(p[3]) });
         }
         Store.Save("SmsAccounts", all);
         return all;
