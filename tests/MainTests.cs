@@ -163,6 +163,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ACallOnTheAgentsEnabledLinePopsUp()
+        {
+            // 1001 as a new user (no call reminder yet); line 5550101 is bound to him and enabled (stubs/phone/lines).
+            string config = System.IO.Path.Combine(Application.StartupPath, XmppTests.User, "PersonalConfig.Data");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(config));
+            System.IO.File.WriteAllText(config, "<PersonalConfig><IsPopCallMessage>TRUE</IsPopCallMessage></PersonalConfig>");
+            LogIn();
+            object com = Get<object>(m_Main, "m_ComOperation");
+            object normal = com.GetType().GetProperty("ComCallNormalManage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(com);
+            PMServer.CallNormalManage calls = (PMServer.CallNormalManage)normal.GetType().GetProperty("CallNormalManage").GetValue(normal);
+            // The call reminder starts: it greets the phone manager.
+            Assert.True(Pump(() => calls.IsConnect, 15000));
+            using (System.Net.Sockets.UdpClient udp = new System.Net.Sockets.UdpClient())
+                udp.Send(System.Text.Encoding.UTF8.GetBytes("comein 5550101 5550123"), 22, "127.0.0.1", 5071);
+            Assert.True(Pump(() => calls.mfrmNormal != null && calls.mfrmNormal.Visible, 10000));
+            Assert.Equal("来电号码：5550123", Get<Label>(calls.mfrmNormal, "lblCallNo").Text);
+            calls.mfrmNormal.BeginInvoke((MethodInvoker)calls.mfrmNormal.Close);
+            Assert.True(Pump(() => calls.mfrmNormal == null, 5000));
+        }
+
+        [Fact]
         public void LogoffGoesBackToTheLoginWindowAndExitEndsTheProgram()
         {
             LogIn();

@@ -57,6 +57,9 @@ namespace PMServer
         #region 初始化
         public void Init(XmppClientConnection AgentCon)
         {
+            // Once: the line's mode may be told again (PM_SetNormalComeCallMode).
+            if (IsInit) return;
+            IsInit = true;
             _RecordList = new List<RecordEntity>();
             _con = AgentCon;
             _con.OnIq += new agsXMPP.protocol.client.IqHandler(_con_OnIq);

@@ -6,7 +6,8 @@
 //   caller hangs up;
 // - the phone manager's bridge account (023) on the local XMPP server, phonemanager2010_800, which
 //   answers the PM_* requests from the lines and call records it keeps under
-//   $AGENT_STUBS_RUN/phone (the lines start as stubs/phone/lines);
+//   $AGENT_STUBS_RUN/phone (the lines start as stubs/phone/lines), and tells an agent saying hello,
+//   or bound to a line, whether a line bound to him is enabled (PM_SetNormalComeCallMode);
 // - control lines on UDP 127.0.0.1:5071, as a caller on the outside would ring:
 //     ring <sip account> <caller number>   a SIP call to the registered softphone
 //     comein <line number> <caller number> a call on a line: recorded, and announced
@@ -254,6 +255,9 @@ static class PhoneHost
             IQ result = new IQ(IqType.result) { To = iq.From, Id = iq.Id };
             result.Attributes.Add(name, answer);
             s_Xmpp.Send(result);
+            // The agent saying hello, and the agents a binding concerns, learn whether a line bound to them is enabled.
+            if (name == "PM_HELLO") TellMode(iq.From.User);
+            if (name == "PM_SetBindJid") foreach (string agent in args.Skip(1).Take(1).Concat(s_Unbound)) TellMode(agent);
             return;
         }
     }
@@ -286,8 +290,10 @@ static class PhoneHost
                     .Where(r => args.Length < 3 || args[2] == "" || string.CompareOrdinal(r[0], args[2]) <= 0)
                     .Reverse().Skip((page - 1) * 100).Take(100).Select(r => string.Join("#", r)));
             case "PM_SetBindJid":
+                s_Unbound.Clear();
                 foreach (string[] line in lines.Where(l => l[1] == args[0]))
                 {
+                    s_Unbound.Add(line[3]);
                     line[3] = Clean(args[1]);
                     line[4] = args.Length > 2 ? Clean(args[2]) : "true";
                 }
@@ -299,6 +305,20 @@ static class PhoneHost
                 Write("records", records);
                 return "ok";
         }
+    }
+
+    /// <summary>The agents a line was bound to before the last binding.</summary>
+    static readonly List<string> s_Unbound = new List<string>();
+
+    /// <summary>Tells an agent whether a line bound to him is enabled (PM_SetNormalComeCallMode): his program pops up its calls.</summary>
+    static void TellMode(string agent)
+    {
+        if (agent == "") return;
+        bool on;
+        lock (s_Lock) on = Read("lines").Any(l => l[3] == agent && l[4].Contains("true"));
+        Message msg = new Message { To = new Jid(agent + "@localhost"), Type = MessageType.chat };
+        msg.Attributes.Add("PM_SetNormalComeCallMode", on ? "true" : "false");
+        s_Xmpp.Send(msg);
     }
 
     /// <summary>A call comes in on a line: recorded, and announced to the agent bound to it.</summary>

@@ -161,6 +161,13 @@ namespace MineTia.Operation
 
         internal void m_xmppCon_FaqMessage(object sender, Message msg)
         {
+            // 话务管理 bound a line to this agent, enabled or not: kept (IsCallEnable), the call pop-ups follow it; done
+            // before the phone manager's own handler (an administrator's) writes the same file.
+            if (msg.HasAttribute("PM_SetNormalComeCallMode") && !m_Frm_Main.IsDisposed)
+            {
+                JALLEVIO.Login.XmlUpdate.SetXmlString(Util.AppPath + @"\" + AgsConnection.CurrentAgsConnection.UserName + @"\PersonalConfig.Data", "IsCallEnable", null, msg.GetAttribute("PM_SetNormalComeCallMode"), false);
+                m_Frm_Main.Invoke((MethodInvoker)m_Frm_Main.m_ComOperation.InitCallNormalManage);
+            }
             OnWindow(delegate
             {
                 string type = msg.GetAttribute(typeof(FaqMessageType).Name);
