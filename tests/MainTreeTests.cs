@@ -159,7 +159,7 @@ namespace Tests
 
         private sealed class XmppClientConnectionScope : IDisposable
         {
-            private readonly XmppClientConnection m_Con;
+            public readonly XmppClientConnection m_Con;
             public XmppClientConnectionScope(XmppClientConnection con) { m_Con = con; }
             public void Dispose() { m_Con.Close(); }
         }
@@ -218,6 +218,46 @@ namespace Tests
             {
                 window.Close();
                 Service("close " + visitor);
+            }
+        }
+
+        [Fact]
+        public void ASupervisorListsWatchesAndTakesOverTheSessionsOfTheAgentsProgram()
+        {
+            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
+            using (XmppClientConnectionScope supervisor = ConnectColleague(got))
+            {
+                // 1001 answers a visitor's request in his desk.
+                LogIn();
+                string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Service("request " + visitor + " " + AgsConnection.CurrentAgsConnection.MyJid + " - 300");
+                JALLEVIO.Chat.UcManageList list = Get<JALLEVIO.Chat.UcManageList>(Desk(), "ucManageList1");
+                DevExpress.XtraGrid.Views.Grid.GridView queue = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gv_ManageList");
+                Func<int> row = () => Enumerable.Range(0, queue.RowCount).Where(i => queue.GetDataRow(i)[12].ToString() == visitor).DefaultIfEmpty(-1).First();
+                Assert.True(Pump(() => row() >= 0, 15000));
+                queue.FocusedRowHandle = row();
+                typeof(JALLEVIO.Chat.UcManageList).GetMethod("gv_ManageList_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty });
+                Raise(Get<DevExpress.XtraEditors.LabelControl>(list, "lbl_Response"), "OnClick", EventArgs.Empty);
+
+                // 1002's monitoring window asks 1001's program (the Jid the agent list gives), as Frm_Scrutiny does.
+                Jid agent = AgsConnection.CurrentAgsConnection.MyJid;
+                Func<string, IQ> ask = (type) =>
+                {
+                    IQ iq = new IQ(type == "GetAgentSession" || type == "Supervise" ? IqType.get : IqType.set) { To = agent };
+                    iq.GenerateId();
+                    iq.Attributes.Add("FaqIqType", type);
+                    iq.Attributes.Add(type == "Supervise" ? "SuperviseJid" : "userJid", visitor);
+                    supervisor.m_Con.Send(iq);
+                    return iq;
+                };
+                Func<string, IQ> answer = type => { IQ found = null; Pump(() => { lock (got) found = got.OfType<IQ>().FirstOrDefault(iq => iq.GetAttribute("FaqIqType") == type); return found != null; }, 10000); return found; };
+                ask("GetAgentSession");
+                Assert.Contains(answer("supervise3").SelectElements<UserLogonInfoEntity>(), u => u.UserJid.ToString() == visitor);
+                ask("Supervise");
+                Assert.Equal(visitor, answer("OKSupervise").GetAttribute("userJid"));
+                ask("TakeOverSession");
+                Assert.NotNull(answer("AgentHistory").SelectSingleElement<ServiceRequest>());
+                Assert.True(Pump(() => m_Dialogs.Any(d => d.Contains("组长坐席强行转接")), 5000));
             }
         }
 

@@ -882,6 +882,13 @@ namespace JALLEVIO.Chat
             _superviseList[Util.CheckIsWebJid(toJid.ToString())] = toJid;
         }
 
+        /// <summary>The chat so far with the user (a supervisor starting to watch it is sent it).</summary>
+        public string GetChatContent(Jid userJid)
+        {
+            UcChatTool tool = ucChatControlAdd1.GetUcChatToolByJid(userJid);
+            return tool == null ? "" : tool.DocumentText;
+        }
+
         public void RemoveSupervise(Jid jid)
         {
             // The key is normalized the same way as in SendSession, so a jid that differs only in

@@ -142,6 +142,36 @@ namespace MineTia.Operation
                         HistoryRecord history = DataHandler.DataAssembly.Request.GetHistoryRecoed(iq.GetAttribute("requestId"));
                         if (history != null) m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.bind_UcManageList_GirdView(history);
                         break;
+                    // 监控 of this agent: a supervisor lists the desk's sessions, watches one (its chat so far, then each
+                    // line), stops, or takes one over (the request goes to him, AgentHistory).
+                    case "GetAgentSession":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.SendSession(iq.From);
+                        break;
+                    case "Supervise":
+                        Jid watched = iq.GetAttributeJid("SuperviseJid");
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.StartSupervise(watched, iq.From);
+                        IQ ok = new IQ(IqType.result) { To = iq.From, Id = iq.Id };
+                        ok.Attributes.Add(typeof(FaqIqType).Name, FaqIqType.OKSupervise.ToString());
+                        ok.Attributes.Add("userJid", watched.ToString());
+                        ok.Attributes.Add("chatContent", m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.GetChatContent(watched));
+                        AgsConnection.CurrentAgsConnection.Send(ok);
+                        break;
+                    case "CloseSupervise":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.StopSupervise(iq.GetAttributeJid("userJid"), iq.From);
+                        break;
+                    case "CloseAllSupervise":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.RemoveSupervise(iq.From);
+                        break;
+                    case "TakeOverSession":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.SendHistoryToAgent(iq.GetAttributeJid("userJid"), iq.From);
+                        break;
+                    case "OverSession":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.endOneChat(iq.GetAttribute("userJid"));
+                        break;
+                    case "AgentHistory":
+                        if (iq.Type == IqType.result && iq.SelectSingleElement<ServiceRequest>() != null)
+                            m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.bind_UcManageList_GirdView(new HistoryRecord(iq.SelectSingleElement<ServiceRequest>(), "", ""), true);
+                        break;
                     // 监控: the answers of a watched desk reach the monitoring window.
                     case "supervise3":
                         if (fs != null) fs.SetImageBox(iq.SelectElements<UserLogonInfoEntity>(), iq.From);

@@ -39,6 +39,12 @@ namespace IxdaVia.UserControl
             }
         }
 
+        /// <summary>Under Mono there is no page to reload (its browser throws; a modal window disabling the form refreshes it).</summary>
+        public override void Refresh()
+        {
+            if (m_Text == null) base.Refresh();
+        }
+
         /// <summary>Under Mono the page shown is saved as an .html file the user picks.</summary>
         public new void ShowSaveAsDialog()
         {
