@@ -165,11 +165,25 @@ namespace Tests
         [Fact]
         public void ACallOnTheAgentsEnabledLinePopsUp()
         {
-            // 1001 as a new user (no call reminder yet); line 5550101 is bound to him and enabled (stubs/phone/lines).
+            // 1001 as a new user (no call reminder yet).
             string config = System.IO.Path.Combine(Application.StartupPath, XmppTests.User, "PersonalConfig.Data");
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(config));
             System.IO.File.WriteAllText(config, "<PersonalConfig><IsPopCallMessage>TRUE</IsPopCallMessage></PersonalConfig>");
             LogIn();
+            // 话务管理: the administrator disables the line, then enables it again (启用).
+            Click(Get<BarItem>(m_Main, "b5000901"));
+            PMServer.frmManageMain manage = Application.OpenForms.OfType<PMServer.frmManageMain>().Single();
+            DataGridView lines = Get<DataGridView>(manage, "dgvLines");
+            Assert.True(Pump(() => lines.Rows.Count == 3, 10000));
+            lines.CurrentCell = lines.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PhoneNumber"].Value == "5550101").Cells["PhoneNumber"];
+            Get<TextBox>(manage, "txtUserName").Text = XmppTests.User;
+            foreach (bool enable in new[] { false, true })
+            {
+                Get<CheckBox>(manage, "cbIsEnable").Checked = enable;
+                Get<Button>(manage, "btnBind").PerformClick();
+                Pump(() => false, 500);
+            }
+            manage.Close();
             object com = Get<object>(m_Main, "m_ComOperation");
             object normal = com.GetType().GetProperty("ComCallNormalManage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(com);
             PMServer.CallNormalManage calls = (PMServer.CallNormalManage)normal.GetType().GetProperty("CallNormalManage").GetValue(normal);

@@ -7,7 +7,8 @@
 // - the phone manager's bridge account (023) on the local XMPP server, phonemanager2010_800, which
 //   answers the PM_* requests from the lines and call records it keeps under
 //   $AGENT_STUBS_RUN/phone (the lines start as stubs/phone/lines), and tells an agent saying hello,
-//   or bound to a line, whether a line bound to him is enabled (PM_SetNormalComeCallMode);
+//   or bound to a line, whether a line bound to him is enabled (PM_SetNormalComeCallMode), when it
+//   is news to him;
 // - control lines on UDP 127.0.0.1:5071, as a caller on the outside would ring:
 //     ring <sip account> <caller number>   a SIP call to the registered softphone
 //     comein <line number> <caller number> a call on a line: recorded, and announced
@@ -310,12 +311,17 @@ static class PhoneHost
     /// <summary>The agents a line was bound to before the last binding.</summary>
     static readonly List<string> s_Unbound = new List<string>();
 
-    /// <summary>Tells an agent whether a line bound to him is enabled (PM_SetNormalComeCallMode): his program pops up its calls.</summary>
+    /// <summary>What each agent was last told.</summary>
+    static readonly Dictionary<string, bool> s_Told = new Dictionary<string, bool>();
+
+    /// <summary>Tells an agent whether a line bound to him is enabled (PM_SetNormalComeCallMode), when it is news to him: his program pops up its calls.</summary>
     static void TellMode(string agent)
     {
         if (agent == "") return;
-        bool on;
+        bool on, was;
         lock (s_Lock) on = Read("lines").Any(l => l[3] == agent && l[4].Contains("true"));
+        if (s_Told.TryGetValue(agent, out was) && was == on) return;
+        s_Told[agent] = on;
         Message msg = new Message { To = new Jid(agent + "@localhost"), Type = MessageType.chat };
         msg.Attributes.Add("PM_SetNormalComeCallMode", on ? "true" : "false");
         s_Xmpp.Send(msg);

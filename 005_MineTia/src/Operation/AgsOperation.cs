@@ -191,12 +191,13 @@ namespace MineTia.Operation
 
         internal void m_xmppCon_FaqMessage(object sender, Message msg)
         {
-            // 话务管理 bound a line to this agent, enabled or not: kept (IsCallEnable), the call pop-ups follow it; done
-            // before the phone manager's own handler (an administrator's) writes the same file.
+            // 话务管理 bound a line to this agent, enabled or not: kept (IsCallEnable), the call pop-ups follow it. Kept and
+            // started here, before the phone manager's own handler (an administrator's) writes the same file.
             if (msg.HasAttribute("PM_SetNormalComeCallMode") && !m_Frm_Main.IsDisposed)
             {
                 JALLEVIO.Login.XmlUpdate.SetXmlString(Util.AppPath + @"\" + AgsConnection.CurrentAgsConnection.UserName + @"\PersonalConfig.Data", "IsCallEnable", null, msg.GetAttribute("PM_SetNormalComeCallMode"), false);
-                m_Frm_Main.Invoke((MethodInvoker)m_Frm_Main.m_ComOperation.InitCallNormalManage);
+                if (msg.GetAttribute("PM_SetNormalComeCallMode") == "true")
+                    m_Frm_Main.m_ComOperation.ComCallNormalManage.CallNormalManage.Init(AgsConnection.CurrentAgsConnection.XmppCon);
             }
             OnWindow(delegate
             {
@@ -213,6 +214,8 @@ namespace MineTia.Operation
                     FaqLocalDBHelper.Current.StoreObject(feedback);
                     m_Frm_Main.m_ComOperation.ComXDataControl.XDataControl.InitAll();
                 }
+                else if (msg.HasAttribute("PM_SetNormalComeCallMode"))
+                    m_Frm_Main.m_ComOperation.InitCallNormalManage();
                 else if (msg.SelectSingleElement("invite", true) != null || msg.SelectSingleElement("decline", true) != null)
                     m_Frm_Main.JoinRoomInvite(msg);
                 else if (msg.Type == MessageType.chat && !string.IsNullOrEmpty(msg.Body))
