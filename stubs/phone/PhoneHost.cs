@@ -6,9 +6,9 @@
 //   caller hangs up;
 // - the phone manager's bridge account (023) on the local XMPP server, phonemanager2010_800, which
 //   answers the PM_* requests from the lines and call records it keeps under
-//   $AGENT_STUBS_RUN/phone (the lines start as stubs/phone/lines), and tells an agent saying hello,
-//   or bound to a line, whether a line bound to him is enabled (PM_SetNormalComeCallMode), when it
-//   is news to him;
+//   $AGENT_STUBS_RUN/phone (the lines start as stubs/phone/lines), and tells the agents bound to a
+//   line at its start, an agent saying hello, or bound to a line, whether a line bound to him is
+//   enabled (PM_SetNormalComeCallMode), when it is news to him;
 // - control lines on UDP 127.0.0.1:5071, as a caller on the outside would ring:
 //     ring <sip account> <caller number>   a SIP call to the registered softphone
 //     comein <line number> <caller number> a call on a line: recorded, and announced
@@ -236,7 +236,14 @@ static class PhoneHost
             .Select(l => l.Split(' ')).First(a => a[0].StartsWith("phonemanager2010_"));
         s_Xmpp = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = account[0], Password = account[1], Resource = "Agent", KeepAlive = true };
         s_Xmpp.OnIq += OnIq;
-        s_Xmpp.OnLogin += delegate { Log("bridge logged in as " + account[0]); };
+        s_Xmpp.OnLogin += delegate
+        {
+            Log("bridge logged in as " + account[0]);
+            // The agents bound to a line learn its mode (kept for them by the server while they are away).
+            List<string> bound;
+            lock (s_Lock) bound = Read("lines").Select(l => l[3]).Distinct().ToList();
+            foreach (string agent in bound) TellMode(agent);
+        };
         // Lost or refused: try again a little later.
         s_Xmpp.OnSocketError += delegate { Later(3000, s_Xmpp.Open); };
         s_Xmpp.OnAuthError += delegate { Later(3000, s_Xmpp.Open); };
