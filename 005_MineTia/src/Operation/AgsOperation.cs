@@ -154,6 +154,36 @@ namespace MineTia.Operation
                         m_Frm_Main.m_ComOperation.ShowCom(ComType.HistoryRecordInfo);
                         m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.StartVideo_Audio(iq.From, "", "http://" + JALLEVIO.Login.ToolBox.GetAVServer() + "/" + iq.Value, true);
                         break;
+                    // 监控 of this agent: a supervisor lists the desk's sessions, watches one (its chat so far, then each
+                    // line), stops, or takes one over (the request goes to him, AgentHistory).
+                    case "GetAgentSession":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.SendSession(iq.From);
+                        break;
+                    case "Supervise":
+                        Jid watched = iq.GetAttributeJid("SuperviseJid");
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.StartSupervise(watched, iq.From);
+                        IQ ok = new IQ(IqType.result) { To = iq.From, Id = iq.Id };
+                        ok.Attributes.Add(typeof(FaqIqType).Name, FaqIqType.OKSupervise.ToString());
+                        ok.Attributes.Add("userJid", watched.ToString());
+                        ok.Attributes.Add("chatContent", m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.GetChatContent(watched));
+                        AgsConnection.CurrentAgsConnection.Send(ok);
+                        break;
+                    case "CloseSupervise":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.StopSupervise(iq.GetAttributeJid("userJid"), iq.From);
+                        break;
+                    case "CloseAllSupervise":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.RemoveSupervise(iq.From);
+                        break;
+                    case "TakeOverSession":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.SendHistoryToAgent(iq.GetAttributeJid("userJid"), iq.From);
+                        break;
+                    case "OverSession":
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.endOneChat(iq.GetAttribute("userJid"));
+                        break;
+                    case "AgentHistory":
+                        if (iq.Type == IqType.result && iq.SelectSingleElement<ServiceRequest>() != null)
+                            m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.bind_UcManageList_GirdView(new HistoryRecord(iq.SelectSingleElement<ServiceRequest>(), "", ""), true);
+                        break;
                     // 监控: the answers of a watched desk reach the monitoring window.
                     case "supervise3":
                         if (fs != null) fs.SetImageBox(iq.SelectElements<UserLogonInfoEntity>(), iq.From);
@@ -194,6 +224,14 @@ namespace MineTia.Operation
 
         internal void m_xmppCon_FaqMessage(object sender, Message msg)
         {
+            // 话务管理 bound a line to this agent, enabled or not: kept (IsCallEnable), the call pop-ups follow it. Kept and
+            // started here, before the phone manager's own handler (an administrator's) writes the same file.
+            if (msg.HasAttribute("PM_SetNormalComeCallMode") && !m_Frm_Main.IsDisposed)
+            {
+                JALLEVIO.Login.XmlUpdate.SetXmlString(Util.AppPath + @"\" + AgsConnection.CurrentAgsConnection.UserName + @"\PersonalConfig.Data", "IsCallEnable", null, msg.GetAttribute("PM_SetNormalComeCallMode"), false);
+                if (msg.GetAttribute("PM_SetNormalComeCallMode") == "true")
+                    m_Frm_Main.m_ComOperation.ComCallNormalManage.CallNormalManage.Init(AgsConnection.CurrentAgsConnection.XmppCon);
+            }
             OnWindow(delegate
             {
                 string type = msg.GetAttribute(typeof(FaqMessageType).Name);
@@ -209,6 +247,8 @@ namespace MineTia.Operation
                     FaqLocalDBHelper.Current.StoreObject(feedback);
                     m_Frm_Main.m_ComOperation.ComXDataControl.XDataControl.InitAll();
                 }
+                else if (msg.HasAttribute("PM_SetNormalComeCallMode"))
+                    m_Frm_Main.m_ComOperation.InitCallNormalManage();
                 else if (msg.SelectSingleElement("invite", true) != null || msg.SelectSingleElement("decline", true) != null)
                     m_Frm_Main.JoinRoomInvite(msg);
                 else if (msg.Type == MessageType.chat && !string.IsNullOrEmpty(msg.Body))
