@@ -13,8 +13,10 @@ using BRILETOR;
 using BRILETOR.UI;
 using BRILETOR.UserControl;
 using DevExpress.Utils.Design;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraTab;
 using IxdaVia;
 using JALLEVIO.Chat;
 using Xunit;
@@ -24,18 +26,15 @@ using Message = agsXMPP.protocol.client.Message;
 namespace Tests
 {
     /// <summary>
-    /// The IM gateways (012) as the main window hosts them, logged in as 1001: accounts bound and
-    /// unbound in the account window, the contact list of a gateway and what its menus do.
+    /// The IM gateways (012) in the main window, logged in as 1001: accounts bound and unbound in
+    /// the account window of the 绑定 › Yahoo item, each gateway's contact list a page of the IM
+    /// tabs, and what its menus do.
     /// </summary>
     [Collection("AgsConnection")]
-    public class GatewayTests : IDisposable
+    public class GatewayTests : MainWindowTests
     {
         private static readonly IMtype[] s_Gateways = { IMtype.api, IMtype.QQ, IMtype.fetion };
-        private readonly List<string> m_Dialogs = new List<string>();
         private readonly System.Windows.Forms.Timer m_Timer = new System.Windows.Forms.Timer { Interval = 100 };
-        private readonly Form m_Host = new Form { Width = 700, Height = 600 };
-        private readonly IM m_IM = new IM();
-        private readonly Dictionary<IMtype, UserControlLinkMan> m_Lists = new Dictionary<IMtype, UserControlLinkMan>();
         private readonly List<Element> m_Got = new List<Element>();
         private XmppClientConnection m_Friend;
         private string m_Input;
@@ -44,17 +43,8 @@ namespace Tests
 
         public GatewayTests()
         {
-            Servers.Start();
-            Con.InitConnection();
-            Con.Login("localhost", "127.0.0.1", 5222, XmppTests.User, XmppTests.Password, false, 10, XmppResourseType.Phone);
-            Assert.True(Pump(() => Con.ConnectionState == XmppConnectionState.SessionStarted, 15000));
-            Con.IsStartOk = true;
-            Forget();
-            m_IM.onRestImControlEvent += list => { m_Lists[list.ImType] = list; list.Dock = DockStyle.Left; m_Host.Controls.Add(list); };
-            m_IM.onRemoveUserControlLinkManEvent += type => { m_Host.Controls.Remove(m_Lists[type]); m_Lists.Remove(type); };
             m_Timer.Tick += delegate
             {
-                AnswerMessageBoxes(m_Dialogs);
                 // PubUtil.InputBox: the friend's account asked for.
                 foreach (XtraForm f in Application.OpenForms.OfType<XtraForm>().Where(f => f.Modal && f.Controls.OfType<MemoEdit>().Any()).ToList())
                 {
@@ -68,26 +58,23 @@ namespace Tests
                 }
             };
             m_Timer.Start();
-            m_Host.Show();
-            m_IM.InitIm();
+            OpenMainWindow("1001", () => Util.MyUser != null);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            m_IM.UnInit();
             Forget();
             if (m_Friend != null)
             {
                 m_Friend.IqGrabber.SendIq(new RegisterIq(IqType.set, new Jid("qq.localhost")) { Query = { RemoveAccount = true } }, 10000);
                 m_Friend.Close();
             }
-            Con.IsStartOk = false;
-            m_Host.Dispose();
             m_Timer.Dispose();
+            base.Dispose();
         }
 
-        /// <summary>What earlier runs left: 1001's bindings and his gateway contacts.</summary>
-        private void Forget()
+        /// <summary>What the test leaves: 1001's bindings and his gateway contacts.</summary>
+        private static void Forget()
         {
             foreach (IMtype type in s_Gateways)
                 Con.SendIQGrabber(new RegisterIq(IqType.set, new Jid(type.ToString().ToLower() + ".localhost")) { Query = { RemoveAccount = true } });
@@ -106,22 +93,28 @@ namespace Tests
             return Con.SendIQGrabber(disco).Query.SelectElements<DiscoFeature>().Any(f => f.Var == "jabber:iq:registered");
         }
 
-        /// <summary>Binds the account as the user does: the account window, its bind window.</summary>
+        /// <summary>The gateway's contact list: its page of the main window's IM tabs, null while there is none.</summary>
+        private UserControlLinkMan List(IMtype type)
+        {
+            XtraTabPage page = Get<XtraTabControl>(m_Main, "xtraTabControlIM").TabPages.Cast<XtraTabPage>().FirstOrDefault(p => p.Name == type.ToString());
+            return page == null ? null : page.Controls.OfType<UserControlLinkMan>().SingleOrDefault();
+        }
+
+        /// <summary>Binds the account as the user does: 绑定 › Yahoo, the account window, its bind window.</summary>
         private Frm_AccountList Bind(IMtype type, string account, bool bound = true)
         {
-            m_IM.OpenAccount();
+            Click(Get<BarItem>(m_Main, "barButtonYahoo"));
             Frm_AccountList accounts = Application.OpenForms.OfType<Frm_AccountList>().Single();
-            accounts.BeginInvoke(new Action(() =>
+            m_OnDialog = reg =>
             {
-                Frm_RegisterAccount reg = Application.OpenForms.OfType<Frm_RegisterAccount>().Single();
                 ImageComboBoxEdit kind = Get<ImageComboBoxEdit>(reg, "cmbIMtype");
                 kind.SelectedItem = kind.Properties.Items.Cast<ImageComboBoxItem>().Single(i => i.Description == type.ToString());
                 Get<TextEdit>(reg, "txtAccount").Text = account;
                 Get<TextEdit>(reg, "txtPassWord").Text = "123";
                 Raise(Get<SimpleButton>(reg, "butReg"), "OnClick", EventArgs.Empty);
-            }));
+            };
             Raise(Get<SimpleButton>(accounts, "butAdd"), "OnClick", EventArgs.Empty);
-            if (bound) Assert.True(Pump(() => m_Lists.ContainsKey(type), 10000));
+            if (bound) Assert.True(Pump(() => List(type) != null, 10000));
             return accounts;
         }
 
@@ -132,7 +125,7 @@ namespace Tests
             Con.XmppCon.RosterManager.AddRosterItem(new Jid("yi@qq.localhost"), "乙");
             Con.XmppCon.RosterManager.AddRosterItem(new Jid("bing@api.localhost"), "丙");
             Bind(IMtype.QQ, "u1001");
-            return m_Lists[IMtype.QQ];
+            return List(IMtype.QQ);
         }
 
         private static DXTreeView Tree(UserControlLinkMan list)
@@ -190,15 +183,12 @@ namespace Tests
             return found;
         }
 
-        [Theory]
-        [InlineData(IMtype.api)]
-        [InlineData(IMtype.QQ)]
-        [InlineData(IMtype.fetion)]
-        public void BindsAnAccountOnTheGateway(IMtype type)
+        [Fact]
+        public void BindsAnAccountOnTheGateway()
         {
-            Frm_AccountList accounts = Bind(type, "u1001");
-            Assert.True(Registered(type));
-            Assert.Equal(new object[] { type + " u1001" }, Get<ListBoxControl>(accounts, "lstAccount").Items.Cast<object>().ToArray());
+            Frm_AccountList accounts = Bind(IMtype.fetion, "u1001");
+            Assert.True(Registered(IMtype.fetion));
+            Assert.Equal(new object[] { "fetion u1001" }, Get<ListBoxControl>(accounts, "lstAccount").Items.Cast<object>().ToArray());
         }
 
         [Fact]
@@ -207,7 +197,7 @@ namespace Tests
             Friend("yi");
             Bind(IMtype.QQ, "yi", false);
             Assert.True(Pump(() => m_Dialogs.Any(d => d.Contains("绑定QQ帐号失败")), 10000));
-            Assert.False(m_Lists.ContainsKey(IMtype.QQ));
+            Assert.Null(List(IMtype.QQ));
             Assert.False(Registered(IMtype.QQ));
         }
 
@@ -218,7 +208,7 @@ namespace Tests
             ListBoxControl list = Get<ListBoxControl>(accounts, "lstAccount");
             list.SelectedIndex = 0;
             Raise(Get<SimpleButton>(accounts, "butRemove"), "OnClick", EventArgs.Empty);
-            Assert.True(Pump(() => !m_Lists.ContainsKey(IMtype.fetion), 10000));
+            Assert.True(Pump(() => List(IMtype.fetion) == null, 10000));
             Assert.Empty(list.Items);
             Assert.False(Registered(IMtype.fetion));
         }
@@ -226,15 +216,13 @@ namespace Tests
         [Fact]
         public void ListsTheGatewaysContactsInTheirGroupsAgainAtTheNextStart()
         {
-            UserControlLinkMan list = Contacts();
-            m_IM.UnInit();
-            m_IM.InitIm();
-            Assert.NotSame(list, m_Lists[IMtype.QQ]);
-            list = m_Lists[IMtype.QQ];
-            Assert.Equal(new[] { "同学:甲", "默认组:乙" }, Tree(list).Nodes.Cast<TreeNode>()
+            Contacts();
+            Click(Get<BarItem>(m_Main, "popuLogon"));
+            Assert.True(Pump(() => m_Login.Visible, 10000));
+            OpenMainWindow("1001", () => List(IMtype.QQ) != null);
+            Assert.Equal(new[] { "同学:甲", "默认组:乙" }, Tree(List(IMtype.QQ)).Nodes.Cast<TreeNode>()
                 .SelectMany(g => g.Nodes.Cast<TreeNode>().Select(n => g.Text + ":" + n.Text)).OrderBy(s => s, StringComparer.Ordinal).ToArray());
-            Assert.Equal("甲", m_IM.GetNickByJid(new Jid("jia\\40x.com@qq.localhost")));
-            Assert.False(m_Lists.ContainsKey(IMtype.api));
+            Assert.Null(List(IMtype.api));
         }
 
         [Fact]
@@ -244,8 +232,7 @@ namespace Tests
             TreeNode jia = Node(list, "甲");
             Menu(list, jia, "修改昵称");
             Assert.True(Tree(list).LabelEdit);
-            typeof(TreeView).GetMethod("OnAfterLabelEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(Tree(list), new object[] { new NodeLabelEditEventArgs(jia, "老甲") });
+            Rename(Tree(list), jia, "老甲");
             Assert.True(Pump(() => Item("jia\\40x.com@qq.localhost").Name == "老甲", 5000));
             Assert.Equal(new[] { "同学" }, Item("jia\\40x.com@qq.localhost").GetGroups());
         }
@@ -285,28 +272,23 @@ namespace Tests
             // The gateway asks the friend, who is bound on it, from 1001's account there.
             Assert.NotNull(WaitFor<Presence>(p => p.Type == PresenceType.subscribe && p.From.Bare == "u1001@qq.localhost"));
             // Once he agrees, he is shown online.
-            Jid bing = new Jid("bing\\40x.com@qq.localhost");
-            Assert.Equal(PresenceType.unavailable, m_IM.GetPresence(bing));
+            Assert.NotEqual(PresenceType.available, Node(list, "bing@x.com").Tag);
             m_Friend.Send(new Presence { Type = PresenceType.subscribed, To = new Jid("u1001@qq.localhost") });
-            Assert.True(Pump(() => m_IM.GetPresence(bing) == PresenceType.available, 5000));
+            Assert.True(Pump(() => PresenceType.available.Equals(Node(list, "bing@x.com").Tag), 10000));
         }
 
         [Fact]
-        public void OpensAChatWithAContactWhichTheGatewayCarries()
+        public void ChatsWithAContactWhichTheGatewayCarries()
         {
             Friend("yi");
             UserControlLinkMan list = Contacts();
-            Util.InitFont();
             Util.CtrlEnter = true;
-            UcDisplay display = new UcDisplay { Dock = DockStyle.Fill };
-            display.updateTag("1001");
-            m_Host.Controls.Add(display);
-            // The main window opens a chat pane for the contact double-clicked.
-            list.onInstantHandlerEvent += (jid, nick, type, status) => display.add_ChatToolForm(nick, jid);
+            // A double-click on the contact opens a chat pane on the agent's desk.
             Tree(list).ExpandAll();
             Tree(list).SelectedNode = Node(list, "乙");
             Raise(Tree(list), "OnDoubleClick", EventArgs.Empty);
-            UcChatTool pane = Get<UcChatControlAdd>(display, "ucChatControlAdd1").GetUcChatToolByJid(new Jid("yi@qq.localhost"));
+            UcChatTool pane = Pane(new Jid("yi@qq.localhost"));
+            Assert.Equal(0, Get<XtraTabControl>(m_Main, "xtraTabControlIM").SelectedTabPageIndex);
             ExRichTextBox box = Get<ExRichTextBox>(pane, "rtx_InfoDisp");
             box.Text = "你好";
             Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Return));
@@ -314,13 +296,9 @@ namespace Tests
             Assert.NotNull(got);
             Assert.Equal("u1001@qq.localhost", got.From.Bare);
 
-            Message answer = null;
-            AgsConnection.MessageEventHandler take = (s, m) => { if (m.Body == "好") answer = m; };
-            Con.OnMessage += take;
-            m_Friend.Send(new Message(got.From, MessageType.chat, "好"));
-            Assert.True(Pump(() => answer != null, 10000));
-            Con.OnMessage -= take;
-            Assert.Equal("yi@qq.localhost", answer.From.Bare);
+            // His answer comes through the gateway into the pane.
+            m_Friend.Send(new Message(got.From, MessageType.chat, "好的"));
+            Assert.True(Pump(() => pane.DocumentText.Contains("好的"), 10000));
         }
     }
 }

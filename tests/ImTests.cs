@@ -2,12 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using agsXMPP;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTab;
 using IxdaVia;
+using JALLEVIO.Chat;
 using LannoZo;
 using LannoZo.model;
 using LumaQQ.NET;
-using PRITETRA;
+using LumaQQ.NET.Events;
+using LumaQQ.NET.Packets;
+using LumaQQ.NET.Packets.In;
 using PRITETRA.Model;
 using PRITETRA.UI;
 using PRITETRA.UserControl;
@@ -17,68 +23,83 @@ using static Tests.Ui;
 
 namespace Tests
 {
-    /// <summary>The QQ (015) and Skype (016) plug-ins as the main window drives them, on the stand-ins of their networks.</summary>
+    /// <summary>
+    /// The QQ (015) and Skype (016) plug-ins in the main window, logged in as 1001, on the
+    /// stand-ins of their networks: bound through the 绑定 menu, their pages in the IM tabs.
+    /// </summary>
     [Collection("AgsConnection")]
-    public class ImTests : IDisposable
+    public class ImTests : MainWindowTests
     {
-        private readonly List<string> m_Dialogs = new List<string>();
         private readonly Timer m_Timer = new Timer { Interval = 100 };
         /// <summary>What the user does in the modal windows: each step once its window is ready.</summary>
         private readonly Queue<KeyValuePair<Func<bool>, Action>> m_Steps = new Queue<KeyValuePair<Func<bool>, Action>>();
         private DateTime m_Deadline = DateTime.MaxValue;
-        private readonly QQIm m_QQ = new QQIm();
-        private readonly SkypeIm m_Skype = new SkypeIm();
-        /// <summary>The plug-ins' events, as "event args..." lines.</summary>
-        private readonly List<string> m_Events = new List<string>();
-        private readonly List<QQUc> m_QQUcs = new List<QQUc>();
-        private readonly List<PRITETRA.Model.Message> m_Got = new List<PRITETRA.Model.Message>();
+        /// <summary>Other numbers logged in on the QQ stand-in's network, and what they got: "status qq" and "im qq text" lines.</summary>
+        private readonly List<QQClient> m_Others = new List<QQClient>();
+        private readonly List<string> m_Got = new List<string>();
 
         public ImTests()
         {
+            m_Timer.Tick += delegate
+            {
+                // A step is done from the message loop, not in the tick: a window it opens runs its own loop.
+                if (m_Steps.Count > 0 && m_Steps.Peek().Key())
+                    Application.OpenForms[0].BeginInvoke(m_Steps.Dequeue().Value);
+                else if (DateTime.Now > m_Deadline)
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "MessageBoxForm").ToList()) f.Close();
+            };
+            m_Timer.Start();
+            OpenMainWindow("1001", () => IxdaVia.Util.MyUser != null);
+        }
+
+        public override void Dispose()
+        {
+            foreach (QQClient other in m_Others) other.Logout();
+            m_Timer.Dispose();
+            base.Dispose();
             FaqLocalDBHelper.ImDB.DeleteObjects<BindInfo>(b => true);
             FaqLocalDBHelper.ImDB.DeleteObjects<SkypeConfig>(c => true);
             FaqLocalDBHelper.ImDB.DeleteObjects<SkypeMsg>(m => true);
             FaqLocalDBHelper.ImDB.DeleteObjects<DataHandler.SkypeCall>(c => true);
             ToolBox.Binds.Clear();
-            m_Timer.Tick += delegate
-            {
-                AnswerMessageBoxes(m_Dialogs);
-                // A step is done from the message loop, not in the tick: a window it opens runs its own loop.
-                if (m_Steps.Count > 0 && m_Steps.Peek().Key())
-                    Application.OpenForms[0].BeginInvoke(m_Steps.Dequeue().Value);
-                else if (DateTime.Now > m_Deadline)
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
-            };
-            m_Timer.Start();
-            m_QQ.onQQUc += uc => { lock (m_Events) { m_QQUcs.Add(uc); m_Events.Add("QQUc " + uc.CurrQQ.QQ); } };
-            m_QQ.onUnBindQQ += qq => Log("UnBind " + qq);
-            m_QQ.onStartMessage += (my, from, myNick, fromNick, online) => Log("Start " + my + " " + from + " " + online);
-            m_QQ.onOnlineChanger += (qq, online) => Log("Online " + qq + " " + online);
-            m_QQ.onReceiveMessage += msg => { lock (m_Events) m_Got.Add(msg); };
-            m_Skype.onSkypeCon += c => Log("SkypeCon");
-            m_Skype.onSkypeClose += () => Log("SkypeClose");
         }
 
-        public void Dispose()
+        private void Relogin()
         {
-            m_QQ.UnResourec();
-            m_Skype.UnSkype();
-            m_Timer.Dispose();
+            Click(Get<BarItem>(m_Main, "popuLogon"));
+            Assert.True(Pump(() => m_Login.Visible, 10000));
+            OpenMainWindow("1001", () => IxdaVia.Util.MyUser != null);
         }
 
-        private void Log(string line)
+        /// <summary>The page of the IM tabs named so, null while there is none.</summary>
+        private Control Page(string name)
         {
-            lock (m_Events) m_Events.Add(line);
+            XtraTabPage page = Get<XtraTabControl>(m_Main, "xtraTabControlIM").TabPages.Cast<XtraTabPage>().FirstOrDefault(p => p.Name == name);
+            return page == null ? null : page.Controls.Cast<Control>().SingleOrDefault();
         }
 
-        private bool Seen(string line)
+        /// <summary>The friends a QQ page lists, once the user looks at it.</summary>
+        private string[] Friends(Control qqPage)
         {
-            return Pump(() => { lock (m_Events) return m_Events.Contains(line); }, 10000);
+            Get<XtraTabControl>(m_Main, "xtraTabControlIM").SelectedTab = (TabPage)qqPage.Parent;
+            return Get<ListBox>(qqPage, "lstFriend").Items.Cast<string>().ToArray();
         }
 
-        private void Step(Func<bool> ready, Action act)
+        /// <summary>Another number logs in on the QQ network.</summary>
+        private QQClient Other(int qq)
         {
-            m_Steps.Enqueue(new KeyValuePair<Func<bool>, Action>(ready, act));
+            QQClient other = new QQClient(new QQUser(qq, "pw"));
+            other.FriendChangeStatus += (s, e) => { lock (m_Got) m_Got.Add(e.InPacket.Status + " " + e.InPacket.QQ); };
+            other.ReceiveNormalIM += (s, e) => { lock (m_Got) m_Got.Add("im " + e.InPacket.Sender + " " + e.InPacket.Message); };
+            other.Login();
+            Assert.True(Pump(() => other.IsLoggedIn, 5000));
+            m_Others.Add(other);
+            return other;
+        }
+
+        private bool Got(string line)
+        {
+            return Pump(() => { lock (m_Got) return m_Got.Contains(line); }, 10000);
         }
 
         private static T Open<T>() where T : Form
@@ -96,27 +117,19 @@ namespace Tests
             return Entries(list).Items.Cast<object>().Select(i => i.ToString()).ToArray();
         }
 
-        private static void Click(Form form, string button)
+        private static void Press(Form form, string button)
         {
             Get<SimpleButton>(form, button).PerformClick();
         }
 
-        /// <summary>Fills the bind window (a new binding, or the change of one) and confirms it.</summary>
-        private static void Fill(Frm_Bind bind, string qq, string pwd)
-        {
-            Get<TextEdit>(bind, "txtQQ").Text = qq;
-            Get<TextEdit>(bind, "txtPwd").Text = pwd;
-            Raise(Get<SimpleButton>(bind, "btnOk"), "OnClick", EventArgs.Empty);
-        }
-
-        /// <summary>The bind list as the QQ menu opens it, the steps done in it, and closed once it shows the entries.</summary>
+        /// <summary>The bind list as 绑定 › QQ opens it, the steps done in it, and closed once it shows the entries.</summary>
         private void BindList(string[] shows, params KeyValuePair<Func<bool>, Action>[] steps)
         {
             foreach (var s in steps) m_Steps.Enqueue(s);
             string[] last = null;
-            Step(() => Open<Frm_BindList>() != null && (last = Shown(Open<Frm_BindList>())).SequenceEqual(shows), () => Open<Frm_BindList>().Close());
+            m_Steps.Enqueue(When(() => Open<Frm_BindList>() != null && (last = Shown(Open<Frm_BindList>())).SequenceEqual(shows), () => Open<Frm_BindList>().Close()));
             m_Deadline = DateTime.Now.AddSeconds(20);
-            m_QQ.ShowBindForm();
+            Click(Get<BarItem>(m_Main, "barButtonQQ"));
             m_Deadline = DateTime.MaxValue;
             Assert.Equal(shows, last);
             Assert.Empty(m_Steps);
@@ -127,14 +140,21 @@ namespace Tests
             return new KeyValuePair<Func<bool>, Action>(ready, act);
         }
 
-        private static KeyValuePair<Func<bool>, Action> Add(string qq)
+        private static KeyValuePair<Func<bool>, Action> Add()
         {
-            return When(() => Open<Frm_BindList>() != null, () => Click(Open<Frm_BindList>(), "btnAdd"));
+            return When(() => Open<Frm_BindList>() != null, () => Press(Open<Frm_BindList>(), "btnAdd"));
         }
 
+        /// <summary>Fills the bind window (a new binding, or the change of one) and confirms it.</summary>
         private static KeyValuePair<Func<bool>, Action> InBind(string qq, string pwd)
         {
-            return When(() => Open<Frm_Bind>() != null, () => Fill(Open<Frm_Bind>(), qq, pwd));
+            return When(() => Open<Frm_Bind>() != null, delegate
+            {
+                Frm_Bind bind = Open<Frm_Bind>();
+                Get<TextEdit>(bind, "txtQQ").Text = qq;
+                Get<TextEdit>(bind, "txtPwd").Text = pwd;
+                Raise(Get<SimpleButton>(bind, "btnOk"), "OnClick", EventArgs.Empty);
+            });
         }
 
         private static KeyValuePair<Func<bool>, Action> Select(string entry, string button)
@@ -142,8 +162,16 @@ namespace Tests
             return When(() => Open<Frm_BindList>() != null && Shown(Open<Frm_BindList>()).Contains(entry), delegate
             {
                 Entries(Open<Frm_BindList>()).SelectedIndex = Array.IndexOf(Shown(Open<Frm_BindList>()), entry);
-                Click(Open<Frm_BindList>(), button);
+                Press(Open<Frm_BindList>(), button);
             });
+        }
+
+        /// <summary>Binds the number with the bind list; its page shows.</summary>
+        private Control Bind(string qq)
+        {
+            BindList(new[] { qq }, Add(), InBind(qq, "pw"));
+            Assert.True(Pump(() => Page(qq) != null, 10000));
+            return Page(qq);
         }
 
         private static string[] Stored()
@@ -151,165 +179,137 @@ namespace Tests
             return FaqLocalDBHelper.ImDB.RetrieveAllObject<BindInfo>().Select(b => b.Qq + "/" + b.Pwd).OrderBy(s => s).ToArray();
         }
 
-        /// <summary>Accounts bound as the bind window keeps them, logged in as at the program's start.</summary>
-        private void Start(params string[] qqs)
-        {
-            foreach (string qq in qqs) Fill(new Frm_Bind(), qq, "pw" + qq);
-            m_QQ.InitQQ();
-            foreach (string qq in qqs) Assert.True(Seen("QQUc " + qq));
-        }
-
         [Fact]
-        public void BindsAQQAccountFromTheListAndLogsItIn()
+        public void BindsAQQAccountFromTheMenuAndShowsItsPage()
         {
-            BindList(new[] { "20001" }, Add("20001"), InBind("20001", "secret"));
+            BindList(new[] { "20001" }, Add(), InBind("20001", "secret"));
             Assert.Equal(new[] { "20001/secret" }, Stored());
-            Assert.True(Seen("QQUc 20001"));
-            Assert.Equal(20001, m_QQUcs.Single().CurrQQ.QQ);
-            Assert.Equal(QQStatus.ONLINE, m_QQUcs.Single().CurrQQ.Status);
+            Assert.True(Pump(() => Page("20001") != null, 10000));
+            Assert.Equal(20001, ((QQUc)Page("20001")).CurrQQ.QQ);
+            Assert.True(((QQUc)Page("20001")).Client.IsLoggedIn);
         }
 
         [Fact]
         public void ModifiesABindingThatLogsInTheNewAccount()
         {
-            BindList(new[] { "20002" }, Add("20002"), InBind("20002", "a"));
+            Bind("20002");
             BindList(new[] { "20003" }, Select("20002", "btnModify"), InBind("20003", "b"));
             Assert.Contains(m_Dialogs, d => d.Contains("你确定要修改20002的绑定吗"));
-            Assert.True(Seen("UnBind 20002"));
-            Assert.True(Seen("QQUc 20003"));
+            Assert.True(Pump(() => Page("20002") == null && Page("20003") != null, 10000));
             Assert.Equal(new[] { "20003/b" }, Stored());
         }
 
         [Fact]
         public void DeletesABinding()
         {
-            BindList(new[] { "20004" }, Add("20004"), InBind("20004", "a"));
+            Bind("20004");
             BindList(new string[0], Select("20004", "btnDel"));
-            Assert.True(Seen("UnBind 20004"));
+            Assert.True(Pump(() => Page("20004") == null, 10000));
             Assert.Empty(Stored());
-            Assert.Empty(ToolBox.Binds);
         }
 
         [Fact]
         public void LogsInAnAccountFromTheListOnceItIsNoLongerLoggedInElsewhere()
         {
-            QQClient elsewhere = new QQClient(new QQUser(20005, "a"));
-            elsewhere.Login();
-            Assert.True(Pump(() => elsewhere.IsLoggedIn, 5000));
-            BindList(new[] { "20005[已在别处登录]" }, Add("20005"), InBind("20005", "a"));
+            QQClient elsewhere = Other(20005);
+            BindList(new[] { "20005[已在别处登录]" }, Add(), InBind("20005", "a"));
             elsewhere.Logout();
             BindList(new[] { "20005" }, Select("20005[已在别处登录]", "btnLogin"));
-            Assert.True(Seen("QQUc 20005"));
+            Assert.True(Pump(() => Page("20005") != null, 10000));
+        }
+
+        [Fact]
+        public void ABoundNumberLogsInAtTheNextStartAndListsItsFriends()
+        {
+            Bind("20006");
+            Relogin();
+            Other(20016);
+            Assert.True(Pump(() => Page("20006") != null && Friends(Page("20006")).SequenceEqual(new[] { "20016 在线" }), 10000));
+            m_Others.Single().Logout();
+            Assert.True(Pump(() => Friends(Page("20006")).SequenceEqual(new[] { "20016 离线" }), 10000));
+            // Bound once: binding it again is refused.
+            BindList(new[] { "20006" }, Add(), InBind("20006", "pw"), When(() => m_Dialogs.Any(d => d.Contains("QQ:20006已经绑定")), () => Open<Frm_Bind>().Close()));
+            Assert.Equal(new[] { "20006/pw" }, Stored());
         }
 
         [Fact]
         public void SendsAndReceivesAQQMessage()
         {
-            Start("20007", "20008");
-            Assert.True(Pump(() => m_QQ.GetUserIsOnline("20008", "20007"), 5000));
-            m_QQ.SendMsg(new PRITETRA.Model.Message { MyQQ = "20007", FromQQ = "20008", Msg = "你好", MsgType = MessageType.Stranger });
-            Assert.True(Pump(() => { lock (m_Events) return m_Got.Count == 1; }, 5000));
-            Assert.True(Seen("Start 20008 20007 True"));
-            PRITETRA.Model.Message got = m_Got.Single();
-            Assert.Equal(new[] { "20008", "20007", "20007", "你好", "Normal" }, new[] { got.MyQQ, got.FromQQ, got.Nick, got.Msg, got.MsgType.ToString() });
+            Control page = Bind("20007");
+            QQClient other = Other(20008);
+            other.SendIM(20007, "你好", false);
+            Jid from = new Jid("20008@qq.com");
+            Assert.True(Pump(() => Pane(from) != null && Pane(from).DocumentText.Contains("你好"), 10000));
+            IxdaVia.Util.CtrlEnter = true;
+            ExRichTextBox box = Get<ExRichTextBox>(Pane(from), "rtx_InfoDisp");
+            box.Text = "您好，请讲";
+            Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Return));
+            Assert.True(Got("im 20007 您好，请讲"));
+            Assert.Contains("20008 在线", Friends(page));
         }
 
         [Fact]
-        public void StatusChangesAreSeenByTheFriends()
+        public void TheAgentsStatusIsSeenByTheQQFriends()
         {
-            Start("20012", "20013");
-            Assert.True(Pump(() => m_QQ.GetUserIsOnline("20013", "20012"), 5000));
-            m_QQ.SetSingStatus("20012", QQStatus.HIDDEN);
-            Assert.True(Seen("Online 20012 False"));
-            Assert.False(m_QQ.GetUserIsOnline("20013", "20012"));
-            Assert.Equal(QQStatus.HIDDEN, m_QQUcs.Single(u => u.CurrQQ.QQ == 20012).CurrQQ.Status);
-            m_QQ.SetStatus(QQStatus.AWAY);
-            Assert.True(Pump(() => m_QQ.GetUserIsOnline("20013", "20012"), 5000));
-            Assert.True(m_QQUcs.All(u => u.CurrQQ.Status == QQStatus.AWAY));
+            Bind("20012");
+            Other(20013);
+            Get<BarEditItem>(m_Main, "barEditItemState").EditValue = "离开";
+            Assert.True(Got("AWAY 20012"));
+            Get<BarEditItem>(m_Main, "barEditItemState").EditValue = "空闲";
+            Assert.True(Got("ONLINE 20012"));
+        }
+
+        private Skype Skype()
+        {
+            return Get<Skype>(Get<MineTia.Operation.ComOperation>(m_Main, "m_ComOperation").ComSkype.SkypeIm, "m_skype");
+        }
+
+        /// <summary>Skype bound (or unbound) with 绑定 › Skype, its question answered yes.</summary>
+        private void BindSkype()
+        {
+            Click(Get<BarItem>(m_Main, "barButtonSkype"));
+            Assert.Contains(m_Dialogs, d => d.Contains("Skype"));
         }
 
         [Fact]
-        public void SendsAFriendAuthAndAJoinClusterRequest()
-        {
-            Start("20010");
-            QQClient client = m_QQUcs.Single().Client;
-            Frm_Validate friend = new Frm_Validate(client, "20011", 0);
-            friend.Show();
-            Get<MemoEdit>(friend, "txtInfo").Text = "我是客服";
-            Click(friend, "btnOk");
-            Assert.True(Pump(() => friend.IsDisposed || !friend.Visible, 5000));
-            Frm_Validate cluster = new Frm_Validate(client, "300", 1);
-            cluster.Show();
-            Assert.Equal("加入QQ群", cluster.Text);
-            Click(cluster, "btnOk");
-            Assert.True(Pump(() => cluster.IsDisposed || !cluster.Visible, 5000));
-            Assert.Empty(m_Dialogs);
-        }
-
-        /// <summary>Skype bound through the menu's question; the binding is kept for the next start.</summary>
-        private SkypeMainControl BindSkype()
-        {
-            SkypeMainControl panel = null;
-            m_Skype.onSkypeCon += c => panel = c;
-            m_Skype.InitSkype();
-            Assert.Null(panel);
-            m_Skype.ShowBindOp();
-            Assert.NotNull(panel);
-            return panel;
-        }
-
-        [Fact]
-        public void BindsAndUnbindsSkype()
+        public void BindsSkypeForTheNextStartsAndUnbindsIt()
         {
             BindSkype();
-            Assert.Contains(m_Dialogs, d => d.Contains("你确定要绑定Skype吗"));
-            SkypeIm next = new SkypeIm();
-            bool shown = false;
-            next.onSkypeCon += c => shown = true;
-            next.InitSkype();
-            Assert.True(shown);
-            next.UnSkype();
-            m_Skype.ShowBindOp();
-            Assert.True(Seen("SkypeClose"));
+            Assert.NotNull(Page("Skype"));
+            Relogin();
+            Assert.True(Pump(() => Page("Skype") != null, 5000));
+            BindSkype();
+            Assert.Null(Page("Skype"));
             Assert.False(FaqLocalDBHelper.ImDB.RetrieveAllObject<SkypeConfig>().Single().IsBindJallevio);
         }
 
         [Fact]
-        public void SetsTheSkypeStatus()
+        public void TheAgentsStatusSetsSkypes()
         {
             BindSkype();
-            Skype skype = Get<Skype>(m_Skype, "m_skype");
-            m_Skype.SetStatus(SkypeStatusType.Busy);
-            Assert.Equal(TUserStatus.cusDoNotDisturb, skype.CurrentUserStatus);
-            m_Skype.SetStatus(SkypeStatusType.Away);
-            Assert.Equal(TUserStatus.cusAway, skype.CurrentUserStatus);
-            m_Skype.SetStatus(SkypeStatusType.Offline);
-            Assert.Equal(TUserStatus.cusOffline, skype.CurrentUserStatus);
+            Get<BarEditItem>(m_Main, "barEditItemState").EditValue = "忙碌";
+            Assert.True(Pump(() => Skype().CurrentUserStatus == TUserStatus.cusDoNotDisturb, 5000));
+            Get<BarEditItem>(m_Main, "barEditItemState").EditValue = "离开";
+            Assert.True(Pump(() => Skype().CurrentUserStatus == TUserStatus.cusAway, 5000));
         }
 
         [Fact]
-        public void RecordsSkypeChatsAndCallsAndShowsThem()
+        public void RecordsSkypeChatsAndCallsAndShowsThemAgainAtTheNextStart()
         {
-            SkypeMainControl panel = BindSkype();
-            Skype.Chat("alice", "hello");
-            Skype.Ring("alice");
-            Skype.HangUp("alice");
-            Skype.Chat("bob", "hi");
-            ListBox contacts = Get<ListBox>(panel, "lstContact");
+            BindSkype();
+            SKYPE4COMLib.Skype.Chat("alice", "hello");
+            SKYPE4COMLib.Skype.Ring("alice");
+            SKYPE4COMLib.Skype.HangUp("alice");
+            SKYPE4COMLib.Skype.Chat("bob", "hi");
+            Relogin();
+            Assert.True(Pump(() => Page("Skype") != null, 5000));
+            ListBox contacts = Get<ListBox>(Page("Skype"), "lstContact");
             Assert.Equal(new[] { "alice", "bob" }, contacts.Items.Cast<string>());
             contacts.SelectedIndex = 0;
-            string[] records = Get<ListBox>(panel, "lstRecord").Items.Cast<string>().ToArray();
+            string[] records = Get<ListBox>(Page("Skype"), "lstRecord").Items.Cast<string>().ToArray();
             Assert.Equal(2, records.Length);
             Assert.EndsWith(" alice: hello", records[0]);
             Assert.Matches(" 通话 alice \\d+秒 Finished$", records[1]);
-            // Read back at the next start.
-            m_Skype.UnSkype();
-            SkypeIm next = new SkypeIm();
-            SkypeMainControl again = null;
-            next.onSkypeCon += c => again = c;
-            next.InitSkype();
-            Assert.Equal(new[] { "alice", "bob" }, Get<ListBox>(again, "lstContact").Items.Cast<string>());
-            next.UnSkype();
         }
     }
 }

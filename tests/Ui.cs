@@ -194,6 +194,13 @@ namespace Tests
             return Ui.Get<TreeView>(m_Main, "treeViewInstant").Nodes[0].Nodes.Find(XmppTests.Other + "@localhost", true).FirstOrDefault();
         }
 
+        /// <summary>The chat pane with jid on the agent's desk (UcDisplay, at the start in panelLeft); null while none is open.</summary>
+        protected JALLEVIO.Chat.UcChatTool Pane(agsXMPP.Jid jid)
+        {
+            JALLEVIO.Chat.UcDisplay desk = (JALLEVIO.Chat.UcDisplay)Ui.Get<Control>(m_Main, "panelLeft").Controls[0];
+            return Ui.Get<JALLEVIO.Chat.UcChatControlAdd>(desk, "ucChatControlAdd1").GetUcChatToolByJid(jid);
+        }
+
         public virtual void Dispose()
         {
             Ui.EndProgram(m_Main, m_Login);

@@ -287,6 +287,12 @@ namespace MineTia
                 Application.Exit();
             }
 
+            // The other IM networks: the gateways' contact lists, the bound QQ numbers and Skype.
+            m_Fl.SetCaption("正在加载即时通讯插件");
+            m_ComOperation.ComIM.IM.InitIm();
+            m_ComOperation.ComQQ.InItQQ();
+            m_ComOperation.ComSkype.InitSkype();
+
             // The login is logged with the current time and the connection's user name.
             Util.WriterLog("登录，请求获取身份， " + DateTime.Now.ToString() + " ，座席：" + IxdaVia.AgsConnection.CurrentAgsConnection.UserName+" ");
             string userNameTmp = IxdaVia.AgsConnection.CurrentAgsConnection.UserName;

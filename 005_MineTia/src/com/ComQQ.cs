@@ -81,6 +81,11 @@ namespace MineTia.com
 
         void _qqIm_onOnlineChanger(string qq, bool isOnline)
         {
+            if (m_Frm_Main.InvokeRequired)
+            {
+                m_Frm_Main.BeginInvoke(new OnLineChangerHandler(this._qqIm_onOnlineChanger), new object[] { qq, isOnline });
+                return;
+            }
             m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.SetTabPageImageIndex(new agsXMPP.Jid(qq + "@qq.com"), isOnline);
         }
 
@@ -108,6 +113,11 @@ namespace MineTia.com
 
         void _qqIm_onStartMessage(string myQQ, string fromQQ, string myNick, string fromNick,bool isOnline)
         {
+            if (m_Frm_Main.InvokeRequired)
+            {
+                m_Frm_Main.BeginInvoke(new StartMessageHandler(this._qqIm_onStartMessage), new object[] { myQQ, fromQQ, myNick, fromNick, isOnline });
+                return;
+            }
             agsXMPP.Jid _jid = new agsXMPP.Jid(fromQQ + "@qq.com");
             agsXMPP.protocol.client.PresenceType _type = isOnline ? agsXMPP.protocol.client.PresenceType.available : agsXMPP.protocol.client.PresenceType.unavailable;
             m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.add_ChatToolForm(fromNick, _jid, _type, myQQ);

@@ -19,6 +19,8 @@ namespace PRITETRA.Operation
         private Dictionary<string, bool> m_online = new Dictionary<string, bool>();
         /// <summary>已经发过消息的联系人</summary>
         private List<string> m_started = new List<string>();
+        /// <summary>QQ面板, once logged in</summary>
+        private QQUc m_uc;
 
         internal event WeatherHandler onWeatherSuccessed;
         internal event QQUcHandler onQQUc;
@@ -75,8 +77,14 @@ namespace PRITETRA.Operation
 
         void m_client_LoginSuccessed(object sender, QQEventArgs<LoginReplyPacket, OutPacket> e)
         {
+            m_uc = new QQUc(m_client);
+            m_uc.onStartMessage += delegate(string myQQ, string fromQQ, string myNick, string fromNick, bool isOnline)
+            {
+                if (onStartMessage != null)
+                    onStartMessage(myQQ, fromQQ, myNick, fromNick, isOnline);
+            };
             if (onQQUc != null)
-                onQQUc(new QQUc(m_client));
+                onQQUc(m_uc);
         }
 
         void m_client_LoginFailed(object sender, QQEventArgs<LoginReplyPacket, OutPacket> e)
@@ -91,6 +99,7 @@ namespace PRITETRA.Operation
             bool isOnline = e.InPacket.Status != QQStatus.OFFLINE;
             lock (m_online)
                 m_online[qq] = isOnline;
+            m_uc.SetFriend(qq, isOnline);
             if (onOnlineChanger != null)
                 onOnlineChanger(qq, isOnline);
         }
