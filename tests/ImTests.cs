@@ -233,19 +233,23 @@ namespace Tests
         }
 
         [Fact]
-        public void SendsAndReceivesAQQMessage()
+        public void ChatsWithAQQFriendFromThePage()
         {
             Control page = Bind("20007");
             QQClient other = Other(20008);
-            other.SendIM(20007, "你好", false);
-            Jid from = new Jid("20008@qq.com");
-            Assert.True(Pump(() => Pane(from) != null && Pane(from).DocumentText.Contains("你好"), 10000));
+            Assert.True(Pump(() => Friends(page).Contains("20008 在线"), 10000));
+            ListBox friends = Get<ListBox>(page, "lstFriend");
+            friends.SelectedItem = "20008 在线";
+            Raise(friends, "OnDoubleClick", EventArgs.Empty);
+            Jid friend = new Jid("20008@qq.com");
+            Assert.NotNull(Pane(friend));
             IxdaVia.Util.CtrlEnter = true;
-            ExRichTextBox box = Get<ExRichTextBox>(Pane(from), "rtx_InfoDisp");
-            box.Text = "您好，请讲";
+            ExRichTextBox box = Get<ExRichTextBox>(Pane(friend), "rtx_InfoDisp");
+            box.Text = "你好";
             Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.Return));
-            Assert.True(Got("im 20007 您好，请讲"));
-            Assert.Contains("20008 在线", Friends(page));
+            Assert.True(Got("im 20007 你好"));
+            other.SendIM(20007, "请讲", false);
+            Assert.True(Pump(() => Pane(friend).DocumentText.Contains("请讲"), 10000));
         }
 
         [Fact]
