@@ -11,24 +11,21 @@ namespace PRITETRA.UserControl
     /// </summary>
     public class QQUc : System.Windows.Forms.UserControl
     {
-        private ListBox lstFriend = new ListBox();
+        private ListBox lstFriend;
         /// <summary>好友的上线状态, set from the QQ network's thread</summary>
         private SortedDictionary<string, bool> m_friends = new SortedDictionary<string, bool>();
 
         /// <summary>双击好友: a chat with him is started</summary>
         internal event StartMessageHandler onStartMessage;
 
+        /// <summary>
+        /// Made on the QQ network's thread: its controls are made with its window, on the window's
+        /// thread (Mono's drawing is not safe on two threads at once).
+        /// </summary>
         public QQUc(QQClient client)
         {
             Client = client;
             CurrQQ = client.QQUser;
-            Label lblQQ = new Label();
-            lblQQ.Dock = DockStyle.Top;
-            lblQQ.Text = "QQ " + CurrQQ.QQ;
-            lstFriend.Dock = DockStyle.Fill;
-            lstFriend.DoubleClick += new System.EventHandler(lstFriend_DoubleClick);
-            Controls.Add(lstFriend);
-            Controls.Add(lblQQ);
         }
 
         public QQUser CurrQQ { get; private set; }
@@ -44,6 +41,15 @@ namespace PRITETRA.UserControl
         protected override void OnHandleCreated(System.EventArgs e)
         {
             base.OnHandleCreated(e);
+            if (lstFriend != null) return;
+            Label lblQQ = new Label();
+            lblQQ.Dock = DockStyle.Top;
+            lblQQ.Text = "QQ " + CurrQQ.QQ;
+            lstFriend = new ListBox();
+            lstFriend.Dock = DockStyle.Fill;
+            lstFriend.DoubleClick += new System.EventHandler(lstFriend_DoubleClick);
+            Controls.Add(lstFriend);
+            Controls.Add(lblQQ);
             ShowFriends();
         }
 
