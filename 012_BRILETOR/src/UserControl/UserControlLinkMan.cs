@@ -506,7 +506,7 @@ namespace BRILETOR.UserControl
                 // before the friend itself is deleted.
                 m_IMOperation.RemoveFromGroup(ji,treeGroup.SelectedNode.Parent.Text,_imType);
                 m_IMOperation.DeleteFriend(ji, _imType);                
-                treeGroup.Nodes.Remove(treeGroup.SelectedNode);
+                treeGroup.SelectedNode.Remove();
             }
         }
         /// <summary>
