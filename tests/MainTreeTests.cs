@@ -279,6 +279,19 @@ namespace Tests
             }
         }
 
+        /// <summary>A visitor's request reaches the main window's desk; the agent picks it in the queue.</summary>
+        private JALLEVIO.Chat.UcManageList PickRequest(string visitor)
+        {
+            Service("request " + visitor + " " + AgsConnection.CurrentAgsConnection.MyJid + " - 300");
+            JALLEVIO.Chat.UcManageList list = Get<JALLEVIO.Chat.UcManageList>(Desk(), "ucManageList1");
+            DevExpress.XtraGrid.Views.Grid.GridView queue = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gv_ManageList");
+            Func<int> row = () => Enumerable.Range(0, queue.RowCount).Where(i => queue.GetDataRow(i)[12].ToString() == visitor).DefaultIfEmpty(-1).First();
+            Assert.True(Pump(() => row() >= 0, 15000));
+            queue.FocusedRowHandle = row();
+            typeof(JALLEVIO.Chat.UcManageList).GetMethod("gv_ManageList_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty });
+            return list;
+        }
+
         [Fact]
         public void TheCurrentCustomerIsForwardedToAColleague()
         {
@@ -286,15 +299,8 @@ namespace Tests
             using (XmppClientConnectionScope colleague = ConnectColleague(got))
             {
                 LogIn();
-                // A visitor's request reaches the main window's desk; the agent picks it in the queue.
                 string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                Service("request " + visitor + " " + AgsConnection.CurrentAgsConnection.MyJid + " - 300");
-                JALLEVIO.Chat.UcManageList list = Get<JALLEVIO.Chat.UcManageList>(Desk(), "ucManageList1");
-                DevExpress.XtraGrid.Views.Grid.GridView queue = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gv_ManageList");
-                Func<int> row = () => Enumerable.Range(0, queue.RowCount).Where(i => queue.GetDataRow(i)[12].ToString() == visitor).DefaultIfEmpty(-1).First();
-                Assert.True(Pump(() => row() >= 0, 15000));
-                queue.FocusedRowHandle = row();
-                typeof(JALLEVIO.Chat.UcManageList).GetMethod("gv_ManageList_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty });
+                PickRequest(visitor);
 
                 Tree.SelectedNode = Colleague();
                 Click(Get<BarItem>(m_Main, "PopuForwardUser"));
@@ -372,14 +378,7 @@ namespace Tests
                 // 1001 answers a visitor's request in his desk.
                 LogIn();
                 string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                Service("request " + visitor + " " + AgsConnection.CurrentAgsConnection.MyJid + " - 300");
-                JALLEVIO.Chat.UcManageList list = Get<JALLEVIO.Chat.UcManageList>(Desk(), "ucManageList1");
-                DevExpress.XtraGrid.Views.Grid.GridView queue = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gv_ManageList");
-                Func<int> row = () => Enumerable.Range(0, queue.RowCount).Where(i => queue.GetDataRow(i)[12].ToString() == visitor).DefaultIfEmpty(-1).First();
-                Assert.True(Pump(() => row() >= 0, 15000));
-                queue.FocusedRowHandle = row();
-                typeof(JALLEVIO.Chat.UcManageList).GetMethod("gv_ManageList_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty });
-                Raise(Get<DevExpress.XtraEditors.LabelControl>(list, "lbl_Response"), "OnClick", EventArgs.Empty);
+                Raise(Get<DevExpress.XtraEditors.LabelControl>(PickRequest(visitor), "lbl_Response"), "OnClick", EventArgs.Empty);
 
                 // 1002's monitoring window asks 1001's program (the Jid the agent list gives), as Frm_Scrutiny does.
                 Jid agent = AgsConnection.CurrentAgsConnection.MyJid;
