@@ -163,6 +163,13 @@ namespace Tests
             public XmppClientConnectionScope(XmppClientConnection con) { m_Con = con; }
             public XmppClientConnection Con { get { return m_Con; } }
             public void Dispose() { m_Con.Close(); }
+
+            /// <summary>His presence again, after the login: his node is sent to the desk of his latest presence (another may be on).</summary>
+            public void Latest(Func<TreeNode> node)
+            {
+                m_Con.Send(new Presence(ShowType.NONE, "", 127));
+                Assert.True(Pump(() => node() != null && m_Con.MyJID.Equals(node().Tag as Jid, new agsXMPP.Collections.FullJidComparer()), 10000));
+            }
         }
 
         /// <summary>The chat desk the main window holds.</summary>
@@ -299,6 +306,7 @@ namespace Tests
             using (XmppClientConnectionScope colleague = ConnectColleague(got))
             {
                 LogIn();
+                colleague.Latest(Colleague);
                 string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 PickRequest(visitor);
 
@@ -434,9 +442,10 @@ namespace Tests
         public void AGroupMessageGoesToTheColleaguesOfADepartment()
         {
             List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
-            using (ConnectColleague(got))
+            using (XmppClientConnectionScope colleague = ConnectColleague(got))
             {
                 LogIn();
+                colleague.Latest(Colleague);
                 string text = "开会 " + Guid.NewGuid().ToString("N").Substring(0, 6);
                 Tree.SelectedNode = Colleague().Parent;
                 Click(Get<BarItem>(m_Main, "PopuGroupInform"));

@@ -1,10 +1,12 @@
+using System.IO;
 using System.Xml;
 
 namespace PhoneManager.Util
 {
     /// <summary>
     /// 读写 XML 配置文件(如 PersonalConfig.Data)的节点: a node is named by its XPath; an empty
-    /// attribute name stands for the node's text. Every change is saved at once.
+    /// attribute name stands for the node's text. Every change is saved at once. The file is opened letting
+    /// other threads read and write it: under Mono a write refused for sharing has already emptied it.
     /// </summary>
     public class XmlHelper
     {
@@ -40,7 +42,7 @@ namespace PhoneManager.Util
                 else xe.SetAttribute(attribute, value);
                 parent.AppendChild(xe);
             }
-            doc.Save(path);
+            using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite)) doc.Save(file);
         }
 
         /// <summary>修改节点的文本或属性值</summary>
@@ -50,13 +52,13 @@ namespace PhoneManager.Util
             XmlElement xe = (XmlElement)doc.SelectSingleNode(node);
             if (attribute == "") xe.InnerText = value;
             else xe.SetAttribute(attribute, value);
-            doc.Save(path);
+            using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite)) doc.Save(file);
         }
 
         private static XmlDocument Load(string path)
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load(path);
+            using (FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) doc.Load(file);
             return doc;
         }
     }

@@ -427,12 +427,25 @@ namespace agsXMPP.Xml.Dom
         public bool LoadFile(string filename)
         {
             if (!File.Exists(filename)) return false;
-            using (StreamReader sr = new StreamReader(filename, true))
+            using (StreamReader sr = new StreamReader(Shared(filename, FileMode.Open), true))
                 Load(sr);
             return true;
         }
 
-        public void Save(string filename) { File.WriteAllText(filename, ToString(), Encoding.UTF8); }
+        public void Save(string filename)
+        {
+            using (StreamWriter sw = new StreamWriter(Shared(filename, FileMode.Create), Encoding.UTF8))
+                sw.Write(ToString());
+        }
+
+        /// <summary>
+        /// A settings file is read and written by the window's and the connection's threads. Under Mono a
+        /// write refused for sharing has already emptied the file: each open lets the others read and write.
+        /// </summary>
+        private static FileStream Shared(string filename, FileMode mode)
+        {
+            return new FileStream(filename, mode, mode == FileMode.Open ? FileAccess.Read : FileAccess.Write, FileShare.ReadWrite);
+        }
 
         private void Load(TextReader text)
         {
