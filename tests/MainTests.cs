@@ -69,25 +69,6 @@ namespace Tests
             Assert.True(Pump(() => Colleague().ImageIndex == 13, 10000));
         }
 
-        /// <summary>The main window's controls, all levels down.</summary>
-        private static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
-
-        /// <summary>What the connection is sent, IQs and messages, kept as they come.</summary>
-        private static List<agsXMPP.Xml.Dom.Element> Received(XmppClientConnection con)
-        {
-            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
-            con.OnIq += (s, iq) => { lock (got) got.Add(iq); };
-            con.OnMessage += (s, m) => { lock (got) got.Add(m); };
-            return got;
-        }
-
-        private static T WaitFor<T>(List<agsXMPP.Xml.Dom.Element> got, Func<T, bool> match) where T : agsXMPP.Xml.Dom.Element
-        {
-            T found = null;
-            Assert.True(Pump(() => { lock (got) found = got.OfType<T>().FirstOrDefault(match); return found != null; }, 15000));
-            return found;
-        }
-
         /// <summary>The colleague's program offers 1001 a file as TransferFile.SendSiIq (FaqIqType file) or TransferPic.SendPic (picture) does.</summary>
         private static SIIq Offer(XmppClientConnection colleague, string type, string sid, string name, long size)
         {

@@ -180,14 +180,6 @@ namespace Tests
             return (JALLEVIO.Chat.UcDisplay)display.GetType().GetProperty("UcDisPlayInstant").GetValue(display);
         }
 
-        /// <summary>What the colleague got that matches; null until then.</summary>
-        private static T Got<T>(List<agsXMPP.Xml.Dom.Element> got, Func<T, bool> match) where T : agsXMPP.Xml.Dom.Element
-        {
-            T found = null;
-            Pump(() => { lock (got) found = got.OfType<T>().FirstOrDefault(match); return found != null; }, 10000);
-            return found;
-        }
-
         [Fact]
         public void AVisitorOnTheSiteIsListedSoonAfterLoginInvitedFilteredAndDeletedOnceRefused()
         {
@@ -244,7 +236,7 @@ namespace Tests
                     Assert.True(Pump(() => (panel = Get<Control>(m_Main, "panelRight").Controls.OfType<NorvoVik.UserInfo.UserInfo_HistoryRecord>().FirstOrDefault()) != null && Get<Control>(panel, "pnlVAbutton").Visible, 10000));
                     Assert.Equal("1002请求和您语音视频，您是否接受？", Get<Control>(panel, "lblRequest").Text);
                     Get<Button>(panel, answer == "AcceptVideo" ? "btnAccept" : "btnRefuse").PerformClick();
-                    Assert.NotNull(Got<IQ>(got, iq => iq.GetAttribute("FaqIqType") == answer));
+                    WaitFor<IQ>(got, iq => iq.GetAttribute("FaqIqType") == answer, 10000);
                 }
             }
         }
@@ -281,7 +273,7 @@ namespace Tests
                         Assert.True(Pump(() => Get<ListBox>(chat, "lstUsers").Items.Contains("1002"), 10000));
                     }
                     else
-                        Assert.Equal("busy now", Got<agsXMPP.protocol.client.Message>(got, m => m.From.Bare == room && m.SelectSingleElement("decline", true) != null).SelectSingleElement("reason", true).Value);
+                        Assert.Equal("busy now", WaitFor<agsXMPP.protocol.client.Message>(got, m => m.From.Bare == room && m.SelectSingleElement("decline", true) != null, 10000).SelectSingleElement("reason", true).Value);
                 }
             }
         }
@@ -399,7 +391,7 @@ namespace Tests
                     supervisor.m_Con.Send(iq);
                     return iq;
                 };
-                Func<string, IQ> answer = type => { IQ found = null; Pump(() => { lock (got) found = got.OfType<IQ>().FirstOrDefault(iq => iq.GetAttribute("FaqIqType") == type); return found != null; }, 10000); return found; };
+                Func<string, IQ> answer = type => WaitFor<IQ>(got, iq => iq.GetAttribute("FaqIqType") == type, 10000);
                 ask("GetAgentSession");
                 Assert.Contains(answer("supervise3").SelectElements<UserLogonInfoEntity>(), u => u.UserJid.ToString() == visitor);
                 ask("Supervise");

@@ -204,7 +204,6 @@ namespace Tests
             finally { DataAssembly._dicUserGroup.Remove(me); }
         }
     
-        private static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
 
         private static void Click(object form, string button) { Raise(Get<SimpleButton>(form, button), "OnClick", EventArgs.Empty); }
 

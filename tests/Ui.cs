@@ -20,6 +20,9 @@ namespace Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
+        /// <summary>A control's controls, all levels down.</summary>
+        public static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
+
         /// <summary>Raises a control's event as Windows Forms does (OnClick, OnKeyDown, ...).</summary>
         public static void Raise(Control control, string method, EventArgs e)
         {
@@ -160,6 +163,23 @@ namespace Tests
         /// <summary>What the user does in the next modal window other than a message box.</summary>
         protected Action<Form> m_OnDialog;
         private readonly Timer m_Timer = new Timer { Interval = 100 };
+
+        /// <summary>What the connection is sent, IQs and messages, kept as they come.</summary>
+        protected static List<agsXMPP.Xml.Dom.Element> Received(agsXMPP.XmppClientConnection con)
+        {
+            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
+            con.OnIq += (s, iq) => { lock (got) got.Add(iq); };
+            con.OnMessage += (s, m) => { lock (got) got.Add(m); };
+            return got;
+        }
+
+        /// <summary>The first of what was kept that matches, once it has come (within ms).</summary>
+        protected static T WaitFor<T>(List<agsXMPP.Xml.Dom.Element> got, Func<T, bool> match, int ms = 15000) where T : agsXMPP.Xml.Dom.Element
+        {
+            T found = null;
+            Assert.True(Ui.Pump(() => { lock (got) found = got.OfType<T>().FirstOrDefault(match); return found != null; }, ms));
+            return found;
+        }
 
         protected MainWindowTests()
         {

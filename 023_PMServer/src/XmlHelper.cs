@@ -42,7 +42,7 @@ namespace PhoneManager.Util
                 else xe.SetAttribute(attribute, value);
                 parent.AppendChild(xe);
             }
-            using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite)) doc.Save(file);
+            Save(doc, path);
         }
 
         /// <summary>修改节点的文本或属性值</summary>
@@ -52,6 +52,11 @@ namespace PhoneManager.Util
             XmlElement xe = (XmlElement)doc.SelectSingleNode(node);
             if (attribute == "") xe.InnerText = value;
             else xe.SetAttribute(attribute, value);
+            Save(doc, path);
+        }
+
+        private static void Save(XmlDocument doc, string path)
+        {
             using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite)) doc.Save(file);
         }
 

@@ -122,14 +122,15 @@ namespace MineTia.Operation
                     case "GetAgentList":
                         if (iq.Type != IqType.result) break;
                         List<AgentStatus> agents = new List<AgentStatus>();
+                        // The colleagues of the agent logged in now: not himself (the tree and the tag codes list
+                        // him apart), nor those of an agent logged in before in this program.
                         Util.AgentAll.Clear();
+                        string myKey = Util.CheckIsWebJid(Util.MyUser.Jid.ToString());
                         foreach (AgentStatus agent in iq.SelectElements<AgentStatus>())
                         {
                             agents.Add(agent);
-                            // The colleagues of the agent logged in now: not himself (the tree and the tag codes list
-                            // him apart), nor those of an agent logged in before in this program.
-                            if (Util.CheckIsWebJid(agent.AgentJid.ToString()) != Util.CheckIsWebJid(Util.MyUser.Jid.ToString()))
-                                Util.AgentAll[Util.CheckIsWebJid(agent.AgentJid.ToString())] = agent;
+                            string key = Util.CheckIsWebJid(agent.AgentJid.ToString());
+                            if (key != myKey) Util.AgentAll[key] = agent;
                         }
                         m_Frm_Main.InittreeViewInstant(agents);
                         m_Frm_Main.m_PublicOperation.InitDisposeRequest();
