@@ -274,32 +274,37 @@ namespace Tests
         }
 
         [Fact]
-        public void APendingMailIsArchivedFromItsBoxInTheMailTree()
+        public void ACustomersMailFromTheServiceComesIntoThePendingBoxAndItsArchiveReachesTheService()
         {
             LogIn();
-            // A customer's mail handed to 1001 for handling, in his mail store.
             string subject = "待处理" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            new JALLEVIO.EmailControl.DealEmail().SaveEmail(new Model.Email
-            {
-                MailId = Guid.NewGuid().ToString(), EmailFrom = "customer@example.com", EmailTitle = subject,
-                EmailReceivedTime = DateTime.Now, MailBoxType = Model.EmailBoxType.Dealling, ExpireLimit = TimeSpan.FromHours(2)
-            }, null);
             Control mails = OpenView("navBarGroupMail");
             TreeView tree = Get<TreeView>(m_Main, "treeViewMail");
             DataGridView grid = Get<Control>(mails, "gdControleMails").Controls.OfType<DataGridView>().Single();
             Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((System.Data.DataRowView)r.DataBoundItem)["Subject"].ToString() == subject);
             tree.SelectedNode = tree.Nodes["NodeSendBox"];
             tree.SelectedNode = tree.Nodes["NodeClient"].Nodes["NodeMailDealingBox"];
+            // The service's mail service hands 1001 a customer's mail while he looks at 待处理邮件.
+            Service("mail " + AgsConnection.CurrentAgsConnection.MyJid.Bare + " customer@example.com " + subject + " 请回电话");
+            Assert.True(Pump(() => row() != null, 10000));
+            string id = ((System.Data.DataRowView)row().DataBoundItem)["id"].ToString();
 
             grid.CurrentCell = row().Cells[0];
             Raise(grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-            m_OnDialog = note => note.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text == "确定").PerformClick();
+            m_OnDialog = note =>
+            {
+                note.Controls.OfType<DevExpress.XtraEditors.MemoEdit>().Single().Text = "已回电";
+                note.Controls.OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text == "确定").PerformClick();
+            };
             ContextMenuStrip menu = Get<ContextMenuStrip>(mails, "popEmails");
             menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "归档").PerformClick();
             menu.Close();
             Assert.Null(row());
             tree.SelectedNode = tree.Nodes["NodeClient"].Nodes["NodeMailDealedBox"];
             Assert.NotNull(row());
+            // The archive reached the service, which keeps it.
+            string kept = Path.Combine(Environment.GetEnvironmentVariable("AGENT_STUBS_RUN") ?? "/tmp/agent-stubs", "service", "mail-archive");
+            Assert.True(Pump(() => File.Exists(kept) && File.ReadAllLines(kept).Any(l => l.StartsWith(id + "#") && l.EndsWith("#已回电")), 10000));
         }
 
         private TreeView ContactTree { get { return Get<TreeView>(m_Main, "treeViewLinkMen"); } }

@@ -74,7 +74,7 @@ static partial class ServiceHost
 
     static void Connect()
     {
-        string[] account = Accounts().First(a => a[0].Split('_').Length == 2 && char.IsDigit(a[0][0]));
+        string[] account = ServiceAccount();
         s_Xmpp = Login(account[0], account[1], "ServiceAdmin");
         s_Xmpp.OnLogin += delegate { Log("service logged in as " + account[0]); };
         s_Xmpp.OnMessage += OnMessage;
@@ -87,6 +87,9 @@ static partial class ServiceHost
     {
         return File.ReadAllLines(Path.Combine(s_Stubs, "xmpp", "accounts")).Select(l => l.Split(' '));
     }
+
+    /// <summary>The service account (company_platform) of stubs/xmpp/accounts.</summary>
+    static string[] ServiceAccount() { return Accounts().First(a => a[0].Split('_').Length == 2 && char.IsDigit(a[0][0])); }
 
     /// <summary>A connection (to open) whose FaqIqType requests reach the handlers.</summary>
     static XmppClientConnection Login(string user, string password, string resource)

@@ -248,6 +248,17 @@ namespace MineTia.Operation
                     FaqLocalDBHelper.Current.StoreObject(feedback);
                     m_Frm_Main.m_ComOperation.ComXDataControl.XDataControl.InitAll();
                 }
+                else if (type == "Mail" || type == "ForwardEmailToAgent")
+                {
+                    // 客户邮件: the mail service hands this agent a customer's mail, kept in 待处理邮件.
+                    Email mail = msg.SelectSingleElement<Email>();
+                    if (mail == null) return;
+                    mail.Remove();
+                    mail.MailBoxType = EmailBoxType.Dealling;
+                    m_Frm_Main.m_ComOperation.ComEmails.Emails.SaveEmail(mail);
+                    m_Frm_Main.m_ComOperation.ComEmails.Emails.ShowEmails(false);
+                    m_Frm_Main.InintEmailWindow(null);
+                }
                 else if (msg.HasAttribute("PM_SetNormalComeCallMode"))
                     m_Frm_Main.m_ComOperation.InitCallNormalManage();
                 else if (msg.SelectSingleElement("invite", true) != null || msg.SelectSingleElement("decline", true) != null)
