@@ -403,6 +403,33 @@ namespace Tests
         }
 
         [Fact]
+        public void TheLiveMonitoringListsAColleagueLoggingInAndDropsHimLoggingOut()
+        {
+            LogIn();
+            Assert.True(Pump(() => Colleague() != null, 10000));
+            Click(Get<BarItem>(m_Main, "b50002"));
+            SydeTix.Frm_Scrutiny window = Application.OpenForms.OfType<SydeTix.Frm_Scrutiny>().Single();
+            TreeView agents = Get<TreeView>(window, "treeAgentList");
+            try
+            {
+                // 1002 logs in, out and in again (the service's desk of 1002 may be on already).
+                using (ConnectColleague(new List<agsXMPP.Xml.Dom.Element>()))
+                    Assert.True(Pump(() => agents.Nodes.Find(m_Friend.Bare, true).Length == 1, 10000));
+                Assert.True(Pump(() => agents.Nodes.Find(m_Friend.Bare, true).Length == 0, 10000));
+                using (ConnectColleague(new List<agsXMPP.Xml.Dom.Element>()))
+                {
+                    Assert.True(Pump(() => agents.Nodes.Find(m_Friend.Bare, true).Length == 1, 10000));
+                    // Shown as he is (online, free).
+                    Assert.Equal(13, agents.Nodes.Find(m_Friend.Bare, true)[0].ImageIndex);
+                }
+            }
+            finally
+            {
+                window.Close();
+            }
+        }
+
+        [Fact]
         public void AColleagueIsAddedToTheContacts()
         {
             LogIn();

@@ -272,7 +272,14 @@ namespace MineTia.Operation
             bool colleague = user.IndexOf('_') > 0 && me.IndexOf('_') > 0 && user.Substring(user.IndexOf('_') + 1).ToLower() == me.Substring(me.IndexOf('_') + 1).ToLower();
             OnWindow(delegate
             {
+                // The live-monitoring window, while open, lists a colleague coming online and drops one going offline.
+                AgentStatus status = (AgentStatus)Util.AgentAll[Util.CheckIsWebJid(pres.From.ToString())];
+                bool was = status != null && status.PresenceType == PresenceType.available;
                 m_Frm_Main.m_PublicOperation.SetPresence(pres.Type, pres.Show, pres.From, m_Frm_Main.treeViewInstant, colleague ? 0 : 1);
+                if (m_Frm_Main.m_fs != null && status != null && status.Role != Role.Superviser && was != (pres.Type == PresenceType.available))
+                {
+                    if (was) m_Frm_Main.m_fs.RemoveTreeNode(status); else { status.ShowType = pres.Show; m_Frm_Main.m_fs.AddTreeNode(status); }
+                }
             });
         }
 
