@@ -430,6 +430,18 @@ namespace Tests
         }
 
         [Fact]
+        public void TheRequestRecordsListTheAgentsOwnSessions()
+        {
+            LogIn();
+            string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Raise(Get<DevExpress.XtraEditors.LabelControl>(PickRequest(visitor), "lbl_Response"), "OnClick", EventArgs.Empty);
+            string request = Pane(new Jid(visitor)).RequestId;
+            Click(Get<BarItem>(m_Main, "b500062"));
+            DevExpress.XtraGrid.Views.Grid.GridView sessions = Get<DevExpress.XtraGrid.Views.Grid.GridView>(Application.OpenForms.OfType<JALLEVIO.Chat.Frm_RequestRecord>().Single(), "gridView1");
+            Assert.Contains(Enumerable.Range(0, sessions.RowCount), i => sessions.GetDataRow(i).ItemArray.Contains(request));
+        }
+
+        [Fact]
         public void AColleagueIsAddedToTheContacts()
         {
             LogIn();

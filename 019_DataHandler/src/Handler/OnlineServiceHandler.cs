@@ -240,11 +240,12 @@ namespace DataHandler.Handler
             }
             try
             {
-                // Resolves the JID to an AgentID through the shared agent table; an unknown JID is
-                // logged and yields null without calling the service.
-                if (Util.AgentAll[agentJid] != null)
+                // Resolves the JID to an AgentID through the shared agent table (his colleagues), or
+                // the agent's own for his own JID; an unknown JID is logged and yields null without
+                // calling the service.
+                string agentId = Util.AgentAll[agentJid] != null ? ((AgentStatus)Util.AgentAll[agentJid]).AgentID : Util.MyUser != null && Util.MyUser.Jid.Bare == agentJid ? Util.MyUser.AgentID : null;
+                if (agentId != null)
                 {
-                    string agentId = ((AgentStatus)Util.AgentAll[agentJid]).AgentID;
                     // Only the AgentID, timestamp and key are signed; the date range and flag are
                     // sent unsigned.
                     string strMD5 = DataHandler.DataAssembly.GetStrMd5(agentId + timeStamp + key);
