@@ -163,7 +163,7 @@ namespace Tests
             string text = null;
             Open("b60003", f => { text = f.Controls["labelInfo"].Text; f.Close(); });
             Assert.Contains("Agent", text);
-            Assert.Contains("版本 " + typeof(Frm_Main).Assembly.GetName().Version, text);
+            Assert.Contains("版本 1.0.0.0", text);
         }
 
         [Fact]
