@@ -403,6 +403,45 @@ namespace Tests
         }
 
         [Fact]
+        public void TheLiveMonitoringListsAColleagueLoggingInAndDropsHimLoggingOut()
+        {
+            LogIn();
+            Assert.True(Pump(() => Colleague() != null, 10000));
+            Click(Get<BarItem>(m_Main, "b50002"));
+            SydeTix.Frm_Scrutiny window = Application.OpenForms.OfType<SydeTix.Frm_Scrutiny>().Single();
+            TreeView agents = Get<TreeView>(window, "treeAgentList");
+            try
+            {
+                // 1002 logs in, out and in again (the service's desk of 1002 may be on already).
+                using (ConnectColleague(new List<agsXMPP.Xml.Dom.Element>()))
+                    Assert.True(Pump(() => agents.Nodes.Find(m_Friend.Bare, true).Length == 1, 10000));
+                Assert.True(Pump(() => agents.Nodes.Find(m_Friend.Bare, true).Length == 0, 10000));
+                using (ConnectColleague(new List<agsXMPP.Xml.Dom.Element>()))
+                {
+                    Assert.True(Pump(() => agents.Nodes.Find(m_Friend.Bare, true).Length == 1, 10000));
+                    // Shown as he is (online, free).
+                    Assert.Equal(13, agents.Nodes.Find(m_Friend.Bare, true)[0].ImageIndex);
+                }
+            }
+            finally
+            {
+                window.Close();
+            }
+        }
+
+        [Fact]
+        public void TheRequestRecordsListTheAgentsOwnSessions()
+        {
+            LogIn();
+            string visitor = "800@localhost/" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Raise(Get<DevExpress.XtraEditors.LabelControl>(PickRequest(visitor), "lbl_Response"), "OnClick", EventArgs.Empty);
+            string request = Pane(new Jid(visitor)).RequestId;
+            Click(Get<BarItem>(m_Main, "b500062"));
+            DevExpress.XtraGrid.Views.Grid.GridView sessions = Get<DevExpress.XtraGrid.Views.Grid.GridView>(Application.OpenForms.OfType<JALLEVIO.Chat.Frm_RequestRecord>().Single(), "gridView1");
+            Assert.Contains(Enumerable.Range(0, sessions.RowCount), i => sessions.GetDataRow(i).ItemArray.Contains(request));
+        }
+
+        [Fact]
         public void AColleagueIsAddedToTheContacts()
         {
             LogIn();
