@@ -242,6 +242,47 @@ namespace Tests
         }
 
         [Fact]
+        public void AnAudioVideoRequestToAColleagueLearnsHisAnswer()
+        {
+            List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();
+            using (XmppClientConnectionScope colleague = ConnectColleague(got))
+            {
+                LogIn();
+                colleague.Latest(Colleague);
+                Tree.SelectedNode = Colleague();
+                Raise(Tree, "OnDoubleClick", EventArgs.Empty);
+                JALLEVIO.Chat.UcChatTool pane = Pane(colleague.Con.MyJID);
+                foreach (string answer in new[] { "AcceptVideo", "RefuseVideo" })
+                {
+                    // 操作 › 音视频 asks him; his program answers with a new IQ (ComHistoryRecordInfo), which the chat waits for.
+                    int asked;
+                    lock (got) asked = got.OfType<IQ>().Count(iq => iq.GetAttribute("FaqIqType") == "AudioDvRequest");
+                    Click(Get<BarItem>(m_Main, "b30006"));
+                    WaitFor<IQ>(got, iq => got.OfType<IQ>().Count(x => x.GetAttribute("FaqIqType") == "AudioDvRequest") == asked + 1);
+                    Assert.Contains("请稍候……", pane.DocumentText);
+                    IQ reply = new IQ(IqType.result) { To = AgsConnection.CurrentAgsConnection.MyJid };
+                    reply.GenerateId();
+                    reply.Attributes.Add("FaqIqType", answer);
+                    colleague.Con.Send(reply);
+                    if (answer == "RefuseVideo")
+                    {
+                        Assert.True(Pump(() => pane.DocumentText.Contains("对方拒绝了您的视频请求"), 10000));
+                        continue;
+                    }
+                    // Accepted: the A/V page opens at once, without 接受/拒绝; he stops it later.
+                    Control panel = null;
+                    Assert.True(Pump(() => pane.DocumentText.Contains("对方接受了您的视频请求") && (panel = Get<Control>(m_Main, "panelRight").Controls.OfType<NorvoVik.UserInfo.UserInfo_HistoryRecord>().FirstOrDefault()) != null && Get<Control>(panel, "pnlVAtime").Visible, 10000));
+                    Assert.False(Get<Control>(panel, "pnlVAbutton").Visible);
+                    IQ stop = new IQ(IqType.set) { To = AgsConnection.CurrentAgsConnection.MyJid };
+                    stop.GenerateId();
+                    stop.Attributes.Add("FaqIqType", "CancelVideo");
+                    colleague.Con.Send(stop);
+                    Assert.True(Pump(() => pane.DocumentText.Contains("对方停止了视频") && !Get<Control>(panel, "pnlVAtime").Visible, 10000));
+                }
+            }
+        }
+
+        [Fact]
         public void AColleaguesRoomInvitationIsShownAndAcceptedOrDeclined()
         {
             List<agsXMPP.Xml.Dom.Element> got = new List<agsXMPP.Xml.Dom.Element>();

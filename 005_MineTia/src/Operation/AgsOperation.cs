@@ -155,6 +155,21 @@ namespace MineTia.Operation
                         m_Frm_Main.m_ComOperation.ShowCom(ComType.HistoryRecordInfo);
                         m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.StartVideo_Audio(iq.From, "", "http://" + JALLEVIO.Login.ToolBox.GetAVServer() + "/" + iq.Value, true);
                         break;
+                    // The colleague's answer (a new IQ): accepted opens the requester's page at once (his query the other
+                    // way round), refused or stopped ends it; his chat is told.
+                    case "AcceptVideo":
+                        Util.IsAvOrRemotHelp = true;
+                        m_Frm_Main.m_ComOperation.ShowCom(ComType.HistoryRecordInfo);
+                        m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.StartVideo_Audio(iq.From, "", "http://" + JALLEVIO.Login.ToolBox.GetAVServer() + "/?me=" + AgsConnection.CurrentAgsConnection.UserName + "&you=" + iq.From.User, false);
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.ShowSuggestiveInfo("系统提示：对方接受了您的视频请求[" + Util.GetNowTime() + "]", iq.From + "");
+                        break;
+                    case "RefuseVideo":
+                    case "CancelVideo":
+                        Util.IsAvOrRemotHelp = false;
+                        Util.DelVAFRuser(iq.From + "");
+                        m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.StopVideo_Audio();
+                        m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.ShowSuggestiveInfo("系统提示：" + (type == "RefuseVideo" ? "对方拒绝了您的视频请求" : "对方停止了视频") + "[" + Util.GetNowTime() + "]", iq.From + "");
+                        break;
                     // 监控 of this agent: a supervisor lists the desk's sessions, watches one (its chat so far, then each
                     // line), stops, or takes one over (the request goes to him, AgentHistory).
                     case "GetAgentSession":
