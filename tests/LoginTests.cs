@@ -160,18 +160,11 @@ namespace Tests
         [Fact]
         public void TheWindowShowsItsButtonsAndProxyFieldsWhole()
         {
-            // Each lies inside every control that holds it, up to the window (none is cut off).
-            Action<Control[]> whole = controls =>
-            {
-                foreach (Control c in controls)
-                    for (Control holder = c.Parent; holder != null; holder = holder.Parent)
-                        Assert.True(holder.ClientRectangle.Contains(holder.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name + " cut off by " + holder.Name);
-            };
             Start();
-            whole(new[] { Get<Control>(m_Form, "btnOption"), Get<Control>(m_Form, "btnLogin") });
+            Whole(Get<Control>(m_Form, "btnOption"), Get<Control>(m_Form, "btnLogin"));
             Get<Button>(m_Form, "btnOption").PerformClick();
             UCAgencySet proxy = Get<UCAgencySet>(m_Form, "ucAgencySet");
-            whole(new[] { Get<Control>(proxy, "labProxyUserName"), Get<Control>(proxy, "txtProxyUserName"), Get<Control>(proxy, "labProxyDomain"), Get<Control>(proxy, "txtProxyDomain") });
+            Whole(Get<Control>(proxy, "labProxyUserName"), Get<Control>(proxy, "txtProxyUserName"), Get<Control>(proxy, "labProxyDomain"), Get<Control>(proxy, "txtProxyDomain"));
         }
 
         [Fact]

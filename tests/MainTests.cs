@@ -69,6 +69,22 @@ namespace Tests
             Assert.True(Pump(() => Colleague().ImageIndex == 13, 10000));
         }
 
+        [Fact]
+        public void TheDataPanelShowsAColleaguesDetailsAndTheHistorySearchWhole()
+        {
+            LogIn();
+            // His chat opened from his node shows his details in 其他信息, under the collapsed 知识库 and 企业公告.
+            TreeView tree = Get<TreeView>(m_Main, "treeViewInstant");
+            tree.SelectedNode = Colleague();
+            Raise(tree, "OnDoubleClick", EventArgs.Empty);
+            UserInfo_HistoryRecord panel = Get<Control>(m_Main, "panelRight").Controls.OfType<UserInfo_HistoryRecord>().Single();
+            Assert.True(Pump(() => Get<Control>(panel, "lblDepartmentVal").Text == "客服部", 10000));
+            Whole(new[] { "lblDepartmentCpt", "lblDepartmentVal", "lblDutyCpt", "lblskillcpt", "lblComment" }.Select(n => Get<Control>(panel, n)).ToArray());
+            Get<DevExpress.XtraTab.XtraTabControl>(panel, "tcUserInfo").SelectedTabPageIndex = 1;
+            Pump(() => false, 200);
+            Whole(new[] { "cmbPerson", "txtKey", "bntSearch", "btnSuperSearch", "bntFirst", "bntLast" }.Select(n => Get<Control>(panel, n)).ToArray());
+        }
+
         /// <summary>The colleague's program offers 1001 a file as TransferFile.SendSiIq (FaqIqType file) or TransferPic.SendPic (picture) does.</summary>
         private static SIIq Offer(XmppClientConnection colleague, string type, string sid, string name, long size)
         {

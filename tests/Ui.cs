@@ -29,6 +29,14 @@ namespace Tests
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
+        /// <summary>Each control lies inside every control that holds it, up to the window (none is cut off).</summary>
+        public static void Whole(params Control[] controls)
+        {
+            foreach (Control c in controls)
+                for (Control holder = c.Parent; holder != null; holder = holder.Parent)
+                    Assert.True(holder.ClientRectangle.Contains(holder.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name + " cut off by " + holder.Name);
+        }
+
         /// <summary>A login window lets go of the one connection, as the program's end does.</summary>
         public static void Release(JALLEVIO.Login.Frm_Login login)
         {

@@ -1293,6 +1293,7 @@ namespace MineTia
             this.navBarGroupInfo.Caption = "信息";
             this.navBarGroupInfo.Name = "navBarGroupInfo";
             this.navBarGroupInfo.ControlContainer = this.navBarGroupControlContainerInfo;
+            this.navBarGroupInfo.Expanded = true;
             this.navBarControlInfos.Groups.Add(this.navBarGroupInfo);
             this.navBarControlInfos.Name = "navBarControlInfos";
             this.navBarControlInfos.Dock = DockStyle.Right;

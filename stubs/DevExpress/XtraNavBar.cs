@@ -109,7 +109,8 @@ namespace DevExpress.XtraNavBar
     {
         internal readonly Button Header = new Button();
         private NavBarGroupControlContainer _container;
-        private bool _expanded = true;
+        /// <summary>Collapsed until expanded, as DevExpress's (a designer writes Expanded = true).</summary>
+        private bool _expanded;
 
         public NavBarGroup()
         {
