@@ -225,7 +225,7 @@ namespace Tests
             using (XmppClientConnectionScope colleague = ConnectColleague(got))
             {
                 LogIn();
-                foreach (string answer in new[] { "AcceptVideo", "RefuseVideo" })
+                foreach (string answer in new[] { "RefuseVideo", "AcceptVideo" })
                 {
                     // As the colleague's client asks (ComDisplayInstant: the page's query names both).
                     IQ request = new IQ(IqType.get) { To = AgsConnection.CurrentAgsConnection.MyJid, Value = "?me=" + XmppTests.User + "&you=" + XmppTests.Other };
@@ -235,6 +235,8 @@ namespace Tests
                     Control panel = null;
                     Assert.True(Pump(() => (panel = Get<Control>(m_Main, "panelRight").Controls.OfType<NorvoVik.UserInfo.UserInfo_HistoryRecord>().FirstOrDefault()) != null && Get<Control>(panel, "pnlVAbutton").Visible, 10000));
                     Assert.Equal("1002请求和您语音视频，您是否接受？", Get<Control>(panel, "lblRequest").Text);
+                    // Below the video page, in a pane that holds them (they can be clicked).
+                    Whole(Get<Control>(panel, "lblRequest"), Get<Control>(panel, "btnAccept"), Get<Control>(panel, "btnRefuse"));
                     Get<Button>(panel, answer == "AcceptVideo" ? "btnAccept" : "btnRefuse").PerformClick();
                     WaitFor<IQ>(got, iq => iq.GetAttribute("FaqIqType") == answer, 10000);
                 }

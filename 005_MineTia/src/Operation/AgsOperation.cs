@@ -151,7 +151,9 @@ namespace MineTia.Operation
                         break;
                     case "AudioDvRequest":
                         // 语音视频请求: the panel asks to accept or refuse; the page is the AV server's, with the request's query.
+                        // The right bar makes room for the page, as the window's restore does while a call is on.
                         if (iq.Type != IqType.get) break;
+                        m_Frm_Main.splitterControlB.SplitPosition = 367;
                         m_Frm_Main.m_ComOperation.ShowCom(ComType.HistoryRecordInfo);
                         m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.StartVideo_Audio(iq.From, "", "http://" + JALLEVIO.Login.ToolBox.GetAVServer() + "/" + iq.Value, true);
                         break;
@@ -159,6 +161,7 @@ namespace MineTia.Operation
                     // way round), refused or stopped ends it; his chat is told.
                     case "AcceptVideo":
                         Util.IsAvOrRemotHelp = true;
+                        m_Frm_Main.splitterControlB.SplitPosition = 367;
                         m_Frm_Main.m_ComOperation.ShowCom(ComType.HistoryRecordInfo);
                         m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.StartVideo_Audio(iq.From, "", "http://" + JALLEVIO.Login.ToolBox.GetAVServer() + "/?me=" + AgsConnection.CurrentAgsConnection.UserName + "&you=" + iq.From.User, false);
                         m_Frm_Main.m_ComOperation.ComDisplayInstant.UcDisPlayInstant.ShowSuggestiveInfo("系统提示：对方接受了您的视频请求[" + Util.GetNowTime() + "]", iq.From + "");

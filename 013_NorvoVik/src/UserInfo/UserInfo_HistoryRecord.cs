@@ -1783,6 +1783,9 @@ namespace NorvoVik.UserInfo
             this.exWBVideo.Visible = true;
             if (spCCMain.PanelVisibility != SplitPanelVisibility.Both)
                 spCCMain.PanelVisibility = SplitPanelVisibility.Both;
+            // The page and the request's question and buttons fit below the user's details.
+            if (spCCMain.Panel2.Height < exWBVideo.Height + pnlVAbutton.Height)
+                spCCMain.SplitterPosition -= exWBVideo.Height + pnlVAbutton.Height - spCCMain.Panel2.Height;
 
             if (m_IsInTrsFile)
             {
