@@ -99,6 +99,27 @@ namespace Tests
         }
 
         [Fact]
+        public void OneDefaultGroupHoldsTheFriendsWithoutAGroupAtEveryLogin()
+        {
+            // 1001 keeps no friends' groups yet, as a new user.
+            agsXMPP.protocol.iq.@private.PrivateIq none = new agsXMPP.protocol.iq.@private.PrivateIq(IqType.set);
+            none.Query.AddChild(new agsXMPP.Xml.Dom.Element("PrivateGroup", null, "PrivateGroup:" + XmppTests.User));
+            IQ answer = null;
+            m_Me.IqGrabber.SendIq(none, (s, iq, d) => answer = iq, null);
+            Assert.True(Pump(() => answer != null && answer.Type == IqType.result, 5000));
+            LogIn(true);
+            for (int login = 0; login < 2; login++)
+            {
+                if (login > 0) { LogOff(); LogIn(); }
+                // Once the groups the agent keeps are read (the first login saves the default group).
+                Assert.True(Pump(() => Get<Hashtable>(m_Main, "m_groups") != null, 10000));
+                TreeNode[] defaults = Tree.Nodes[1].Nodes.Cast<TreeNode>().Where(n => n.Text == "默认组").ToArray();
+                Assert.Single(defaults);
+                Assert.Same(defaults[0], Friend().Parent);
+            }
+        }
+
+        [Fact]
         public void AFriendsGroupIsRenamed()
         {
             LogIn();

@@ -208,6 +208,13 @@ namespace Tests
             Assert.True(Ui.Pump(() => (m_Main = Application.OpenForms.OfType<MineTia.Frm_Main>().FirstOrDefault(f => f.Visible)) != null && ready(), 40000));
         }
 
+        /// <summary>Logs off with the main window's menu: the login window comes back.</summary>
+        protected void LogOff()
+        {
+            Ui.Click(Ui.Get<DevExpress.XtraBars.BarItem>(m_Main, "popuLogon"));
+            Assert.True(Ui.Pump(() => m_Login.Visible, 10000));
+        }
+
         /// <summary>Staff 1002's node in the colleague tree (我的同事 / 客服部); null while he is not listed.</summary>
         protected TreeNode Colleague()
         {

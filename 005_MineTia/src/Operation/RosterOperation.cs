@@ -115,9 +115,9 @@ namespace MineTia.Operation
 
                 m_Frm_Main.treeViewInstant.BeginUpdate();
                 Hashtable htGroups = new Hashtable();
-                // This key is also the node Name, so contacts whose first child holds this value
-                // are found under this node.
-                string strKey = "MyGroup/DefaultGroup";
+                // This key is also the node Name: the default group InitFirendsTreeView made, which
+                // holds the friends without a group, so no second default group is added.
+                string strKey = "默认组";
                 htGroups.Add(strKey, "默认组");
                 // The default group is saved first so the next login finds a saved group.
                 m_RosterManager.SynchSavePrivateGroups(htGroups);
@@ -128,7 +128,7 @@ namespace MineTia.Operation
                 node.Text = "默认组";
                 node.ImageIndex = 17;
                 node.SelectedImageIndex = 17;
-                m_Frm_Main.treeViewInstant.Nodes[1].Nodes.Add(node);
+                if (!m_Frm_Main.treeViewInstant.Nodes[1].Nodes.ContainsKey(strKey)) m_Frm_Main.treeViewInstant.Nodes[1].Nodes.Add(node);
 
                 m_Frm_Main.treeViewInstant.EndUpdate();
             }

@@ -329,11 +329,11 @@ namespace MineTia.com
         }
 
         /// <summary>
-        /// Sends a subscription request with a fixed invitation text into MyGroup/DefaultGroup.
+        /// Sends a subscription request with a fixed invitation text into the default group (默认组).
         /// </summary>
         internal void _ucDisPlayInstant_addFriendEventArgs(string jid)//AddFriend
         {
-            m_Frm_Main.m_PresenceManager.Subcribe(new agsXMPP.Jid(jid), "为了更好的给您提供服务,请加我为好友!", XmppResourseType.Yun, "MyGroup/DefaultGroup");
+            m_Frm_Main.m_PresenceManager.Subcribe(new agsXMPP.Jid(jid), "为了更好的给您提供服务,请加我为好友!", XmppResourseType.Yun, "默认组");
         }
     }
 }
