@@ -99,6 +99,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AFriendsGroupAddedWithTheMenuIsThereAtTheNextLogin()
+        {
+            LogIn();
+            TreeNode group = AddGroup();
+            // The edit the dialog opens ends leaving the name it gave.
+            group.EndEdit(false);
+            LogOff();
+            LogIn();
+            Assert.True(Pump(() => Tree.Nodes[1].Nodes[group.Name] != null, 10000));
+            Assert.Equal(group.Text, Tree.Nodes[1].Nodes[group.Name].Text);
+        }
+
+        [Fact]
         public void OneDefaultGroupHoldsTheFriendsWithoutAGroupAtEveryLogin()
         {
             // 1001 keeps no friends' groups yet, as a new user.

@@ -362,6 +362,13 @@ namespace MineTia
             }
             // 17 is the image index used for group nodes.
             this.AddTreeNode(treeViewInstant, 1, groupname, 17);
+            // The group is saved as the dialog named it: the label edit that follows saves a
+            // changed name only.
+            if (m_groups != null)
+            {
+                m_groups[groupname] = groupname;
+                m_RosterOperation.m_RosterManager.AsynchSavePrivateGroups(m_groups);
+            }
         }
 
         private void treeViewInstant_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
