@@ -66,8 +66,7 @@ namespace Tests
 
         private void Relogin()
         {
-            Click(Get<BarItem>(m_Main, "popuLogon"));
-            Assert.True(Pump(() => m_Login.Visible, 10000));
+            LogOff();
             OpenMainWindow("1001", () => IxdaVia.Util.MyUser != null);
         }
 
@@ -261,6 +260,19 @@ namespace Tests
             Assert.True(Got("AWAY 20012"));
             Get<BarEditItem>(m_Main, "barEditItemState").EditValue = "空闲";
             Assert.True(Got("ONLINE 20012"));
+        }
+
+        [Fact]
+        public void QQAndSkypeBoundWhileFreeShowTheAgentOnline()
+        {
+            Assert.Equal("空闲", IxdaVia.Util.GetState(IxdaVia.Util.CruuStatus));
+            Other(20014);
+            Bind("20015");
+            // What the other number sees of it: online at its login, then the status its page sets.
+            Assert.True(Pump(() => { lock (m_Got) return m_Got.Count(l => l.EndsWith(" 20015")) == 2; }, 10000));
+            lock (m_Got) Assert.Equal("ONLINE 20015", m_Got.Last(l => l.EndsWith(" 20015")));
+            BindSkype();
+            Assert.Equal(TUserStatus.cusOnline, Skype().CurrentUserStatus);
         }
 
         private Skype Skype()

@@ -168,22 +168,22 @@ namespace MineTia.com
             qqUc.Dock = System.Windows.Forms.DockStyle.Fill;
             xPage.Controls.Add(qqUc);
             m_Frm_Main.xtraTabControlIM.TabPages.Add(xPage);
-            // Agent status codes map to QQ states: -1 hidden, 0 and 2 online, 3 away; any other
-            // code stays hidden.
+            // The agent's status maps to QQ states as PublicOperation.ChangStatus maps it: 离线
+            // hidden, 空闲 online, 离开 and 忙碌 away; any other stays hidden.
             QQStatus _qqState = QQStatus.HIDDEN;
-            switch ((int)Util.CruuStatus)
+            switch (Util.CruuStatus)
             {
-                case -1:
+                case ShowType.xa:
                     _qqState = QQStatus.HIDDEN;
                     break;
-                case 0:
+                case ShowType.NONE:
                     _qqState = QQStatus.ONLINE;
                     break;
-                case 3:
+                case ShowType.dnd:
                     _qqState = QQStatus.AWAY;
                     break;
-                case 2:
-                    _qqState = QQStatus.ONLINE;
+                case ShowType.away:
+                    _qqState = QQStatus.AWAY;
                     break;
 
             }

@@ -135,26 +135,26 @@ namespace MineTia.com
 
             // Any status not listed below keeps the default of Away.
             SkypeStatusType statusSet = SkypeStatusType.Away;
-            // Maps the agent's XMPP presence to Skype: offline and leave become Away, online stays
-            // Online, busy stays Busy.
-            switch((int)IxdaVia.Util.CruuStatus)
+            // Maps the agent's XMPP presence to Skype as PublicOperation.ChangStatus does: offline
+            // becomes Offline, online stays Online, leave becomes Away, busy becomes Busy (DND).
+            switch(IxdaVia.Util.CruuStatus)
             {
-                case -1:
-                    //EnumXmppRespose.Office
-                    statusSet = SkypeStatusType.Away;
+                case agsXMPP.protocol.client.ShowType.xa:
+                    //离线
+                    statusSet = SkypeStatusType.Offline;
                     break;
-                case 0:
-                    //EnumXmppRespose.Online
+                case agsXMPP.protocol.client.ShowType.NONE:
+                    //空闲
                     statusSet = SkypeStatusType.Online;
                     break;
 
-                case 3:
-                    //EnumXmppRespose.Busy
+                case agsXMPP.protocol.client.ShowType.dnd:
+                    //忙碌
                     statusSet = SkypeStatusType.Busy;
                     break;
 
-                case 2:
-                    //EnumXmppRespose.Leave
+                case agsXMPP.protocol.client.ShowType.away:
+                    //离开
                     statusSet = SkypeStatusType.Away;
                     break;
             }
