@@ -190,6 +190,36 @@ namespace Tests
         }
 
         [Fact]
+        public void ThreeBulletinsPublishedShowInThePanelWithTheirButtons()
+        {
+            Click(Get<BarItem>(m_Main, "b50010"));
+            SydeTix.Frm_Bulletin manager = Application.OpenForms.OfType<SydeTix.Frm_Bulletin>().Single();
+            for (int i = 1; i <= 3; i++)
+            {
+                m_OnDialog = f =>
+                {
+                    Get<Control>(f, "txtTopic").Text = "公告" + i + " " + m_Id;
+                    Get<Control>(f, "memoContent").Text = "内容" + i;
+                    Get<DevExpress.XtraEditors.SimpleButton>(f, "btnPub").PerformClick();
+                };
+                Get<DevExpress.XtraEditors.SimpleButton>(manager, "btnAdd").PerformClick();
+            }
+            Control panel = Get<Control>(m_Main, "panelRight").Controls.OfType<UserInfo_HistoryRecord>().Single();
+            Assert.True(Pump(() => Get<Control>(panel, "zemoEdit1").Text == "公告3 " + m_Id, 5000));
+            Assert.StartsWith("企业公告(1/", Get<NavBarGroup>(panel, "nbgCompanyBulletin").Caption);
+            // The topic, the content and the four buttons show in the bar, each over the bulletins' container.
+            Control bar = Get<Control>(panel, "nbgcKnowledge");
+            foreach (string name in new[] { "zemoEdit1", "txtBulletin", "btnFristBulletin", "btnPreBulletin", "btnNextBulletin", "btnLastBulletin" })
+            {
+                Control c = Get<Control>(panel, name);
+                System.Drawing.Point at = bar.PointToClient(c.PointToScreen(new System.Drawing.Point(c.Width / 2, c.Height / 2)));
+                Assert.True(bar.ClientRectangle.Contains(at) && bar.GetChildAtPoint(at, GetChildAtPointSkip.Invisible) == Get<Control>(panel, "nbgccontainBulletin"), name);
+            }
+            Get<DevExpress.XtraEditors.SimpleButton>(panel, "btnNextBulletin").PerformClick();
+            Assert.Equal("公告2 " + m_Id, Get<Control>(panel, "zemoEdit1").Text);
+        }
+
+        [Fact]
         public void ALinkDeletedInTheLinkEditorLeavesItsTree()
         {
             NormalWordGroup db = new NormalWordGroup();

@@ -250,6 +250,17 @@ namespace DevExpress.XtraNavBar
         public string ContentButtonHint { get; set; }
         public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
         public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>The groups are stacked in their order, each header over its container; the
+        /// containers take their height, the last one the rest of the bar.</summary>
+        public void EndInit()
+        {
+            foreach (NavBarGroup g in Groups)
+            {
+                g.Header.BringToFront();
+                if (g.ControlContainer == null) continue;
+                g.ControlContainer.BringToFront();
+                if (g != Groups[Groups.Count - 1]) g.ControlContainer.Dock = DockStyle.Top;
+            }
+        }
     }
 }
