@@ -394,13 +394,9 @@ namespace Tests
             Assert.Contains("内   容 :   请回电话" + id, Get<TextBox>(Get<IxdaVia.UserControl.ExWebBrowser>(detail, "webBrowser1"), "m_Text").Text.Replace('\u00a0', ' '));
         }
 
-        [Fact]
-        public void TheSmsAccountIsBoundFromTheSmsViewWhichShowsIt()
+        /// <summary>The SMS account 800/1001 bound with the SMS view's bind window.</summary>
+        private void BindSms()
         {
-            LogIn();
-            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupMessage"], "Header").PerformClick();
-            // As before any account was bound (an earlier test may have bound one).
-            foreach (string label in new[] { "lblSMSCID", "lblSMSUser", "lblSMSLeave" }) Get<Control>(m_Main, label).Text = "";
             Get<Button>(m_Main, "btnSetSMSBind").PerformClick();
             CyteVia.UI.frm_BindAccount bind = Application.OpenForms.OfType<CyteVia.UI.frm_BindAccount>().Single();
             Get<Control>(bind, "txtUnitId").Text = "800";
@@ -408,9 +404,44 @@ namespace Tests
             Get<Control>(bind, "txtPassword").Text = "123456";
             Get<DevExpress.XtraEditors.SimpleButton>(bind, "btnBind").PerformClick();
             bind.Close();
+        }
+
+        [Fact]
+        public void TheSmsAccountIsBoundFromTheSmsViewWhichShowsIt()
+        {
+            LogIn();
+            Get<Button>(Get<NavBarControl>(m_Main, "navBarControlNavigate").Groups["navBarGroupMessage"], "Header").PerformClick();
+            // As before any account was bound (an earlier test may have bound one).
+            foreach (string label in new[] { "lblSMSCID", "lblSMSUser", "lblSMSLeave" }) Get<Control>(m_Main, label).Text = "";
+            BindSms();
             Assert.Equal("800", Get<Control>(m_Main, "lblSMSCID").Text);
             Assert.Equal("1001", Get<Control>(m_Main, "lblSMSUser").Text);
             Assert.Equal(new CyteVia.Operation.MessageOperation().GetBalance(), Get<Control>(m_Main, "lblSMSLeave").Text);
+        }
+
+        [Fact]
+        public void ATimeTypedInTheTimedSmsIsWhatTheServiceKeeps()
+        {
+            LogIn();
+            Control sms = OpenView("navBarGroupMessage");
+            BindSms();
+            string text = "定时 " + Guid.NewGuid();
+            Get<Control>(sms, "memo_Telephone").Text = "13800000009;";
+            Get<Control>(sms, "txt_msg").Text = text;
+            Raise(Get<Control>(sms, "ck_SendTime"), "OnClick", EventArgs.Empty);
+            Get<DevExpress.XtraEditors.DateEdit>(sms, "date_time_SendDate").DateTime = DateTime.Today.AddDays(1);
+            // On the X display: a click on the hour, then 23, the right arrow, 30.
+            Control time = Get<Control>(sms, "date_time_SendTime");
+            System.Drawing.Point hour = time.PointToScreen(new System.Drawing.Point(6, time.Height / 2));
+            foreach (string keys in new[] { "mousemove " + hour.X + " " + hour.Y + " click 1", "type 23", "key Right", "type 30" })
+            {
+                Pump(() => false, 300);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", keys) { UseShellExecute = false }).WaitForExit(10000);
+            }
+            Pump(() => time.Text == "23:30:00", 3000);
+            Get<DevExpress.XtraEditors.SimpleButton>(sms, "but_Send").PerformClick();
+            Assert.Contains("保存成功", m_Dialogs.Last());
+            Assert.Equal(DateTime.Today.AddDays(1).AddHours(23).AddMinutes(30), DataHandler.DataAssembly.SendSSMSHandler.GetSMSSchedule("800", "1001", "123456").Single(s => s.Content == text).SendTime);
         }
 
         [Fact]

@@ -790,6 +790,14 @@ namespace DevExpress.XtraEditors
             base.OnValueChanged(e);
             EditValueChanged?.Invoke(this, e);
         }
+
+        /// <summary>A click focuses the editor, so that what is typed next goes to it (Mono's picker
+        /// takes the focus only in a window that has it already, such as a dialog).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
     }
 
     /// <summary>A number editor with up-down buttons (NumericUpDown); Properties set its step, range and decimals.</summary>
