@@ -445,6 +445,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AClickOnAColleaguesCheckBoxInTheConferenceInvitationTicksIt()
+        {
+            LogIn();
+            Connect(XmppTests.Other);
+            Click(Get<BarItem>(m_Main, "barButtonItemConference"));
+            JALLEVIO.Group.Frm_Conference conference = Application.OpenForms.OfType<JALLEVIO.Group.Frm_Conference>().Single();
+            Get<Control>(conference, "txtGroupId").Text = "t" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Raise(Get<Control>(conference, "btnNewChat"), "OnClick", EventArgs.Empty);
+            JALLEVIO.Group.Frm_Chat chat = null;
+            Assert.True(Pump(() => (chat = Application.OpenForms.OfType<JALLEVIO.Group.Frm_Chat>().FirstOrDefault()) != null, 10000));
+            Raise(Get<Control>(chat, "btnInvite"), "OnClick", EventArgs.Empty);
+            TreeView tree = Get<TreeView>(Application.OpenForms.OfType<JALLEVIO.Group.Frm_SendInvite>().Single(), "tlsUser");
+            TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Text.EndsWith("1002"));
+            // On the X display: a click on the node's check box, left of its text.
+            Pump(() => false, 300);
+            System.Drawing.Point box = tree.PointToScreen(new System.Drawing.Point(node.Bounds.Left - 8, node.Bounds.Top + node.Bounds.Height / 2));
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "mousemove " + box.X + " " + box.Y + " click 1") { UseShellExecute = false }).WaitForExit(10000);
+            Pump(() => false, 500);
+            Assert.True(node.Checked);
+        }
+
+        [Fact]
         public void TheStatusBoxAndTheTraySetThePresence()
         {
             LogIn();
