@@ -217,8 +217,7 @@ namespace Tests
         public void ListsTheGatewaysContactsInTheirGroupsAgainAtTheNextStart()
         {
             Contacts();
-            Click(Get<BarItem>(m_Main, "popuLogon"));
-            Assert.True(Pump(() => m_Login.Visible, 10000));
+            LogOff();
             OpenMainWindow("1001", () => List(IMtype.QQ) != null);
             Assert.Equal(new[] { "同学:甲", "默认组:乙" }, Tree(List(IMtype.QQ)).Nodes.Cast<TreeNode>()
                 .SelectMany(g => g.Nodes.Cast<TreeNode>().Select(n => g.Text + ":" + n.Text)).OrderBy(s => s, StringComparer.Ordinal).ToArray());

@@ -67,7 +67,7 @@ namespace Tests
             LogIn("1001");
             NavPaneState before = Get<NavBarControl>(m_Main, "navBarControlNavigate").OptionsNavPane.NavPaneState;
             // Alt+N, the service key of the personal settings, pressed on the X display.
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "key alt+n") { UseShellExecute = false }).WaitForExit(10000);
+            Xdotool("key alt+n");
             Assert.True(Pump(() => Get<NavBarControl>(m_Main, "navBarControlNavigate").OptionsNavPane.NavPaneState != before, 10000));
         }
 
@@ -80,8 +80,7 @@ namespace Tests
             Assert.True(XmlUpdate.SetXmlString(config, "DepartureTime", null, "1"));
             try
             {
-                Click(Get<BarItem>(m_Main, "popuLogon"));
-                Assert.True(Pump(() => m_Login.Visible, 10000));
+                LogOff();
                 LogIn("1001");
                 Assert.True(Pump(() => AgsConnection.CurrentAgsConnection.XmppCon.Show == ShowType.away, 75000));
                 Assert.Equal("离开", Get<BarEditItem>(m_Main, "barEditItemState").EditValue);

@@ -457,7 +457,7 @@ namespace Tests
             foreach (string keys in new[] { "mousemove " + hour.X + " " + hour.Y + " click 1", "type 23", "key Right", "type 30" })
             {
                 Pump(() => false, 300);
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", keys) { UseShellExecute = false }).WaitForExit(10000);
+                Xdotool(keys);
             }
             Pump(() => time.Text == "23:30:00", 3000);
             Get<DevExpress.XtraEditors.SimpleButton>(sms, "but_Send").PerformClick();
@@ -482,7 +482,7 @@ namespace Tests
             // On the X display: a click on the node's check box, left of its text.
             Pump(() => false, 300);
             System.Drawing.Point box = tree.PointToScreen(new System.Drawing.Point(node.Bounds.Left - 8, node.Bounds.Top + node.Bounds.Height / 2));
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", "mousemove " + box.X + " " + box.Y + " click 1") { UseShellExecute = false }).WaitForExit(10000);
+            Xdotool("mousemove " + box.X + " " + box.Y + " click 1");
             Pump(() => false, 500);
             Assert.True(node.Checked);
         }
@@ -541,8 +541,7 @@ namespace Tests
             string desk = AgsConnection.CurrentAgsConnection.MyJid.ToString();
             bool offline = false;
             Connect(XmppTests.Other).OnPresence += (s, p) => offline |= p.From.ToString() == desk && p.Type == PresenceType.unavailable;
-            Click(Get<BarItem>(m_Main, "popuLogon"));
-            Assert.True(Pump(() => m_Login.Visible, 10000));
+            LogOff();
             Assert.False(m_Main.Visible);
             Assert.True(Pump(() => offline, 10000));
 

@@ -37,6 +37,12 @@ namespace Tests
                     Assert.True(holder.ClientRectangle.Contains(holder.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))), c.Name + " cut off by " + holder.Name);
         }
 
+        /// <summary>Real input on the X display (xdotool's arguments), where raising a control's events would skip what X does.</summary>
+        public static void Xdotool(string args)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", args) { UseShellExecute = false }).WaitForExit(10000);
+        }
+
         /// <summary>A login window lets go of the one connection, as the program's end does.</summary>
         public static void Release(JALLEVIO.Login.Frm_Login login)
         {
