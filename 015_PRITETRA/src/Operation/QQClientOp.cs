@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading;
 using LumaQQ.NET;
 using LumaQQ.NET.Events;
 using LumaQQ.NET.Packets;
@@ -34,11 +35,14 @@ namespace PRITETRA.Operation
         {
             m_qq = qq;
             m_client = new QQClient(new QQUser(int.Parse(qq), pwd));
-            m_client.LoginSuccessed += m_client_LoginSuccessed;
-            m_client.LoginFailed += m_client_LoginFailed;
-            m_client.ReceiveNormalIM += m_client_ReceiveNormalIM;
-            m_client.FriendChangeStatus += m_client_FriendChangeStatus;
-            m_client.FriendManager.GetUserInfoSuccessed += FriendManager_GetUserInfoSuccessed;
+            // The client's events come on the QQ network's thread; their handlers touch the windows,
+            // so they are handed to the thread that logs the account in (the window's), in order.
+            SynchronizationContext ui = SynchronizationContext.Current ?? new SynchronizationContext();
+            m_client.LoginSuccessed += (s, e) => ui.Post(_ => m_client_LoginSuccessed(s, e), null);
+            m_client.LoginFailed += (s, e) => ui.Post(_ => m_client_LoginFailed(s, e), null);
+            m_client.ReceiveNormalIM += (s, e) => ui.Post(_ => m_client_ReceiveNormalIM(s, e), null);
+            m_client.FriendChangeStatus += (s, e) => ui.Post(_ => m_client_FriendChangeStatus(s, e), null);
+            m_client.FriendManager.GetUserInfoSuccessed += (s, e) => ui.Post(_ => FriendManager_GetUserInfoSuccessed(s, e), null);
         }
 
         internal void Login()

@@ -12,15 +12,14 @@ namespace PRITETRA.UserControl
     public class QQUc : System.Windows.Forms.UserControl
     {
         private ListBox lstFriend;
-        /// <summary>好友的上线状态, set from the QQ network's thread</summary>
+        /// <summary>好友的上线状态</summary>
         private SortedDictionary<string, bool> m_friends = new SortedDictionary<string, bool>();
 
         /// <summary>双击好友: a chat with him is started</summary>
         internal event StartMessageHandler onStartMessage;
 
         /// <summary>
-        /// Made on the QQ network's thread: its controls are made with its window, on the window's
-        /// thread (Mono's drawing is not safe on two threads at once).
+        /// Made when the account has logged in: its controls are made with its window.
         /// </summary>
         public QQUc(QQClient client)
         {
