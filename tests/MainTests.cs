@@ -541,6 +541,8 @@ namespace Tests
             string desk = AgsConnection.CurrentAgsConnection.MyJid.ToString();
             bool offline = false;
             Connect(XmppTests.Other).OnPresence += (s, p) => offline |= p.From.ToString() == desk && p.Type == PresenceType.unavailable;
+            // Once the agent sees him online, the server holds the colleague as available.
+            Assert.True(Pump(() => Colleague().ImageIndex == 13, 10000));
             LogOff();
             Assert.False(m_Main.Visible);
             Assert.True(Pump(() => offline, 10000));
