@@ -381,8 +381,7 @@ namespace Tests
 
                 Tree.SelectedNode = Colleague();
                 Click(Get<BarItem>(m_Main, "PopuForwardUser"));
-                IQ forward = null;
-                Assert.True(Pump(() => { lock (got) forward = got.OfType<IQ>().FirstOrDefault(iq => iq.GetAttribute("FaqIqType") == "AgentForward"); return forward != null; }, 10000));
+                IQ forward = WaitFor<IQ>(got, iq => iq.GetAttribute("FaqIqType") == "AgentForward", 10000);
                 Assert.Equal(visitor, forward.GetAttribute("userJid"));
                 Assert.False(string.IsNullOrEmpty(forward.GetAttribute("requestId")));
             }
@@ -560,7 +559,7 @@ namespace Tests
                 SydeTix.Frm_multiInfo form = Application.OpenForms.OfType<SydeTix.Frm_multiInfo>().Single();
                 Get<TextBox>(form, "txtMsg").Text = text;
                 Get<Button>(form, "btnSend").PerformClick();
-                Assert.True(Pump(() => { lock (got) return got.OfType<agsXMPP.protocol.client.Message>().Any(m => m.Body == text); }, 10000));
+                WaitFor<agsXMPP.protocol.client.Message>(got, m => m.Body == text, 10000);
             }
         }
     
