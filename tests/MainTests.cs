@@ -540,9 +540,10 @@ namespace Tests
             // The colleague sees the agent's desk go offline.
             string desk = AgsConnection.CurrentAgsConnection.MyJid.ToString();
             bool offline = false;
-            Connect(XmppTests.Other).OnPresence += (s, p) => offline |= p.From.ToString() == desk && p.Type == PresenceType.unavailable;
-            // Once the agent sees him online, the server holds the colleague as available.
-            Assert.True(Pump(() => Colleague().ImageIndex == 13, 10000));
+            XmppClientConnection colleague = Connect(XmppTests.Other);
+            colleague.OnPresence += (s, p) => offline |= p.From.ToString() == desk && p.Type == PresenceType.unavailable;
+            // Once his node holds this connection's address, the server holds it as available (an earlier one may still be ending).
+            Assert.True(Pump(() => colleague.MyJID.Equals(Colleague().Tag as Jid, new agsXMPP.Collections.FullJidComparer()), 10000));
             LogOff();
             Assert.False(m_Main.Visible);
             Assert.True(Pump(() => offline, 10000));
