@@ -70,6 +70,31 @@ namespace Tests
         }
 
         [Fact]
+        public void AMessagesSoundAndTheSoundSettingsTryOutPlayWithoutAFault()
+        {
+            LogIn();
+            string log = Path.Combine(Util.AppPath, "Log", "warning.log");
+            int logged = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+            // A colleague's message, 启用声音 ticked as at the start: its sound (ToolBox.Play) logs a fault to play.
+            XmppClientConnection colleague = Connect(XmppTests.Other);
+            string text = "hello" + Guid.NewGuid().ToString("N");
+            colleague.Send(new agsXMPP.protocol.client.Message(AgsConnection.CurrentAgsConnection.MyJid, MessageType.chat, text));
+            Assert.True(Pump(() => Pane(colleague.MyJID) != null && Pane(colleague.MyJID).DocumentText.Contains(text), 10000));
+            Assert.DoesNotContain((File.Exists(log) ? File.ReadAllLines(log) : new string[0]).Skip(logged), l => l.Contains("播放失败"));
+            // 设置 › 首选项 › 常规, its 声音设置 page: 试听 of 系统消息.
+            Exception fault = null;
+            m_OnDialog = f =>
+            {
+                Get<DevExpress.XtraTab.XtraTabControl>(f, "xtraTabControlSystemConfig").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(f, "xtraTabPageSound");
+                fault = Record.Exception(() => Raise(Get<Control>(f, "pictureSystem"), "OnClick", EventArgs.Empty));
+                f.Close();
+            };
+            Click(Get<BarItem>(m_Main, "b400021"));
+            Assert.Null(m_OnDialog);
+            Assert.Null(fault);
+        }
+
+        [Fact]
         public void TheDataPanelShowsAColleaguesDetailsAndTheHistorySearchWhole()
         {
             LogIn();

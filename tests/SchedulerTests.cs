@@ -202,8 +202,8 @@ namespace Tests
             Assert.True(Pump(() => Application.OpenForms.OfType<RemindersForm>().Any(), 5000));
             RemindersForm reminder = Application.OpenForms.OfType<RemindersForm>().Single();
             Assert.Equal("Call customer E", ((ReminderAlertNotification)reminder.Controls.OfType<ListBox>().Single().Items[0]).ActualAppointment.Subject);
-            // Mono has no winmm: the sound call fails there, and the reminder handler logs the failure.
-            Assert.Contains(File.ReadAllLines(log).Skip(logged), l => l.Contains("winmm"));
+            // The voice alarm's sound ends without a fault, which the reminder handler would log.
+            Assert.DoesNotContain((File.Exists(log) ? File.ReadAllLines(log) : new string[0]).Skip(logged), l => l.Contains("出错"));
             reminder.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "Dismiss").PerformClick();
             Assert.False(reminder.Visible);
             TaskList again = new TaskList();
