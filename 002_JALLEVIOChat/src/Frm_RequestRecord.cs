@@ -470,7 +470,10 @@ namespace JALLEVIO.Chat
             int pageIndex = 1;
             if (type == PageMoveType.Jump)
             {
-                pageIndex = int.Parse(this.cmbPageIndex.Text);
+                if (!int.TryParse(this.cmbPageIndex.Text, out pageIndex))
+                {
+                    return;
+                }
             }
             else
             {
@@ -478,7 +481,10 @@ namespace JALLEVIO.Chat
                 {
                     return;
                 }
-                pageIndex = int.Parse(this.cmbPageIndex.Text);
+                if (!int.TryParse(this.cmbPageIndex.Text, out pageIndex))
+                {
+                    return;
+                }
                 if (type == PageMoveType.First)
                 {
                     pageIndex = 1;
