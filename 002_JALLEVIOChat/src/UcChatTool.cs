@@ -1224,7 +1224,7 @@ namespace JALLEVIO.Chat
 			if (msg.Body.Contains(REPLACEPICCODE))
 			{
 				string text4 = Util.AppPath;
-				string value = ((agsXMPP.Xml.Dom.Node)msg).Value;
+				string value = StringToHTMLString((((agsXMPP.Xml.Dom.Node)msg).Value ?? "").Replace("\\", "_").Replace("/", "_"));
 				string text5 = "<img id=" + value + " src='" + text4 + "loading.gif'>";
 				string text6 = "<img id=" + value + " src='" + Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + "\\cutPic\\" + value + "'>";
 				_documentText = _documentText + "<font color=blue face=宋体 size=2>" + text2 + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + ((msg.GetAttribute("sendTime") == null) ? DateTime.Now.ToString("yyyy'-'MM'-'dd' 'HH':'mm':'ss") : msg.GetAttribute("sendTime")) + "</font><br>&nbsp;&nbsp;&nbsp;&nbsp;" + text5 + "<br><!---->";
@@ -1574,6 +1574,10 @@ namespace JALLEVIO.Chat
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				Util.onChangTS -= new EventHandler(Util_onChangTS);
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
