@@ -316,7 +316,8 @@ namespace JALLEVIO.Group
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.btnNewChat_Click(sender, e);
+                if (this.btnNewChat.Enabled)
+                    this.btnNewChat_Click(sender, e);
                 e.SuppressKeyPress = true;
             }
         }
@@ -383,7 +384,8 @@ namespace JALLEVIO.Group
         //会议列表双击进入会议室
         private void lvGroups_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            this.btnJoinChat_Click(null, null);
+            if (this.btnJoinChat.Enabled)
+                this.btnJoinChat_Click(null, null);
         }
 
         //定时刷新会议列表
