@@ -272,7 +272,7 @@ namespace JALLEVIO.Group
         //选中父节点则子节点都选中
         private void tlsUser_Click(object sender, EventArgs e)
         {
-            TreeNode tn = tlsUser.SelectedNode;
+            TreeNode tn = tlsUser.GetNodeAt(tlsUser.PointToClient(Control.MousePosition));
             // A node tagged "" is a department. Checking or unchecking it copies that state to all
             // its direct children.
             if (tn != null && tn.Tag.ToString().Equals(""))
