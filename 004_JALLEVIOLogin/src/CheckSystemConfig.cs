@@ -47,9 +47,9 @@ namespace JALLEVIO.Login
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(Application.StartupPath + "\\EPR.Data");
-                // Takes the children of the first node in the document, so a leading XML
-                // declaration or comment would become that node.
-                XmlNodeList modelList = doc.ChildNodes[0].ChildNodes;
+                // Takes the children of the document's root element, so a leading XML
+                // declaration or comment is skipped.
+                XmlNodeList modelList = doc.DocumentElement.ChildNodes;
 
                 if (modelList == null || modelList.Count <= 0)
                 {
@@ -77,7 +77,7 @@ namespace JALLEVIO.Login
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(Application.StartupPath + "\\EP.Data");
-                XmlNodeList modelList = doc.ChildNodes[0].ChildNodes;
+                XmlNodeList modelList = doc.DocumentElement.ChildNodes;
 
                 if (modelList == null || modelList.Count <= 0)
                 {
