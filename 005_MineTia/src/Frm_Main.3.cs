@@ -291,9 +291,8 @@ namespace MineTia
                             this.PopuDelFread.Enabled = false;
                             this.PopuForwardUser.Enabled = true;
                             Agent myUser = (Agent)Util.MyUser;
-                            // The agent status is looked up by the node's JID. If it is not found,
-                            // the casts and reads below throw on null, even though the supervise
-                            // check guards against it.
+                            // The agent status is looked up by the node's JID. When it is not found,
+                            // the mail and mobile items are disabled.
                             AgentStatus agent = (AgentStatus)Util.AgentAll[Util.CheckIsWebJid(theNode.Tag.ToString())];
                             // Supervise is shown only to a monitor, and only for an agent who is
                             // online and is not a monitor.
@@ -313,7 +312,7 @@ namespace MineTia
                                 }
                             }
 
-                            if (((AgentStatus)agent).Email != null && !((AgentStatus)agent).Email.Equals(""))
+                            if (agent != null && ((AgentStatus)agent).Email != null && !((AgentStatus)agent).Email.Equals(""))
                             {
                                 popuSendEmail.Enabled = true;
                                 popuSendEmail.Tag = ((AgentStatus)agent).Email;
@@ -324,7 +323,7 @@ namespace MineTia
                                 popuSendEmail.Enabled = false;
                             }
 
-                            if (((AgentStatus)agent).Mobile != null && !((AgentStatus)agent).Mobile.Equals(""))
+                            if (agent != null && ((AgentStatus)agent).Mobile != null && !((AgentStatus)agent).Mobile.Equals(""))
                             {
                                 popuMobile.Enabled = true;
                                 popuMobile.Tag = ((AgentStatus)agent).Mobile;
@@ -430,9 +429,10 @@ namespace MineTia
                 else
                 {
                     treeView.SelectedNode.Text = treeView.SelectedNode.Text;
-                    // The group key is set to the current text so that AfterLabelEdit can use Name
-                    // as the key for m_groups. This applies only to groups under root index 1.
-                    if (getNode.Level == 1 && getNode.Parent.Index == 1)//权限组
+                    // The group key is set to the current text, while it has no m_groups entry yet,
+                    // so that AfterLabelEdit can use Name as the key for m_groups. This applies
+                    // only to groups under root index 1.
+                    if (getNode.Level == 1 && getNode.Parent.Index == 1 && (m_groups == null || !m_groups.ContainsKey(getNode.Name)))//权限组
                     {
                         treeView.SelectedNode.Name = treeView.SelectedNode.Text;
                     }

@@ -253,7 +253,9 @@ namespace MineTia
                 //坐席
                 if (m_SelectNode.Parent.Parent.Name.Equals("TreeNodeWork"))
                 {
-                    string AgentID = ((AgentStatus)Util.AgentAll[((Jid)m_SelectNode.Tag).Bare]).AgentID;
+                    AgentStatus status = (AgentStatus)Util.AgentAll[((Jid)m_SelectNode.Tag).Bare];
+                    if (status == null) return;
+                    string AgentID = status.AgentID;
                     ModEmployee employee = DataAssembly.ServersHandler.GetOneEmployeeInfo(AgentID);
                     // If the employee record cannot be fetched, nothing is added and no message is
                     // shown.
