@@ -957,7 +957,7 @@ namespace MineTia
         private void barButtonItemDelFread_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             TreeNode node = treeViewInstant.SelectedNode;
-            if (node == null) return;
+            if (node == null || node.Tag == null) return;
 
             if (MessageBox.Show("确定要删除好友[" + node.Text + "]吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
