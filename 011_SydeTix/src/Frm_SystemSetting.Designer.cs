@@ -2097,7 +2097,7 @@ namespace SydeTix
         /// </summary>
         private void InitKBS()
         {
-            if (JALLEVIO.Login.XmlUpdate.GetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "IsAutoLoginKBS", null, false).Equals("1"))
+            if ("1".Equals(JALLEVIO.Login.XmlUpdate.GetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "IsAutoLoginKBS", null, false)))
             {
                 radioButtonOpen.Checked = true;
             }

@@ -316,7 +316,7 @@ namespace MineTia.Operation
                 currId = groupID;
             }
             TreeNode tn = new TreeNode();
-            tn.Name = pres.From.ToString();
+            tn.Name = Util.CheckIsWebJid(pres.From.ToString());
             tn.Text = nickName;
             tn.Tag = pres.From;
             // 图标变化(在线、离线、忙碌....)
@@ -609,7 +609,7 @@ namespace MineTia.Operation
              }
             UseFaq(strFaqlibstatus);//是否启用KBS
             //是否随登陆启动KBS
-            if (JALLEVIO.Login.XmlUpdate.GetXmlString(Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + "\\PersonalConfig.Data", "IsAutoLoginKBS", null, false).Equals("1"))
+            if ("1".Equals(JALLEVIO.Login.XmlUpdate.GetXmlString(Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + "\\PersonalConfig.Data", "IsAutoLoginKBS", null, false)))
             {
                 StartManagerKBS();
             }            
