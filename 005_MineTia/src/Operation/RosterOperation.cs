@@ -195,7 +195,8 @@ namespace MineTia.Operation
                             {
                                 string name = item.Name != null ? item.Name : item.Jid.User;
 
-                                TreeNode node = m_Frm_Main.treeViewInstant.Nodes[1].Nodes[((Element)item.FirstChild).Value].Nodes.Add(Util.CheckIsWebJid(item.Jid.ToString()), name);
+                                TreeNode groupNode = m_Frm_Main.treeViewInstant.Nodes[1].Nodes[((Element)item.FirstChild).Value];
+                                TreeNode node = (groupNode ?? m_Frm_Main.treeViewInstant.Nodes[1].Nodes[0]).Nodes.Add(Util.CheckIsWebJid(item.Jid.ToString()), name);
                                 node.ImageIndex = 16;
                                 node.SelectedImageIndex = 16;
                                 node.ForeColor = Color.DarkGray;
@@ -321,7 +322,8 @@ namespace MineTia.Operation
                 return;
             }
 
-            DataHandler.ServerWeb.ModEmployee tempAgent = DataHandler.DataAssembly.ServersHandler.GetOneEmployeeInfoByJID(Util.CheckIsWebJid(m_Frm_Main.m_userJid.ToString()));
+            string requestedJid = Util.CheckIsWebJid(m_Frm_Main.m_userJid.ToString());
+            DataHandler.ServerWeb.ModEmployee tempAgent = DataHandler.DataAssembly.ServersHandler.GetOneEmployeeInfoByJID(requestedJid);
             Model.DeptEntity dept = new DeptEntity();
 
             // A null result means the JID is not an employee, and nothing is shown or cached.
@@ -369,11 +371,12 @@ namespace MineTia.Operation
                 agent.IpPhone = tempAgent.Ipphone;
                 agent.BusinessTelSub = tempAgent.PhoneExt;
 
-                if (!dicChatAgentList.ContainsKey(Util.CheckIsWebJid(m_Frm_Main.m_userJid.ToString())))
+                if (!dicChatAgentList.ContainsKey(requestedJid))
                 {
-                    dicChatAgentList.Add(Util.CheckIsWebJid(m_Frm_Main.m_userJid.ToString()), agent);
+                    dicChatAgentList.Add(requestedJid, agent);
                 }
-                m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.ShowUserInfo(agent);
+                if (requestedJid == Util.CheckIsWebJid(m_Frm_Main.m_userJid.ToString()))
+                    m_Frm_Main.m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.ShowUserInfo(agent);
                 // Stored copies with the same normalized JID are deleted before storing, so the
                 // local store keeps one record per agent.
                 FaqLocalDBHelper.AccountManager.DeleteObjects<Agent>(
