@@ -501,7 +501,7 @@ namespace MineTia.UserControl {
             string result = string.Empty ;
             foreach (TreeNode childNode in node.Nodes)
             {
-                if (childNode.Text.Equals(SearchContent))
+                if (childNode.Text.Equals(SearchContent) && childNode.ImageIndex == 3)
                 {
                     if (oftenType == Model.OftenType.Ot_Phrase)
                     {
