@@ -367,6 +367,11 @@ namespace IxdaVia
                         // stream before any data is written.
                         if (used != null && used.Equals(new Jid(PROXY), new FullJidComparer()))
                         {
+                            if (_p2pSocks5Socket != null)
+                            {
+                                try { _p2pSocks5Socket.Disconnect(); }
+                                catch { }
+                            }
                             _p2pSocks5Socket = new FaqJEP65Socket();
                             _p2pSocks5Socket.Address = PROXY;
                             _p2pSocks5Socket.Port = 7777;
