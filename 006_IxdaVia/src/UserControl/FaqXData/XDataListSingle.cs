@@ -85,8 +85,11 @@ namespace IxdaVia.UserControl.FaqXData
             get
             {
                 XDataListItem item = (XDataListItem)this.comboBox.SelectedItem;
-                // Assumes an item is selected. SelectedItem is null when the list is empty or
-                // nothing has been chosen yet.
+                // SelectedItem is null when the list is empty or nothing has been chosen yet.
+                if (item == null)
+                {
+                    return null;
+                }
                 return item.Value;
             }
             set
