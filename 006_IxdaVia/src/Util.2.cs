@@ -747,7 +747,11 @@ namespace IxdaVia
         {
             MemoryStream ms = new MemoryStream(buffer);
             ms.Position = 0;
-            Image img = Image.FromStream(ms);
+            Image img;
+            using (Image src = Image.FromStream(ms))
+            {
+                img = new Bitmap(src);
+            }
             ms.Close();
             return img;
         }
@@ -766,7 +770,10 @@ namespace IxdaVia
         {
             FileInfo first = new FileInfo(fielName);
             byte[] mybyte = new byte[first.Length];
-            first.OpenRead().Read(mybyte, 0, (int)(first.Length));
+            using (FileStream fs = first.OpenRead())
+            {
+                fs.Read(mybyte, 0, (int)(first.Length));
+            }
             return mybyte;
         }
         #endregion
