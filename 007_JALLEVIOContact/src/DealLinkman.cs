@@ -166,8 +166,9 @@ namespace JALLEVIO.Contact
                     constraint_limitEmail_1.And(constraint).And(constraint_1).And(constraint_limitEmail);
 
                     allLinkman = FaqLocalDBHelper.Current.RetrieveObject<LinkmanInfo>(condition);
-                    foreach (LinkmanInfo linkman in allLinkman)
+                    for (int i = allLinkman.Count - 1; i >= 0; i--)
                     {
+                        LinkmanInfo linkman = (LinkmanInfo)allLinkman[i];
                         bool ifContains = false;
                         foreach (System.Collections.DictionaryEntry ht_entry in linkman.Emails)
                         {
@@ -1140,9 +1141,9 @@ namespace JALLEVIO.Contact
             {
                 IQuery condition = FaqLocalDBHelper.Current.Query;
                 IConstraint constraint = condition.Descend("m_jid").Constrain(null).Not();
-                // The m_jid field is constrained by the lkid string, and the first match is
+                // The m_id field is constrained by the lkid string, and the first match is
                 // returned. No match gives null.
-                condition.Descend("m_jid").Constrain(lkid).And(constraint);
+                condition.Descend("m_id").Constrain(lkid).And(constraint);
                 IObjectSet lkList = FaqLocalDBHelper.Current.RetrieveObject<LinkmanInfo>(condition);
                 if (lkList.Count > 0)
                 {
@@ -1310,7 +1311,7 @@ namespace JALLEVIO.Contact
                 IQuery condition = FaqLocalDBHelper.Current.Query;
                 // The result is taken as the whole contact list, and every count below is worked
                 // out in memory from it.
-                condition.Descend("").Constrain("m_id").Not();
+                condition.Descend("m_id").Constrain("").Not();
                 IObjectSet lkList = FaqLocalDBHelper.Current.RetrieveObject<LinkmanInfo>(condition);
                 // The result maps each group id to a count. The fixed captions count by content,
                 // not by Groupid, so one contact can be counted under several entries. Group ids
