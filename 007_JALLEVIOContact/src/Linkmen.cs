@@ -402,7 +402,11 @@ namespace JALLEVIO.Contact
                     {
                         // The carousel view deletes only the focused contact, even though the view
                         // allows multi-select.
-                        DeleteFromDB(this.m_CurrentLinkmanId, layoutVLinkman.FocusedRowHandle, "LayoutView");
+                        DataRow ldr = this.layoutVLinkman.GetDataRow(layoutVLinkman.FocusedRowHandle);
+                        if (ldr != null)
+                        {
+                            DeleteFromDB(ldr[0].ToString(), layoutVLinkman.FocusedRowHandle, "LayoutView");
+                        }
                         ResetDataRow("LayoutView", layoutVLinkman.FocusedRowHandle);
                     }
                 }
@@ -1017,8 +1021,9 @@ namespace JALLEVIO.Contact
         private void popmenu(MouseEventArgs e)
         {
             // Only the right button opens the menu. When the list is empty, only the items tagged
-            // "addlinkman" are shown and the move submenu is hidden. Nothing in this method makes
-            // those items visible again.
+            // "addlinkman" are shown and the move submenu is hidden. When the list has rows, the update
+            // and delete items and the move submenu are shown again; the chat and email items stay
+            // as IIfEnableMenu set them.
             if (e.Button == MouseButtons.Right)
             {
                 try
@@ -1040,6 +1045,12 @@ namespace JALLEVIO.Contact
                             }
                         }
                         this.barSubMove.Visibility = BarItemVisibility.Never;
+                    }
+                    else
+                    {
+                        this.barButtonItem7.Visibility = BarItemVisibility.Always;
+                        this.barButtonItem9.Visibility = BarItemVisibility.Always;
+                        this.barSubMove.Visibility = BarItemVisibility.Always;
                     }
 
                     Point p = new Point();
