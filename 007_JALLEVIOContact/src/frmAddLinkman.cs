@@ -273,8 +273,8 @@ namespace JALLEVIO.Contact
                         foreach (ImageComboBoxItem iItem in cmbGroup.Properties.Items)
                         {
                             // Picks "我的客户" as the default group when it is present. Otherwise no
-                            // item is selected and PrepareToSave's cast of SelectedItem finds
-                            // null, so its catch logs the error.
+                            // item is selected and CheckLinkmanInfo asks for a group before
+                            // saving.
                             if (iItem.Description == "我的客户")
                             {
                                 cmbGroup.SelectedItem = iItem;
@@ -500,9 +500,9 @@ namespace JALLEVIO.Contact
 				MessageBox.Show("信息不完整，姓名不能为空！");
 				return;
 			}
-			this.CheckLinkmanInfo();
-            // Closes whatever CheckLinkmanInfo returned, including after a failed address check.
-            this.Close();
+            // Closes only when CheckLinkmanInfo succeeds, so a failed check keeps the typed data.
+			if (this.CheckLinkmanInfo())
+                this.Close();
         }
 		
 		private bool CheckLinkmanInfo()
@@ -533,6 +533,12 @@ namespace JALLEVIO.Contact
             // into the Emails table before PrepareToSave copies the fields. The handler does not
             // use its sender or event arguments, so passing null is fine here.
             txtemail_Leave(null, null);
+            if (cmbGroup.SelectedItem == null)
+            {
+                MessageBox.Show("请选择联系人组！");
+                cmbGroup.Focus();
+                return false;
+            }
 
             // PrepareToSave must run before the existence check and save below, because it assigns
             // a new Guid when m_LinkmanId is empty. The AddNew lookup then searches for that fresh
@@ -574,11 +580,12 @@ namespace JALLEVIO.Contact
 				{
 					MessageBox.Show("保存失败！", "系统提示");
 					txtSurname.Focus();
+					return false;
 				}
 			}
 
-			// Returns true even when SaveLinkman reports failure. The only false returns are a bad
-			// e-mail address and an AddNew id that already exists.
+			// Returns false for a bad e-mail address, a missing group, an AddNew id that already
+			// exists, or when SaveLinkman reports failure.
 			return true;
 		}
 
@@ -655,15 +662,13 @@ namespace JALLEVIO.Contact
                 return;
             }
             // On success the form is reset for a new contact: the id is cleared, so the next save
-            // gets a new Guid. On false the form closes, and the typed data is not kept.
+            // gets a new Guid. On false the form stays open, and the typed data is kept.
             if (this.CheckLinkmanInfo())
             {
                 m_LinkmanId = "";
                 m_CurrentType = OperationType.AddNew;
                 CleareCompanents();
             }
-            else
-                this.Close();
         }
         /// <summary>
         /// 删除联系人
