@@ -1081,8 +1081,8 @@ namespace JALLEVIO.EmailControl
         {
             try
             {
-                // For the Gathering folder only the archive entry is deleted and the Email object
-                // itself stays in the store. Every other folder deletes the Email. Attachments are
+                // For the Gathering folder the archive entry is deleted along with the Email
+                // object. Every other folder deletes the Email. Attachments are
                 // removed in both cases.
                 if (eBoxType == EmailBoxType.Gathering)
                 {
@@ -1091,6 +1091,12 @@ namespace JALLEVIO.EmailControl
                         new Predicate<EmailServiceArchive>(delegate(EmailServiceArchive ea)
                         {
                             return (ea.AgentResponse!=null && ea.AgentResponse.EmailID!=null)?ea.AgentResponse.EmailID == id:false;
+                        })
+                    );
+                    FaqLocalDBHelper.Email.DeleteObjects<Email>(
+                        new Predicate<Email>(delegate(Email e)
+                        {
+                            return e.MailId == id;
                         })
                     );
                 }
