@@ -88,10 +88,12 @@ namespace JALLEVIO.EmailControl
         /// </summary>
         public bool Send()
         {
+            System.Net.Mail.SmtpClient smtpClient = null;
+            System.Net.Mail.MailMessage mailMessage = null;
             try
             {
                 // 发送邮件到smpt服务器
-                System.Net.Mail.SmtpClient smtpClient = new SmtpClient(EmailAccount.SendServer, int.Parse(EmailAccount.SmtpPort));
+                smtpClient = new SmtpClient(EmailAccount.SendServer, int.Parse(EmailAccount.SmtpPort));
                 // Only TLS turns on EnableSsl; None and every other security value fall through to
                 // a plain connection.
                 if (m_EmailAccount.EmailSendSecurity == EmailSecurityType.None)
@@ -122,7 +124,7 @@ namespace JALLEVIO.EmailControl
 
                 // Both addresses are parsed here, so a blank or malformed sender or receiver
                 // throws before anything is sent.
-                System.Net.Mail.MailMessage mailMessage = new MailMessage(
+                mailMessage = new MailMessage(
                                 new System.Net.Mail.MailAddress(EmailAccount.UserEmail),
                                  new System.Net.Mail.MailAddress(ReceiverEmail));
 
@@ -166,6 +168,14 @@ namespace JALLEVIO.EmailControl
             {
                 Util.WriterLog(System.DateTime.Now.ToString() + "发送邮件，出错：　" + smtpEx.Message.ToString(), "userinfo.log");
                 return false;
+            }
+            finally
+            {
+                if (mailMessage != null)
+                    mailMessage.Dispose();
+                IDisposable disposableClient = smtpClient as IDisposable;
+                if (disposableClient != null)
+                    disposableClient.Dispose();
             }
         }
         #endregion
