@@ -1247,12 +1247,10 @@ namespace JALLEVIO.EmailControl
                             TimeSpan ss = e.ExpireLimit;
                             if (!(e.ExpireLimit).ToString().Equals(""))
                             {
-                                // The time limit is turned into a time of day for display, so only
-                                // its hours, minutes and seconds show. A limit of one day or more
-                                // loses the day part; for example 1 day 2 hours shows as
-                                // "02:00:00".
-                                DateTime temp1 = new DateTime(e.ExpireLimit.Ticks);
-                                o[12] = temp1.ToString("HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo);
+                                // The time limit shows as whole hours, minutes and seconds, so
+                                // 1 day 2 hours shows as "26:00:00".
+                                o[12] = string.Format(System.Globalization.CultureInfo.InvariantCulture,
+                                                      "{0:00}:{1:00}:{2:00}", (long)ss.TotalHours, ss.Minutes, ss.Seconds);
                                 // For messages still in the work box, overdue is measured against
                                 // the current clock. Received at 09:00 with a 2 hour limit is
                                 // overdue once now is 11:00 or later.

@@ -422,10 +422,10 @@ namespace JALLEVIO.EmailControl
                         {
                             if (!em.ExpireLimit.ToString().Equals(""))
                             {
-                                var limitdate = new DateTime(em.ExpireLimit.Ticks);
-                                lblDealTime.Text = limitdate.ToString("HH:mm:ss",
-                                                                      System.Globalization.DateTimeFormatInfo
-                                                                          .InvariantInfo);
+                                TimeSpan limitspan = em.ExpireLimit;
+                                lblDealTime.Text = string.Format(System.Globalization.CultureInfo.InvariantCulture,
+                                                                 "{0:00}:{1:00}:{2:00}", (long)limitspan.TotalHours,
+                                                                 limitspan.Minutes, limitspan.Seconds);
                             }
                         }
                         if (em.MailBoxType == Model.EmailBoxType.employee)
