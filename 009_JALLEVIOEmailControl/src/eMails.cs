@@ -2327,14 +2327,14 @@ namespace JALLEVIO.EmailControl
             // 
             // barCheckItem4
             // 
-            this.barCheckItem4.Caption = "主题";
+            this.barCheckItem4.Caption = "发件人";
             this.barCheckItem4.Id = 3;
             this.barCheckItem4.Name = "barCheckItem4";
             this.barCheckItem4.ItemClick += new ItemClickEventHandler(this.barCheckItem4_ItemClick);
             // 
             // barCheckItem5
             // 
-            this.barCheckItem5.Caption = "发件人";
+            this.barCheckItem5.Caption = "主题";
             this.barCheckItem5.Id = 4;
             this.barCheckItem5.Name = "barCheckItem5";
             this.barCheckItem5.ItemClick += new ItemClickEventHandler(this.barCheckItem5_ItemClick);
