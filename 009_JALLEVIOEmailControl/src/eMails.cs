@@ -1083,7 +1083,7 @@ namespace JALLEVIO.EmailControl
             edit.Width = 220;
             edit.Height = 80;
             edit.Parent = form;
-            edit.Text = "";
+            edit.Text = Default;
             edit.SelectAll();
             SimpleButton button = new SimpleButton();
             button.Left = 55;

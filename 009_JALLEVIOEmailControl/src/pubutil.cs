@@ -89,9 +89,8 @@ namespace JALLEVIO.EmailControl
             M_Edit.Width = 220;
             M_Edit.Height = 80;
             M_Edit.Parent = form;
-            M_Edit.Text = "";
-            // The box is emptied first, so SelectAll has nothing to select and the dialog always
-            // opens blank.
+            M_Edit.Text = Default;
+            // The default text is selected, so typing replaces it.
             M_Edit.SelectAll();
 
             SimpleButton Btn_Ok = new SimpleButton();
