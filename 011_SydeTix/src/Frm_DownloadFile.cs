@@ -290,6 +290,11 @@ namespace SydeTix
 
         void m_df_onException(object sender, ExceptionEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new HttpDownloadFile.ExceptionHandler(m_df_onException), new object[] { sender, e });
+                return;
+            }
             // TopMost is dropped so the error box is not hidden behind this form.
             this.TopMost = false;
             MessageBox.Show("文件下载失败:" + e.Info.ToString(), "下载失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -413,6 +418,8 @@ namespace SydeTix
 
         private void Frm_DownloadFile_FormClosed(object sender, FormClosedEventArgs e)
         {
+            if (m_df != null)
+                m_df.StopDownloadFile();
         }
 
     }
