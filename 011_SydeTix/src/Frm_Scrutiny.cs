@@ -209,7 +209,7 @@ namespace SydeTix
             TreeNode nodeByUserJid = this.getNodeByUserJid(userJid);
             if (nodeByUserJid != null)
             {
-                if (isOpen)
+                if (!isOpen)
                 {
                     nodeByUserJid.ImageIndex = 0x19;
                     nodeByUserJid.SelectedImageIndex = 0x19;
@@ -302,9 +302,14 @@ namespace SydeTix
             // passed in userJid.
             if (MessageBox.Show("你确定要将此会话转为你来服务吗？", "接管会话", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                TreeNode nodeByUserJid = this.getNodeByUserJid(jid);
+                if (nodeByUserJid == null)
+                {
+                    return;
+                }
                 agsXMPP.protocol.client.IQ element = new agsXMPP.protocol.client.IQ(agsXMPP.protocol.client.IqType.set);
                 element.GenerateId();
-                element.To = new Jid(this.getNodeByUserJid(jid).Parent.Tag.ToString());
+                element.To = new Jid(nodeByUserJid.Parent.Tag.ToString());
                 element.Attributes.Add("userJid", jid.ToString());
                 element.Attributes.Add(typeof(FaqIqType).Name, FaqIqType.TakeOverSession.ToString());
                 AgsConnection.CurrentAgsConnection.Send(element);
@@ -317,9 +322,14 @@ namespace SydeTix
             // supervisor confirms.
             if (MessageBox.Show("此操作将会终止此坐席的本次会话，你确定要执行吗？", "终止会话", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                TreeNode nodeByUserJid = this.getNodeByUserJid(jid);
+                if (nodeByUserJid == null)
+                {
+                    return;
+                }
                 agsXMPP.protocol.client.IQ element = new agsXMPP.protocol.client.IQ(agsXMPP.protocol.client.IqType.set);
                 element.GenerateId();
-                element.To = new Jid(this.getNodeByUserJid(jid).Parent.Tag.ToString());
+                element.To = new Jid(nodeByUserJid.Parent.Tag.ToString());
                 element.Attributes.Add("userJid", jid.ToString());
                 element.Attributes.Add(typeof(FaqIqType).Name, FaqIqType.OverSession.ToString());
                 AgsConnection.CurrentAgsConnection.Send(element);
