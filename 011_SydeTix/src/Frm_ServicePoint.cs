@@ -1112,7 +1112,7 @@ namespace SydeTix
                 this.txtInfo.Text = "<script src=" + this.oldServicePoint.ServiceURL + " ></script>";
                 // LabelType 1 to 4 matches the four label-type radios: fixed, floating, text and
                 // list. Any other value leaves the defaults from InitializeComponent.
-                switch (pointLabel.LabelType)
+                switch ((pointLabel != null) ? pointLabel.LabelType : 0)
                 {
                     case 1:
                         this.rdBtnLabelType1.Checked = true;
@@ -1340,7 +1340,7 @@ namespace SydeTix
                     // With no agents at all the dialog closes itself, since a point cannot be
                     // routed to an agent.
                     MessageBox.Show("找不到座席，请先设置座席！", "提示");
-                    base.Close();
+                    base.Shown += delegate { this.Close(); };
                 }
             }
             ModSkill[] allSkill = DataHandler.DataAssembly.ServersHandler.GetAllSkill();
@@ -1659,7 +1659,7 @@ namespace SydeTix
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, this.pLabel.LabelID, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType3.Checked)
@@ -1694,7 +1694,7 @@ namespace SydeTix
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, this.pLabel.LabelID, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType4.Checked)
@@ -1709,7 +1709,7 @@ namespace SydeTix
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, this.pLabel.LabelID, labelType, this.IconID, position, lRMargin, top, text, 1, fontColor);
+                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, lRMargin, top, text, 1, fontColor);
                         }
                     }
                     // A new point's ID is known only after the insert. It is appended as the p
@@ -1728,22 +1728,24 @@ namespace SydeTix
                             {
                                 this.ServiceURL = this.ServiceURL + "&encode=gb2312";
                                 int num12 = 0;
+                                this.pLabel = DataHandler.DataAssembly.ServicePoint.GetLabelByID(this.addPointID);
+                                int newLabelID = (this.pLabel != null) ? this.pLabel.LabelID : 0;
                                 switch (labelType)
                                 {
                                     case 1:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
                                         break;
 
                                     case 2:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
                                         break;
 
                                     case 3:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, labelType, this.IconID, position, lRMargin, top, this.txtTextLink.Text.Trim(), fontSize, fontColor);
+                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, lRMargin, top, this.txtTextLink.Text.Trim(), fontSize, fontColor);
                                         break;
 
                                     case 4:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, labelType, this.IconID, position, lRMargin, top, text, 1, fontColor);
+                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, lRMargin, top, text, 1, fontColor);
                                         break;
                                 }
                             }
