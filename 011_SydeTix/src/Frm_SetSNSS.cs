@@ -163,6 +163,7 @@ namespace SydeTix
             txtPointName.Text = snssInfo.PointName;
             txtWebIMDisplayName.Text = snssInfo.WebImDisplayName;
             txtChatRoomDisplayName.Text = snssInfo.ChatRoomDisplayName;
+            txtChatLogUrl.Text = snssInfo.ChatlogURL;
             chkUseWebIM.Checked = snssInfo.WebIMState == (int)SNSSInfo.ModuleState.Enable;
             chkUseChatRoom.Checked = snssInfo.ChatRoomstate == (int)SNSSInfo.ModuleState.Enable;
             cBoxLoadStyle.SelectedIndex = snssInfo.DefaultShowType;
