@@ -154,9 +154,16 @@ namespace SydeTix
                 {
                     hasAgent = false;
                     MessageBox.Show("找不到座席，请先设置座席！", "提示");
-                    this.Close();
+                    this.Load += delegate { this.Close(); };
                     return;
                 }
+            }
+            else
+            {
+                hasAgent = false;
+                MessageBox.Show("找不到座席，请先设置座席！", "提示");
+                this.Load += delegate { this.Close(); };
+                return;
             }
 
             //获取所有技能
