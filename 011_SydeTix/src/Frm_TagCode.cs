@@ -333,7 +333,7 @@ namespace SydeTix
         private string[] GetImageURL(ImageComboBoxEdit comBox)
         {
             string[] files = new string[2];
-            string fy = ((ImageComboBoxItem)comBox.Properties.Items[comBox.SelectedIndex]).Value.ToString();
+            string fy = comBox.SelectedIndex < 0 ? "自定义" : ((ImageComboBoxItem)comBox.Properties.Items[comBox.SelectedIndex]).Value.ToString();
             if (fy.Equals("自定义"))
             {
                 files[0] = txtOnImgURL.Text;
