@@ -94,9 +94,19 @@ namespace SydeTix
         {
             // Called from worker threads. The call is re-posted to the UI thread and then returns,
             // so the controls are only written there.
+            if (IsDisposed || Disposing)
+            {
+                return;
+            }
             if (InvokeRequired)
             {
-                BeginInvoke(new EventHandler(Frm_UserInfo_Load), new object[] { sender, e });
+                try
+                {
+                    BeginInvoke(new EventHandler(Frm_UserInfo_Load), new object[] { sender, e });
+                }
+                catch (InvalidOperationException)
+                {
+                }
                 return;
             }
 
@@ -166,17 +176,28 @@ namespace SydeTix
                 // Same-server JIDs whose user part has no '@' are treated as agents. Their details
                 // come from the server, and nothing is written to the local cache.
                 DataHandler.ServerWeb.ModEmployee modEmployee = ServersHandler.GetOneEmployeeInfoByJID(Util.CheckIsWebJid(m_jid.ToString()));
-                if (modEmployee != null)
+                if (modEmployee != null && !IsDisposed && !Disposing)
                 {
-                    labelJidUser.Text = m_jid.User;
-                    txtNickName.Text = modEmployee.NickName != null ? modEmployee.NickName : "";
-                    txtTrueName.Text = modEmployee.Name != null ? modEmployee.Name : "";
-                    // The server record has no status value here, so agents are always shown as
-                    // enabled.
-                    txtStatus.Text = "允许使用";
-                    imgComBoxSex.SelectedIndex = modEmployee.Sex ? 0 : 1;
-                    //未知头像
-                    txtMail.Text = modEmployee.Email != null ? modEmployee.Email : "";
+                    try
+                    {
+                        BeginInvoke(new System.Windows.Forms.MethodInvoker(delegate
+                        {
+                            if (IsDisposed || Disposing)
+                                return;
+                            labelJidUser.Text = m_jid.User;
+                            txtNickName.Text = modEmployee.NickName != null ? modEmployee.NickName : "";
+                            txtTrueName.Text = modEmployee.Name != null ? modEmployee.Name : "";
+                            // The server record has no status value here, so agents are always shown as
+                            // enabled.
+                            txtStatus.Text = "允许使用";
+                            imgComBoxSex.SelectedIndex = modEmployee.Sex ? 0 : 1;
+                            //未知头像
+                            txtMail.Text = modEmployee.Email != null ? modEmployee.Email : "";
+                        }));
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
 
                 #endregion
