@@ -148,16 +148,26 @@ namespace SydeTix
 
         private void btnSbmit_Click(object sender, EventArgs e)
         {
+            if (treeAgent.SelectedNode == null)
+            {
+                return;
+            }
             // The Tag of the selected node is the key stored in FaqMan.Jid. For an agent node it
             // is the agent's Jid; for a department node it is the department name.
             string jid = treeAgent.SelectedNode.Tag.ToString();
             string ManagementURL = txtManagementURL.Text;
             string URL = txtURL.Text;
+            try
+            {
             if (File.Exists(m_SystemPath + m_MyFolder + m_PersonalConfig))
             {
                 // The file exists here, but the list can still be null if its XML does not
                 // deserialize.
                 List<FaqMan> list = this.DeserializeXML<FaqMan>(menegementUrl);
+                if (list == null)
+                {
+                    list = new List<FaqMan>();
+                }
                 bool b = false;
                 foreach (FaqMan faqman in list)
                 {
@@ -191,6 +201,12 @@ namespace SydeTix
                 list.Add(faqman);
                 this.SerializeXML<FaqMan>(list, menegementUrl);
             }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("保存失败!" + ex.Message);
+                return;
+            }
             //给坐席发消息告诉坐席知识库更改
             if (treeAgent.SelectedNode.Level == 1)
             {
@@ -219,18 +235,12 @@ namespace SydeTix
         }
         private void SerializeXML<T>(List<T> faqlist, string filepath)
         {
-            try
-            {
-                XmlSerializer serializer = new XmlSerializer(typeof(List<T>));
-                // FileMode.Create truncates any existing file, so the whole list is rewritten each
-                // time. Any exception in this block is discarded.
-                Stream stream = new FileStream(filepath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-                serializer.Serialize(stream, faqlist);
-                stream.Close();
-            }
-            catch
-            {
-            }
+            XmlSerializer serializer = new XmlSerializer(typeof(List<T>));
+            // FileMode.Create truncates any existing file, so the whole list is rewritten each
+            // time. Any exception here is passed on to the caller.
+            Stream stream = new FileStream(filepath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+            serializer.Serialize(stream, faqlist);
+            stream.Close();
         }
         /// <summary>
         /// Returns null rather than an empty list when the file at menegementUrl is missing or
