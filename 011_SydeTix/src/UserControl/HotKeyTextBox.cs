@@ -66,7 +66,7 @@ namespace SydeTix.UserControl
             {
                 Text += "Ctrl+";
             }
-            else if (!e.KeyCode.Equals(Keys.Menu) && !e.KeyCode.Equals(Keys.ShiftKey) && !e.KeyCode.Equals(Keys.ControlKey) && !Text.Contains(e.KeyCode.ToString()))
+            else if (!e.KeyCode.Equals(Keys.Menu) && !e.KeyCode.Equals(Keys.ShiftKey) && !e.KeyCode.Equals(Keys.ControlKey) && Array.IndexOf(Text.Split('+'), e.KeyCode.ToString()) < 0)
             {
                 // 48–57 are the top-row digits D0–D9 and 96–105 are NumPad0–NumPad9. Only the last
                 // character of the key name is kept, so "NumPad7" gives "7".
