@@ -87,9 +87,10 @@ namespace SydeTix.UserControl
         /// <param name="ChatContent">会话主体信息</param>
         public void OkScrutiny(Jid agentJid, Jid userJid, string ChatContent)
         {
-            // The indexer throws KeyNotFoundException when the pair was never added or has already
-            // been closed, so the null check below does not cover a missing session.
-            ScrutinyControl scrutiny = m_Scrutinys[Util.CheckIsWebJid(agentJid.ToString()) + Util.CheckIsWebJid(userJid.ToString())];
+            // A pair that was never added or has already been closed yields null, so the null
+            // check below skips a missing session.
+            ScrutinyControl scrutiny;
+            m_Scrutinys.TryGetValue(Util.CheckIsWebJid(agentJid.ToString()) + Util.CheckIsWebJid(userJid.ToString()), out scrutiny);
             if (scrutiny != null)
             {
                 scrutiny.StartScrutiny(ChatContent);
@@ -105,7 +106,8 @@ namespace SydeTix.UserControl
         {
             if (ChatContent != null)
             {
-                ScrutinyControl scrutiny = m_Scrutinys[Util.CheckIsWebJid(agentJid.ToString()) + Util.CheckIsWebJid(userJid.ToString())];
+                ScrutinyControl scrutiny;
+                m_Scrutinys.TryGetValue(Util.CheckIsWebJid(agentJid.ToString()) + Util.CheckIsWebJid(userJid.ToString()), out scrutiny);
                 if (scrutiny != null)
                 {
                     scrutiny.AddChatContent(ChatContent);
