@@ -129,7 +129,7 @@ namespace BRILETOR
             // Only error messages from a known gateway are examined; others are ignored.
             if (Msg.Type == agsXMPP.protocol.client.MessageType.error)
             {
-                string errMsg = Msg.Body;
+                string errMsg = Msg.Body ?? string.Empty;
                 IxdaVia.IMtype curIM = ToolBox.FindImType(Msg.From);
 
                 if (curIM != IxdaVia.IMtype.NULL)
