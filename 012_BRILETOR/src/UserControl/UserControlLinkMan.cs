@@ -122,9 +122,9 @@ namespace BRILETOR.UserControl
         /// <returns></returns>
         internal agsXMPP.protocol.client.PresenceType GetPresence(agsXMPP.Jid jid)
         {
-            // With no contacts in the first group, every JID is reported as unavailable without
+            // With no group nodes in the tree, every JID is reported as unavailable without
             // searching the tree.
-            if (treeGroup.Nodes[0] != null && treeGroup.Nodes[0].Nodes.Count>0)
+            if (treeGroup.Nodes.Count > 0)
             {
                 string str = jid.Bare;
                 return this.findJidPresenceType(str);
