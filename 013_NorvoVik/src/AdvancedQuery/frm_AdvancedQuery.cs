@@ -604,13 +604,14 @@ namespace NorvoVik.AdvancedQuery
 
         private void FindPageIndex(PageMoveType type)
         {
-            // Jump takes the number typed or picked in the combo; a non-numeric entry throws here,
-            // outside the try block below.
+            // Jump takes the number typed or picked in the combo; a non-numeric entry does nothing.
             int pageIndex = 1;
             //取出当前TabPage
             DevExpress.XtraTab.XtraTabPage p = m_CurrTabPage == SkypePage ? subSkypeTabControl.SelectedTabPage : m_CurrTabPage;
             if (type == PageMoveType.Jump)
-                pageIndex = int.Parse(cmbPageIndex.Text);
+            {
+                if (!int.TryParse(cmbPageIndex.Text, out pageIndex)) return;
+            }
             else
             {
                 if (!CheckMovePage(p, type)) return;
