@@ -875,6 +875,7 @@ namespace IxdaVia
             #region try
             try
             {
+                AgsConnection.CurrentAgsConnection.XmppCon.OnIq -= new IqHandler(faqCon_OnIq);
                 //关闭流文件
                 if (_receiveFileStream != null)
                 {

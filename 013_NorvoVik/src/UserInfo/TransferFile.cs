@@ -450,6 +450,14 @@ namespace NorvoVik.UserInfo
                        (usedStreamHost.Equals(new agsXMPP.Jid(m_PROXY), new agsXMPP.Collections.FullJidComparer())))
                         {
                             Util.WriterLog("[" + DateTime.Now.ToString() + "]发送端，SendStreamHostsResult()，接收方连的是代理服务器，启用代理侦听，文件名：" + m_FileName, "文件传输调试.log");
+                            try
+                            {
+                                if (m_P2pSocks5Socket != null)
+                                    m_P2pSocks5Socket.Disconnect();
+                            }
+                            catch
+                            {
+                            }
                             m_P2pSocks5Socket = new FaqJEP65Socket();
                             m_P2pSocks5Socket.Address = m_PROXY;
                             m_P2pSocks5Socket.Port = m_PROXYPort;
@@ -532,10 +540,10 @@ namespace NorvoVik.UserInfo
                 if (ar == null)   //第一次发送调用
                 {
                     m_StartDateTime = DateTime.Now;
-                    // This FileStream overload opens with read/write access, so a read-only source
-                    // cannot be opened as it is. FileIsReadOnly and FattrbFileAttributes let
+                    // The source is opened for reading only and shared with other programs.
+                    // FileIsReadOnly and FattrbFileAttributes let
                     // SetAttributes put the original attributes back.
-                    m_SendFileStream = new FileStream(m_FilePath, FileMode.Open); //用文件形成一个文件流
+                    m_SendFileStream = new FileStream(m_FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite); //用文件形成一个文件流
 
                 }
                 else  //下面部分是递归执行
@@ -592,6 +600,7 @@ namespace NorvoVik.UserInfo
                     {
                         CloseTransfer();
                         Util.WriterLog("[" + DateTime.Now.ToString() + "]发送端，传输内部,发送文件，发送数据时出错：　" + ex.Message.ToString(), "文件传输调试.log");
+                        TransferErr(ExceptionType.SocketClosed);
                         return;
                     }
                 }
@@ -1128,6 +1137,8 @@ namespace NorvoVik.UserInfo
                     m_SendFileStream.Close();
                     m_SendFileStream.Dispose();
                 }
+                if (!m_IsSender)
+                    AgsConnection.CurrentAgsConnection.XmppCon.OnIq -= new IqHandler(m_FaqXmppCon_OnIq);
             }
             catch (Exception ex)
             {
