@@ -558,8 +558,8 @@ namespace NorvoVik.UserInfo
                 picFImg.Image = img == null ? picFImg.Tag as Image : img;
                 lblFNickName.Text = account == null ? "" : account;
                 lblFRealName.Text = nkName == null ? "" : nkName;
-                lblUemail.Text = telephone == null ? "" : telephone;
-                lblFsex.Text = email == null ? "" : email;                
+                lblUemail.Text = email == null ? "" : email;
+                lblFsex.Text = telephone == null ? "" : telephone;                
             }
         }
 
@@ -2512,15 +2512,25 @@ namespace NorvoVik.UserInfo
                         }
                         break;
                 }
-                if (m_currPage == totalCount)
+                this.BeginInvoke(new MethodInvoker(delegate
                 {
-                    m_pageCount = totalCount;
-                    SetPageCount();
-                }
-                this.lblPageCount.Text = m_pageCount.ToString();
-                this.lblCurrentPage.Text = m_pageCount == 0 ? "0" : m_currPage.ToString();
-                this.cmbPages.SelectedIndex = m_currPage; //设置分页下拉列表
-                ShowRecords(strRecord);
+                    try
+                    {
+                        if (m_currPage == totalCount)
+                        {
+                            m_pageCount = totalCount;
+                            SetPageCount();
+                        }
+                        this.lblPageCount.Text = m_pageCount.ToString();
+                        this.lblCurrentPage.Text = m_pageCount == 0 ? "0" : m_currPage.ToString();
+                        this.cmbPages.SelectedIndex = m_currPage - 1; //设置分页下拉列表
+                        ShowRecords(strRecord);
+                    }
+                    catch (Exception ex)
+                    {
+                        Util.WriterLog(System.DateTime.Now.ToString() + "点击历史记录搜按钮，出错：　" + ex.Message.ToString(), "userinfo.log");
+                    }
+                }));
             }
             catch (Exception ex)
             {
