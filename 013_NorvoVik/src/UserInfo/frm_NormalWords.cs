@@ -836,7 +836,7 @@ namespace NorvoVik.UserInfo
                     m_OperationLevel++;
                 }
                 //保存数据
-                if (m_OperationLevel == 2)
+                if (m_OperationLevel == 2 && m_NormalWordsType == PubUtil.NormalWordsType.Bysystem)
                     SaveInitialData();
                 ChangeUI(m_OperationLevel);
             }
