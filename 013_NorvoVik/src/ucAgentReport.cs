@@ -658,9 +658,14 @@ namespace NorvoVik
                 MessageBox.Show(this, "请最少选择一个座席", "系统提示");
                 return;
             }
-            // The start/end order is only checked for a custom range. DateTime.Parse throws if
-            // either editor text is not a date, and nothing catches that here.
-            if (checkEditzd.Checked == true && DateTime.Parse(dateEditB.Text) > DateTime.Parse(dateEditE.Text))
+            // The start/end order is only checked for a custom range. If either editor text is
+            // not a date, the user gets a prompt and no request is sent.
+            DateTime tmpDate;
+            if (checkEditzd.Checked == true && (!DateTime.TryParse(dateEditB.Text, out tmpDate) || !DateTime.TryParse(dateEditE.Text, out tmpDate)))
+            {
+                MessageBox.Show(this, "请输入开始日期和结束日期", "系统提示");
+            }
+            else if (checkEditzd.Checked == true && DateTime.Parse(dateEditB.Text) > DateTime.Parse(dateEditE.Text))
             {
                 MessageBox.Show(this, "开始日期不能大于结束日期", "系统提示");
             }
