@@ -108,19 +108,19 @@ namespace CyteVia.Operation
                 string jsonResult = "-99";
                 if (type == 0)
                 {
-                    string url = SMSManager1URL + "?m=SendSmsNow&CoID=" + coId + "&Acc=" + acc + "&pw=" + pw + "&Dest=" + HttpUtility.UrlEncode(Dest) + "&Content=" + HttpUtility.UrlEncode(Content);
+                    string url = SMSManager1URL + "?m=SendSmsNow&CoID=" + HttpUtility.UrlEncode(coId) + "&Acc=" + HttpUtility.UrlEncode(acc) + "&pw=" + HttpUtility.UrlEncode(pw) + "&Dest=" + HttpUtility.UrlEncode(Dest) + "&Content=" + HttpUtility.UrlEncode(Content);
                     url = url + "&hashstr=" + GetStrMd5(coId + acc + pw + MD5key);
                     jsonResult = GetURLData(url);
                 }
                 else if (type == 1)
                 {
-                    string url = SMSManager1URL + "?m=SendSmsOnTime&CoID=" + coId + "&Acc=" + acc + "&pw=" + pw + "&Dest=" + HttpUtility.UrlEncode(Dest) + "&Content=" + HttpUtility.UrlEncode(Content) + "&SendTime=" + DateTimeToTimeStamp(SendTime);
+                    string url = SMSManager1URL + "?m=SendSmsOnTime&CoID=" + HttpUtility.UrlEncode(coId) + "&Acc=" + HttpUtility.UrlEncode(acc) + "&pw=" + HttpUtility.UrlEncode(pw) + "&Dest=" + HttpUtility.UrlEncode(Dest) + "&Content=" + HttpUtility.UrlEncode(Content) + "&SendTime=" + DateTimeToTimeStamp(SendTime);
                     url = url + "&hashstr=" + GetStrMd5(coId + acc + pw + MD5key);
                     jsonResult = GetURLData(url);
                 }
                 else if (type == 2)
                 {
-                    string url = SMSManager1URL + "?m=SendSmsCycle&CoID=" + coId + "&Acc=" + acc + "&pw=" + pw + "&Dest=" + HttpUtility.UrlEncode(Dest) + "&Content=" + HttpUtility.UrlEncode(Content) + "&SendTime=" + DateTimeToTimeStamp(SendTime) + "&SendCycle=" + SendCycle + "&BeginDate=" + BeginDate + "&EndDate=" + EndDate;
+                    string url = SMSManager1URL + "?m=SendSmsCycle&CoID=" + HttpUtility.UrlEncode(coId) + "&Acc=" + HttpUtility.UrlEncode(acc) + "&pw=" + HttpUtility.UrlEncode(pw) + "&Dest=" + HttpUtility.UrlEncode(Dest) + "&Content=" + HttpUtility.UrlEncode(Content) + "&SendTime=" + DateTimeToTimeStamp(SendTime) + "&SendCycle=" + SendCycle + "&BeginDate=" + BeginDate + "&EndDate=" + EndDate;
                     url = url + "&hashstr=" + GetStrMd5(coId + acc + pw + MD5key);
                     jsonResult = GetURLData(url);
                 }
@@ -201,7 +201,7 @@ namespace CyteVia.Operation
             {
                 return "-99";
             }
-            string url = SMSManager1URL + "?m=GetSmsBalance&CoID=" + coId + "&Acc=" + acc + "&pw=" + pwd;
+            string url = SMSManager1URL + "?m=GetSmsBalance&CoID=" + HttpUtility.UrlEncode(coId) + "&Acc=" + HttpUtility.UrlEncode(acc) + "&pw=" + HttpUtility.UrlEncode(pwd);
             url = url + "&hashstr=" + GetStrMd5(coId + acc + pwd + MD5key);
             string jsonData = GetURLData(url);
             return jsonData;
