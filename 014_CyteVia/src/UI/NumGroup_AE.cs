@@ -359,9 +359,9 @@ namespace CyteVia.UI
                     {
                         string innertext = ((XmlElement)nodeList.Item(i)).InnerText;
                         // Numbers sit in the group's text as "number;" pairs, so the lookup
-                        // includes the separator. For example, in "111;222;", adding "222" finds
-                        // "222;" and is refused.
-                        if (innertext.Contains(txtName.Text + ";"))
+                        // compares whole entries between separators. For example, in "111;222;",
+                        // adding "222" finds ";222;" and is refused, while adding "22" is not.
+                        if ((";" + innertext).Contains(";" + txtName.Text + ";"))
                         {
                             MessageBox.Show("此号码已存在");
                             return;
@@ -404,8 +404,8 @@ namespace CyteVia.UI
                         // Each number is stored followed by ";", so removing the old number with
                         // its separator first lets the user save it unchanged without it being
                         // reported as a duplicate. Every occurrence of the old text is removed.
-                        innertext = innertext.Replace(strNumName + ";", "");
-                        if (innertext.Contains(txtName.Text + ";"))
+                        innertext = string.Join(";", Array.FindAll(innertext.Split(';'), s => s != strNumName));
+                        if ((";" + innertext).Contains(";" + txtName.Text + ";"))
                         {
                             MessageBox.Show("此号码已存在");
                             return;
