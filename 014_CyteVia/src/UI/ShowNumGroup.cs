@@ -313,13 +313,19 @@ namespace CyteVia.UI
                 if (groupName.Trim() == treeGroupList.SelectedNode.Text.Trim())
                 {
                     string xex = ((XmlElement)node.Item(i)).InnerText;
-                    if (xex.Contains(TreeNumList.SelectedNode.Text + ";"))
+                    string entry = ";" + TreeNumList.SelectedNode.Text + ";";
+                    if ((";" + xex).Contains(entry))
                     {
                         ifFind = true;
 
-                        // Replace removes every occurrence of the number followed by a semicolon
-                        // in this group's text, not just the first.
-                        xex = xex.Replace(TreeNumList.SelectedNode.Text + ";", "");
+                        // Every whole entry equal to the number is removed from this group's
+                        // text, not just the first.
+                        xex = ";" + xex;
+                        while (xex.Contains(entry))
+                        {
+                            xex = xex.Replace(entry, ";");
+                        }
+                        xex = xex.Substring(1);
 
                         ((XmlElement)node.Item(i)).InnerText = xex;
                         xmlDoc.Save(xmlFilePath);
