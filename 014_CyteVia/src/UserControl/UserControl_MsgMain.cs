@@ -549,7 +549,7 @@ namespace CyteVia.UserControl
                                 // day taken from the combos and the start time added. It is not
                                 // moved to the next year, even if that date is earlier than the
                                 // start date.
-                                dt1 = Convert.ToDateTime(date_term_Begindate.DateTime.ToString("yyyy") + "-" + this.cmb_monthOfYear.Text.Replace("月", "").Trim() + "-" + this.cmb_DayOfYear.Text.Replace("日", "").Trim() + " " + date_term_BeginTime.Time.TimeOfDay.ToString());
+                                dt1 = Convert.ToDateTime(date_term_Begindate.DateTime.ToString("yyyy") + "-" + this.cmb_monthOfYear.Text.Replace("月", "").Trim() + "-" + Math.Min(Convert.ToInt32(this.cmb_DayOfYear.Text.Replace("日", "").Trim()), DateTime.DaysInMonth(date_term_Begindate.DateTime.Year, Convert.ToInt32(this.cmb_monthOfYear.Text.Replace("月", "").Trim()))) + " " + date_term_BeginTime.Time.TimeOfDay.ToString());
                             }
 
                             // Begin and end dates are stored only for cycles. A timed send keeps
@@ -628,7 +628,7 @@ namespace CyteVia.UserControl
                             else if (ck_year.Checked)
                             {
                                 strSendCycle = "1";
-                                dt1 = Convert.ToDateTime(date_term_Begindate.DateTime.ToString("yyyy") + "-" + this.cmb_monthOfYear.Text.Replace("月", "").Trim() + "-" + this.cmb_DayOfYear.Text.Replace("日", "").Trim() + " " + date_term_BeginTime.Time.TimeOfDay.ToString());
+                                dt1 = Convert.ToDateTime(date_term_Begindate.DateTime.ToString("yyyy") + "-" + this.cmb_monthOfYear.Text.Replace("月", "").Trim() + "-" + Math.Min(Convert.ToInt32(this.cmb_DayOfYear.Text.Replace("日", "").Trim()), DateTime.DaysInMonth(date_term_Begindate.DateTime.Year, Convert.ToInt32(this.cmb_monthOfYear.Text.Replace("月", "").Trim()))) + " " + date_term_BeginTime.Time.TimeOfDay.ToString());
                             }
 
                             strBeginDate = date_term_Begindate.DateTime.ToShortDateString();
