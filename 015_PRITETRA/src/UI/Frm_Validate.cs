@@ -45,8 +45,8 @@ namespace PRITETRA.UI
                 // attached.
                 ClusterID = int.Parse(qq);
                 // Handlers are attached to the client's shared managers, so they stay live until
-                // removed; the success handlers remove both, and other close paths leave them
-                // attached.
+                // removed; the success handlers remove both, and closing the form removes them
+                // on every other path.
                 m_client.ClusterManager.SendJoinClusterAuthSuccessed +=
                     new EventHandler<QQEventArgs<ClusterCommandReplyPacket, ClusterAuthPacket>>(
                         ClusterManager_SendJoinClusterAuthSuccessed);
@@ -76,6 +76,27 @@ namespace PRITETRA.UI
                 components.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (ValidateType == 1)
+            {
+                m_client.ClusterManager.SendJoinClusterAuthSuccessed -=
+                    new EventHandler<QQEventArgs<ClusterCommandReplyPacket, ClusterAuthPacket>>(
+                        ClusterManager_SendJoinClusterAuthSuccessed);
+                m_client.ClusterManager.SendJoinClusterAuthFailed -=
+                    new EventHandler<QQEventArgs<ClusterCommandReplyPacket, ClusterAuthPacket>>(
+                        ClusterManager_SendJoinClusterAuthFailed);
+            }
+            if (ValidateType == 0)
+            {
+                m_client.FriendManager.SendAuthFailed -=
+                    new EventHandler<QQEventArgs<AuthorizeReplyPacket, AuthorizePacket>>(FriendManager_SendAuthFailed);
+                m_client.FriendManager.SendAuthSuccessed -=
+                    new EventHandler<QQEventArgs<AuthorizeReplyPacket, AuthorizePacket>>(FriendManager_SendAuthSuccessed);
+            }
+            base.OnFormClosed(e);
         }
 
         private void InitializeComponent()
