@@ -141,9 +141,9 @@ namespace JALLEVIO.SchedulerControl
             try
             {
                 IQuery query = FaqLocalDBHelper.Current.Query;
-                // Contains on a DateTime constraint is what this query relies on to match tasks on
-                // the given day; the result is also ordered by begin date.
-                query.Descend("_beginDate").Constrain(dt).Contains();
+                // The begin date is stored as DateTime text, so the day's short date followed by the
+                // space before the time matches tasks on that day; the result is also ordered by begin date.
+                query.Descend("_beginDate").Constrain(dt.ToShortDateString() + " ").Contains();
                 query.Descend("_beginDate").OrderAscending();
                 IObjectSet set = FaqLocalDBHelper.Current.RetrieveObject<Task>(query);
                 return set;
@@ -165,9 +165,8 @@ namespace JALLEVIO.SchedulerControl
             try
             {
                 IQuery query = FaqLocalDBHelper.Current.Query;
-                // Matching uses Contains, so an id that is a substring of another task's ID can
-                // also match, and only the first result is returned.
-                query.Descend("_ID").Constrain(id).Contains();
+                // Matching requires the ID to equal id, and only the first result is returned.
+                query.Descend("_ID").Constrain(id);
                 IObjectSet set = FaqLocalDBHelper.Current.RetrieveObject<Task>(query);
                 // An empty result throws on index 0 and is caught, so a missing id yields null,
                 // the same as a database error.
@@ -252,9 +251,8 @@ namespace JALLEVIO.SchedulerControl
             {
                 IQuery q = FaqLocalDBHelper.Current.Query;
                 q.Constrain(typeof(Task));
-                // Same substring match as GetTasks(string), so the first match may not be the task
-                // with exactly this ID.
-                q.Descend("_ID").Constrain(tk.ID).Contains();
+                // Same exact match as GetTasks(string).
+                q.Descend("_ID").Constrain(tk.ID);
                 IObjectSet st = FaqLocalDBHelper.Current.RetrieveObject<Task>(q);
                 if (st != null && st.Count > 0)
                 {
@@ -292,7 +290,7 @@ namespace JALLEVIO.SchedulerControl
             {
                 IQuery q = FaqLocalDBHelper.Current.Query;
                 q.Constrain(typeof(Task));
-                q.Descend("_ID").Constrain(id).Contains();
+                q.Descend("_ID").Constrain(id);
                 IObjectSet st = FaqLocalDBHelper.Current.RetrieveObject<Task>(q);
                 if (st != null && st.Count > 0)
                 {
