@@ -182,7 +182,7 @@ namespace JALLEVIO.SchedulerControl
             try
             {
                 Task task = new Task();
-                if (!m_id.Equals(""))
+                if (m_id != null && !m_id.Equals(""))
                 {
                     task.ID = m_id;
                 }
