@@ -207,8 +207,9 @@ namespace DataHandler.Handler
             catch (Exception ex)
             {
                 Util.WriterLog("[" + DateTime.Now.ToString() + "]聊天存储WebService调用失败！" + ex.Message, "未处理异常.log");
+                errorCode = -1;
             }
-            // If the call throws, the initial 0 is returned.
+            // If the call throws, -1 is returned.
             return errorCode;
         }
 
