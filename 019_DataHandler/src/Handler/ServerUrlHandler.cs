@@ -92,7 +92,7 @@ namespace DataHandler.Handler
 
         private string GetTime()
         {
-            return DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
+            return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         }
     
     }
