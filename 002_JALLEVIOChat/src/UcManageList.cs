@@ -987,8 +987,7 @@ namespace JALLEVIO.Chat
                     gv_ManageList.SetRowCellValue(i, gv_ManageList.Columns[0], 1.ToString());
                 }
             }
-            // RequestDatatime.Value throws if the transferred request carries no request time.
-            att_AddChatControl.ht_UserInfo.Add("RequestTime", historyRecord.ServiceRequestInfo.RequestDatatime.Value.ToLongTimeString());
+            att_AddChatControl.ht_UserInfo.Add("RequestTime", historyRecord.ServiceRequestInfo.RequestDatatime.GetValueOrDefault().ToLongTimeString());
             att_AddChatControl.ht_UserInfo.Add("WaitTime", historyRecord.WaitTime.ToString());
             att_AddChatControl.ht_UserInfo.Add("ServerLong", historyRecord.ServerTimeLong.ToString());
             att_AddChatControl.add_ChatToolForm(historyRecord.ServiceRequestInfo.UserLogonInfo.NickName, historyRecord.ServiceRequestInfo.UserLogonInfo.UserJid, true, PresenceType.probe, null);
@@ -1129,7 +1128,7 @@ namespace JALLEVIO.Chat
             // methods read these cells by index.
             DataRow drNewRow = G_dTable.Rows.Add(new object[] {0.ToString(), img_type().ToString(),
                                            strNickName,  
-                                           historyRecord.ServiceRequestInfo.RequestDatatime.Value.ToLongTimeString(),
+                                           historyRecord.ServiceRequestInfo.RequestDatatime.GetValueOrDefault().ToLongTimeString(),
                                            nodeWaitTime,
                                            nodeServerTime,
                                            historyRecord.ServiceRequestInfo.UserLogonInfo.AccessIp,
@@ -1139,7 +1138,7 @@ namespace JALLEVIO.Chat
                                            historyRecord.ServiceRequestInfo.UserLogonInfo.OSInfo,
                                            historyRecord.ServiceRequestInfo.ServiceModeRequired.ToString(),
                                            historyRecord.ServiceRequestInfo.UserLogonInfo.UserJid,
-                                           DateTime.Now.ToShortDateString() + " " + historyRecord.ServiceRequestInfo.RequestDatatime.Value.ToLongTimeString(),
+                                           DateTime.Now.ToShortDateString() + " " + historyRecord.ServiceRequestInfo.RequestDatatime.GetValueOrDefault().ToLongTimeString(),
                                            webClientID
                                        
             });

@@ -55,9 +55,9 @@ namespace DataHandler.Handler
             request.RequestID = history.ServiceRequestInfo.RequestID.ToString();
             request.IsArchive = 0;
             request.AgentJID = Util.CheckIsWebJid(AgsConnection.CurrentAgsConnection.MyJid.ToString());
-            // Value throws when RequestDatatime has no value, and nothing here catches it on the
-            // pool thread.
-            request.RequestTime = history.ServiceRequestInfo.RequestDatatime.Value;
+            // Value throws when RequestDatatime has no value, so the time is set only when present.
+            if (history.ServiceRequestInfo.RequestDatatime.HasValue)
+                request.RequestTime = history.ServiceRequestInfo.RequestDatatime.Value;
             request.RequestStr = history.ServiceRequestInfo.ToString();
             try
             {
