@@ -147,11 +147,11 @@ namespace Model
             if (obj is ExtendInterface)
             {
                 ExtendInterface ext = (ExtendInterface)obj;
-                // A null name sorts before any other, even another null name. A non-null name
+                // A null name sorts before any other and equals another null name. A non-null name
                 // sorts after an ExtendInterface whose name is null.
                 if (this.ExtInterfaceName == null)
                 {
-                    return -1;
+                    return ext.ExtInterfaceName == null ? 0 : -1;
                 }
                 else
                 {
