@@ -15,6 +15,7 @@ namespace Model
         public ForwardEmailRuleItem(string ruleItemId)
         {
             _ruleItemId = ruleItemId;
+            RuleItemId = ruleItemId;
         }
 
         public string RuleItemId
@@ -60,8 +61,12 @@ namespace Model
                 return _ruleItemKey; 
             }
             set { 
-                _ruleItemKey.Clear();
+                _ruleItemKey = new List<string>();
                 ElementList node = SelectElements("RuleItemKey");
+                foreach (Element el in node)
+                {
+                    el.Remove();
+                }
                 node.Clear();
                 // Assigning null leaves the cached list empty and adds no tags. Otherwise the
                 // given list instance itself is kept, so later changes to it show through the
