@@ -37,7 +37,7 @@ namespace Model
         public string CompanyUrl
         {
             get { return GetTag("CompanyUrl"); }
-            set { SetTag("CompanyUrl", value.ToString()); }
+            set { SetTag("CompanyUrl", value); }
         }
 
         /// <remarks>

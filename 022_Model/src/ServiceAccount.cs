@@ -139,9 +139,8 @@ namespace Model
         public string CompanyUrl
         {
             get { return GetTag("CompanyUrl"); }
-            // ToString is called on the value, so assigning null throws instead of clearing the
-            // tag.
-            set { SetTag("CompanyUrl", value.ToString()); }
+            // The value is stored as given; assigning null clears the tag text.
+            set { SetTag("CompanyUrl", value); }
         }
 
         /// <summary>
