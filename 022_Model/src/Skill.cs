@@ -96,6 +96,7 @@ namespace Model
         {
             get
             {
+                _skillKeyword = new List<string>();
                 foreach (Element node in SelectElements("SkillKeyword"))
                 {
                     _skillKeyword.Add(node.Value);
@@ -115,8 +116,8 @@ namespace Model
                         // Every entry becomes its own tag in list order, and duplicates are kept.
                         AddTag("SkillKeyword", keyword);
                     }
-                    // The cache keeps a reference to the caller's list, so the getter sees later
-                    // changes the caller makes to that list.
+                    // The cache holds the caller's list until the next read rebuilds it from the
+                    // tags.
                     _skillKeyword = value;
                 }
             }
@@ -128,6 +129,7 @@ namespace Model
         {
             get
             {
+                _skillLanguage = new List<string>();
                 foreach (Element node in SelectElements("SkillServiceLanguage"))
                 {
                     _skillLanguage.Add(node.Value);
@@ -155,6 +157,7 @@ namespace Model
         {
             get
             {
+                _senderUrl = new List<string>();
                 foreach (Element node in SelectElements("SkillComeFromUrl"))
                 {
                     _senderUrl.Add(node.Value);
