@@ -77,7 +77,7 @@ namespace Model
                 // All HardwareCode children are removed first. Null leaves the list and the tags
                 // empty. Otherwise the caller's list object is kept, so later changes to it show
                 // here but not in the XML.
-                _hardwareCode.Clear();
+                _hardwareCode = new List<string>();
                 ElementList nl = this.SelectElements("HardwareCode");
                 foreach (Element ele in nl)
                 {
