@@ -140,6 +140,7 @@ namespace PMServer
                 string[] strArr = str.Split('|');
                 foreach (string strRow in strArr)
                 {
+                    if (string.IsNullOrEmpty(strRow)) continue;
                     string[] strCol = strRow.Split('#');
                     ConfigurationEntity configEnt = new ConfigurationEntity();
                     configEnt.Line = strCol[0];
