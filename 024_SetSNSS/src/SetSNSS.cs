@@ -66,7 +66,7 @@ namespace SetSNSS
             cboxservicepointstyle.DropDownStyle = ComboBoxStyle.DropDownList;
             cboxservicepointstyle.SelectedIndex = 0;
 
-            cboxsubpointstyle.DataSource = arrayList;
+            cboxsubpointstyle.DataSource = new ArrayList(arrayList);
             cboxsubpointstyle.DisplayMember = "Name";
             cboxsubpointstyle.ValueMember = "ID";
             cboxsubpointstyle.DropDownStyle = ComboBoxStyle.DropDownList;
