@@ -161,6 +161,14 @@ namespace Tests
             Assert.Contains("信息不完整，姓名不能为空！", Assert.Single(m_Dialogs));
             Assert.False(form.IsDisposed);
             Assert.Empty(FaqLocalDBHelper.Current.RetrieveAllObject<LinkmanInfo>());
+
+            // A bad e-mail address is refused too, and the form stays open with what was typed.
+            Fill(form, "txtSurname", "赵");
+            Fill(form, "txtemail", "zhao@example");
+            Toolbar(form, "保存并关闭");
+            Assert.Contains("邮件地址格式不正确！", m_Dialogs.Last());
+            Assert.False(form.IsDisposed);
+            Assert.Empty(FaqLocalDBHelper.Current.RetrieveAllObject<LinkmanInfo>());
         }
 
         [Fact]

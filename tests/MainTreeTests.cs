@@ -28,6 +28,8 @@ namespace Tests
         /// <summary>Staff 1001 on another resource: puts a friend in the roster, reads it back.</summary>
         private readonly XmppClientConnection m_Me = new XmppClientConnection { Server = "localhost", ConnectServer = "127.0.0.1", Username = XmppTests.User, Password = XmppTests.Password, Resource = "MainTreeTests" };
         private readonly Jid m_Friend = new Jid(XmppTests.Other + "@localhost");
+        /// <summary>A friend who is no colleague.</summary>
+        private readonly Jid m_Guest = new Jid("guest@localhost");
 
         public MainTreeTests()
         {
@@ -50,6 +52,7 @@ namespace Tests
 
         public override void Dispose()
         {
+            m_Me.RosterManager.RemoveRosterItem(m_Guest);
             m_Me.RosterManager.RemoveRosterItem(m_Friend);
             Pump(() => FriendGroups() == null, 10000);
             m_Me.Close();
@@ -147,6 +150,7 @@ namespace Tests
         [Fact]
         public void AFriendIsMovedToAnotherGroupByDragAndDrop()
         {
+            m_Me.RosterManager.AddRosterItem(m_Guest, "访客好友");
             LogIn(true);
             TreeNode group = AddGroup();
             TreeNode friend = Friend();
@@ -163,6 +167,16 @@ namespace Tests
             Raise(Tree, "OnDragDrop", over(group));
             Assert.Same(group, friend.Parent);
             Assert.True(Pump(() => (FriendGroups() ?? new string[0]).SequenceEqual(new[] { group.Text }), 5000));
+
+            // Dropped on a department of the colleagues, he gets a colleague's menu, without mail or SMS (he has no agent status).
+            friend = Tree.Nodes[1].Nodes.Find(m_Guest.Bare, true).Single();
+            Assert.True(Pump(() => Colleague() != null, 10000));
+            Raise(Tree, "OnDragEnter", over(friend));
+            Raise(Tree, "OnDragDrop", over(Colleague().Parent));
+            Assert.Same(Colleague().Parent, friend.Parent);
+            Raise(Tree, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, friend.Bounds.X + 2, friend.Bounds.Y + 2, 0));
+            Assert.False(Get<BarItem>(m_Main, "popuSendEmail").Enabled);
+            Assert.False(Get<BarItem>(m_Main, "popuMobile").Enabled);
         }
 
         [Fact]

@@ -89,6 +89,13 @@ namespace Tests
                 Get<Button>(d, "btnOK").PerformClick();
             });
             Assert.NotNull(Row(list, name));
+            // The point's chat-log address (not shown in the editor) outlives an edit saved with OK.
+            DataHandler.SNSSInfoMan.SNSSInfo point = (DataHandler.SNSSInfoMan.SNSSInfo)Row(list, name).Tag;
+            point.ChatlogURL = "http://127.0.0.1/chatlog";
+            Assert.Equal("0", DataAssembly.SNSSInfoHandler.ModifySNSSInfo(point));
+            Row(list, name).Selected = true;
+            Tool(list, "修改", d => Get<Button>(d, "btnOK").PerformClick());
+            Assert.Equal("http://127.0.0.1/chatlog", DataAssembly.SNSSInfoHandler.QueryAPointAllInfo(point.Snssid).ChatlogURL);
         }
 
         [Fact]

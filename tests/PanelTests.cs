@@ -177,6 +177,8 @@ namespace Tests
                 return Pump(() => !history.DocumentText.Contains("正在查找中") && history.DocumentText.Contains(m_Tag), 1000);
             }, 10000), history.DocumentText + "|" + person.Text);
             Assert.Equal("1", Text("lblPageCount"));
+            // The page combo shows the page the search landed on.
+            Assert.Equal("1", Text("cmbPages"));
             Raise(Get<SimpleButton>(m_Panel, "bntFirst"), "OnClick", EventArgs.Empty);
             Assert.True(Pump(() => m_Dialogs.Any(d => d.Contains("已经是第一页了")), 3000));
         }

@@ -538,7 +538,9 @@ namespace Tests
             staff.Nodes.Add(agent.DeptName).Nodes.Add(new TreeNode(agent.NickName) { Name = Util.CheckIsWebJid(desk), Tag = new Jid(desk) });
             AgsConnection.CurrentAgsConnection.IsStartOk = true;
             Frm_Scrutiny window = null;
-            AgsConnection.IQEventHandler route = (sender, iq) => m_Main.BeginInvoke((Action)(() => Route(window, iq)));
+            // (What the window throws is kept: Mono lets go of an exception in a BeginInvoke.)
+            Exception fault = null;
+            AgsConnection.IQEventHandler route = (sender, iq) => m_Main.BeginInvoke((Action)(() => fault = Record.Exception(() => Route(window, iq)) ?? fault));
             AgsConnection.CurrentAgsConnection.OnIq += route;
             window = new Frm_Scrutiny(staff, new ImageList());
             try
@@ -548,9 +550,12 @@ namespace Tests
                 Assert.True(Pump(() => sessions.Nodes.ContainsKey(first) && sessions.Nodes.ContainsKey(second), 10000));
                 Assert.Equal(agent.NickName + "[" + sessions.Nodes.Count + "]", sessions.Text);
 
+                // The desk's answer to a watch closed at once comes for a session no longer watched.
+                Raise(Get<PictureEdit>(Watch(window, sessions.Nodes[second]), "picClose"), "OnClick", EventArgs.Empty);
                 ScrutinyControl watch = Watch(window, sessions.Nodes[first]);
                 IxdaVia.UserControl.ExWebBrowser shown = Get<IxdaVia.UserControl.ExWebBrowser>(watch, "wbsInfo");
                 Assert.True(Pump(() => (shown.DocumentText ?? "").Contains("你好"), 10000));
+                Assert.Null(fault);
                 Service("say " + first + " 再见");
                 Assert.True(Pump(() => shown.DocumentText.Contains("再见"), 10000));
 

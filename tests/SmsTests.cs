@@ -125,12 +125,21 @@ namespace Tests
             Raise(Get<CheckEdit>(m_Main, "ck_SendCycle"), "OnClick", EventArgs.Empty);
             Get<CheckEdit>(m_Main, "ck_days").Checked = true;
             Compose("13800000004;", cyclic);
+            // Yearly on February 29, from a begin date in a year without one.
+            string yearly = "每年 " + Guid.NewGuid();
+            Raise(Get<CheckEdit>(m_Main, "ck_year"), "OnClick", EventArgs.Empty);
+            Get<DateEdit>(m_Main, "date_term_Begindate").DateTime = new DateTime(2027, 1, 1);
+            Get<ComboBoxEdit>(m_Main, "cmb_monthOfYear").EditValue = "2月";
+            Get<ComboBoxEdit>(m_Main, "cmb_DayOfYear").EditValue = "29日";
+            Compose("13800000004;", yearly);
+            Assert.Contains("保存成功", m_Dialogs.Last());
 
             TreeList list = Get<TreeList>(m_List, "tree_Cycle");
             m_List.ShowTabPage(ShowPage.TimeMsg);
             var row = list.Nodes.Single(n => (string)n["发送内容"] == timed);
             Assert.Equal("定时发送", row["发送方式"]);
             Assert.Equal("发送周期", list.Nodes.Single(n => (string)n["发送内容"] == cyclic)["发送方式"]);
+            Assert.Equal("发送周期", list.Nodes.Single(n => (string)n["发送内容"] == yearly)["发送方式"]);
 
             list.FocusedNode = row;
             typeof(UserControl_MsgListView).GetMethod("barButtonItem1_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(m_List, new object[] { null, null });
@@ -230,6 +239,22 @@ namespace Tests
             Assert.Equal(new[] { "13800000006", "13800000007" }, Get<TreeView>(groups, "TreeNumList").Nodes.Cast<TreeNode>().Select(n => n.Text));
             Get<SimpleButton>(groups, "btnUse").PerformClick();
             Assert.Equal("13800000006;13800000007;", Get<Control>(m_Main, "memo_Telephone").Text);
+
+            // Deleting 10 leaves 110, whose digits end with it.
+            Get<Control>(m_Main, "memo_Telephone").Text = "110;10;";
+            Get<SimpleButton>(m_Main, "sbtn_saveSendList").PerformClick();
+            save = Application.OpenForms.OfType<AddNumGroup>().Single();
+            ((TextEdit)field("txtName")).Text = "短号";
+            ((SimpleButton)field("btnUse")).PerformClick();
+            Get<SimpleButton>(m_Main, "sbtn_importList").PerformClick();
+            groups = Application.OpenForms.OfType<ShowNumGroup>().Single();
+            list = Get<TreeView>(groups, "treeGroupList");
+            list.SelectedNode = list.Nodes.Cast<TreeNode>().Single(n => n.Text == "短号");
+            TreeView numbers = Get<TreeView>(groups, "TreeNumList");
+            numbers.SelectedNode = numbers.Nodes.Cast<TreeNode>().Single(n => n.Text == "10");
+            Get<SimpleButton>(groups, "sbtnNumDel").PerformClick();
+            list.SelectedNode = list.Nodes.Cast<TreeNode>().Single(n => n.Text == "短号");
+            Assert.Equal(new[] { "110" }, numbers.Nodes.Cast<TreeNode>().Select(n => n.Text));
         }
 
         [Fact]
