@@ -18,7 +18,7 @@ using static Tests.Ui;
 namespace Tests
 {
     /// <summary>
-    /// The main window's menus of the agent's own settings and help (issue 18), and the colleague
+    /// The main window's menus of the agent's own settings and help, and the colleague
     /// tree's view-info and add-friend items: staff 1001 logs in and opens each screen.
     /// </summary>
     [Collection("AgsConnection")]
