@@ -1594,8 +1594,8 @@ namespace SydeTix
                     int num7 = -11111;
                     int labelType = 1;
                     int position = -1;
-                    int lRMargin = -1;
                     int top = -1;
+                    int lRMargin = -1;
                     string text = string.Empty;
                     int fontSize = -1;
                     string fontColor = string.Empty;
@@ -1645,7 +1645,7 @@ namespace SydeTix
                         }
                         labelType = 1;
                         position = -1;
-                        lRMargin = -1;
+                        top = -1;
                         if ((this.rdBtnCustomImg.Checked && (this.txtCustomOnURL.Text.Trim() != "")) && (this.txtCustomOffImg.Text.Trim() != ""))
                         {
                             int num11 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(((Agent) IxdaVia.Util.MyUser).CompanyID, 2, this.txtCustomOffImg.Text.Trim(), this.txtCustomOnURL.Text.Trim(), "");
@@ -1655,25 +1655,25 @@ namespace SydeTix
                         }
                         if (this.addPointID == 0)
                         {
-                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType3.Checked)
                     {
                         labelType = 3;
                         position = -1;
-                        lRMargin = -1;
+                        top = -1;
                         if (this.addPointID == 0)
                         {
-                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, lRMargin, top, this.txtTextLink.Text.Trim(), fontSize, fontColor);
+                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, 0, labelType, this.IconID, position, lRMargin, top, this.txtTextLink.Text.Trim(), fontSize, fontColor);
+                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, 0, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType2.Checked)
@@ -1686,30 +1686,30 @@ namespace SydeTix
                         labelType = 2;
                         // Position is saved 1-based, one more than the combo index.
                         position = this.imgComboFloat.SelectedIndex + 1;
-                        lRMargin = (int) this.numTxtTop.Value;
-                        top = (int) this.numTxtLRMargin.Value;
+                        top = (int) this.numTxtTop.Value;
+                        lRMargin = (int) this.numTxtLRMargin.Value;
                         if (this.addPointID == 0)
                         {
-                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType4.Checked)
                     {
                         labelType = 4;
                         position = this.imgComboList.SelectedIndex + 1;
-                        lRMargin = (int) this.numListTop.Value;
-                        top = (int) this.numListLeft.Value;
+                        top = (int) this.numListTop.Value;
+                        lRMargin = (int) this.numListLeft.Value;
                         if (this.addPointID == 0)
                         {
-                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, lRMargin, top, text, 1, fontColor);
+                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, lRMargin, top, text, 1, fontColor);
+                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
                         }
                     }
                     // A new point's ID is known only after the insert. It is appended as the p
@@ -1733,19 +1733,19 @@ namespace SydeTix
                                 switch (labelType)
                                 {
                                     case 1:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                                         break;
 
                                     case 2:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, lRMargin, top, text, fontSize, fontColor);
+                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                                         break;
 
                                     case 3:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, lRMargin, top, this.txtTextLink.Text.Trim(), fontSize, fontColor);
+                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
                                         break;
 
                                     case 4:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, lRMargin, top, text, 1, fontColor);
+                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
                                         break;
                                 }
                             }
