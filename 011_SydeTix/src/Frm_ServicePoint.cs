@@ -1727,25 +1727,24 @@ namespace SydeTix
                             if (this.comboPageCode.SelectedIndex == 1)
                             {
                                 this.ServiceURL = this.ServiceURL + "&encode=gb2312";
-                                int num12 = 0;
                                 this.pLabel = DataHandler.DataAssembly.ServicePoint.GetLabelByID(this.addPointID);
                                 int newLabelID = (this.pLabel != null) ? this.pLabel.LabelID : 0;
                                 switch (labelType)
                                 {
                                     case 1:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                                         break;
 
                                     case 2:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                                         break;
 
                                     case 3:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
+                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
                                         break;
 
                                     case 4:
-                                        num12 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
+                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
                                         break;
                                 }
                             }
