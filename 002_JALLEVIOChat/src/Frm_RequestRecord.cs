@@ -14,7 +14,7 @@ namespace JALLEVIO.Chat
         /// </summary>
         private int state=-1;
         private string userid = "";
-        private int companyID = ((Model.Agent)IxdaVia.Util.MyUser).CompanyID;
+        private int companyID = IxdaVia.Util.MyUser.CompanyID;
         /// <summary>
         /// Opens the record view for one user, or with an empty userId and s == 0 for the current
         /// agent's own sessions. The filter radios and the assessment button are hidden, and the

@@ -48,7 +48,7 @@ namespace JALLEVIO.Chat
             {
                 if (allowEdit)
                 {
-                    Model.Agent agent = (Model.Agent)IxdaVia.Util.MyUser;
+                    Model.Agent agent = IxdaVia.Util.MyUser;
                     _webUser.CompanyID = agent.CompanyID;
                     if (string.IsNullOrEmpty(_webUser.AgentJID))
                     {

@@ -366,7 +366,7 @@ namespace JALLEVIO.Chat
         System.Data.DataTable dt_LstWebUser = new System.Data.DataTable();
 
         private Dictionary<string,DataHandler.OnlineService.WebUser> dicWebUser=new Dictionary<string,DataHandler.OnlineService.WebUser>();
-        private int companyID = ((Model.Agent)IxdaVia.Util.MyUser).CompanyID; 
+        private int companyID = IxdaVia.Util.MyUser.CompanyID; 
     
         /// <summary>
         /// 页码
@@ -412,7 +412,7 @@ namespace JALLEVIO.Chat
             SetDataTable(dt_LstWebUser);
             Bind();
 
-            Model.Agent myUser = (Model.Agent)IxdaVia.Util.MyUser;
+            Model.Agent myUser = IxdaVia.Util.MyUser;
             if (myUser.Role != Model.Role.客服管理员)
             {
                 btnDel.Enabled = false;
@@ -528,7 +528,7 @@ namespace JALLEVIO.Chat
             int selectedRow= gridViewWebUserList.GetSelectedRows()[0];
             string uid = gridViewWebUserList.GetRowCellValue(selectedRow, "Uid").ToString();
             string agentJid = gridViewWebUserList.GetRowCellValue(selectedRow, "AgentJID").ToString();
-            Model.Agent myUser = (Model.Agent)IxdaVia.Util.MyUser;
+            Model.Agent myUser = IxdaVia.Util.MyUser;
             if (myUser.Role != Model.Role.客服管理员)
             {
                 if (string.IsNullOrEmpty(agentJid) || agentJid.ToLower() != IxdaVia.AgsConnection.CurrentAgsConnection.MyJid.Bare.ToLower())
@@ -722,7 +722,7 @@ namespace JALLEVIO.Chat
                 return;
             int selectedRow = gridViewWebUserList.GetSelectedRows()[0];
             System.Data.DataRow dr = gridViewWebUserList.GetDataRow(selectedRow);
-            Model.Agent myUser = (Model.Agent)IxdaVia.Util.MyUser;
+            Model.Agent myUser = IxdaVia.Util.MyUser;
 
             if (myUser.Role != Model.Role.客服管理员)
             {

@@ -374,7 +374,7 @@ namespace JALLEVIO.Chat
 			}
 			InitializeComponent();
 			InitTraditionalInfo();
-			Agent agent = (Agent)Util.MyUser;
+			Agent agent = Util.MyUser;
 			if ((object)agent != null && agent.Role != Role.Admin)
 			{
 				SetRights();

@@ -381,7 +381,7 @@ namespace JALLEVIO.Chat
                 // date pickers, which Load sets to the same span.
                 DateTime starttime = DateTime.Now.AddDays(-3);
                 DateTime overtime = DateTime.Now;
-                string sCompanyID = ((Agent)Util.MyUser).CompanyID.ToString();
+                string sCompanyID = Util.MyUser.CompanyID.ToString();
                 DataTable dtServiceLeaveWord = AgentReportsHandler.QueryLeavewordByJID(sCompanyID, starttime, overtime, AgsConnection.CurrentAgsConnection.MyJid.Bare);
                 this.dicLeaveWords.Clear();
 
@@ -775,7 +775,7 @@ namespace JALLEVIO.Chat
             // following day, so the whole of the last selected day is included. The "today" option
             // leaves both values at now, which gives today 00:00 up to tomorrow 00:00.
             eTime = Convert.ToDateTime(eTime.AddDays(1).ToShortDateString());
-            string sCompanyID = ((Agent)Util.MyUser).CompanyID.ToString();
+            string sCompanyID = Util.MyUser.CompanyID.ToString();
             DataTable dtServiceLeaveWord = AgentReportsHandler.QueryLeavewordByJID(sCompanyID, sTime, eTime, AgsConnection.CurrentAgsConnection.MyJid.Bare);
             int temp = 0;
             // The grid table and the detail cache are cleared together, so the keys in

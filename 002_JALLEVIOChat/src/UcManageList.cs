@@ -340,7 +340,7 @@ namespace JALLEVIO.Chat
         {
             try
             {
-            Model.Agent myUser = (Model.Agent)IxdaVia.Util.MyUser;
+            Model.Agent myUser = IxdaVia.Util.MyUser;
             if (myUser.IsAgent)
             {
                 //判断webchat的邀请列表
@@ -431,7 +431,7 @@ namespace JALLEVIO.Chat
                             // The row's request is found by its visitor's jid (column 12), as
                             // GetRequestByJid finds it.
                             Model.HistoryRecord hr = listAgemt.Find(item => { return IxdaVia.Util.CheckIsWebJid(item.ServiceRequestInfo.UserLogonInfo.UserJid.ToString()).Equals(IxdaVia.Util.CheckIsWebJid(((DevExpress.XtraGrid.Views.Base.ColumnView)gv_ManageList).GetDataRow(i)[12].ToString())); });
-                            Model.Agent ag = (Model.Agent)IxdaVia.Util.MyUser;
+                            Model.Agent ag = IxdaVia.Util.MyUser;
                             DataHandler.DataAssembly.OnlineServiceHandler.AgentResponse(ag.CompanyID.ToString(), ag.AgentID, hr.ServiceRequestInfo.RequestID.ToString("N"), 1);
                             
                             DataHandler.DataAssembly.OnlineServiceURLHandler.ResponseOvertime(hr.ServiceRequestInfo.RequestID.ToString("N"),ag.Jid.Bare);
@@ -824,7 +824,7 @@ namespace JALLEVIO.Chat
                     // the wait time from column 4. AgentResponse then records this agent against
                     // it.
                     DataAssembly.Request.UpdateRequest(historyRecord1.ServiceRequestInfo.RequestID.ToString(), "0", DateTime.Now.ToString(), this.gv_ManageList.GetDataRow(this.gv_ManageList.GetSelectedRows()[0])[4].ToString(), null, null);
-                    Agent agent = ((Model.Agent)Util.MyUser);
+                    Agent agent = Util.MyUser;
                     DataAssembly.OnlineServiceHandler.AgentResponse(agent.CompanyID.ToString(), agent.AgentID.ToString(), historyRecord1.ServiceRequestInfo.RequestID.ToString("N"), 0);
                     // The invite status is updated only when the logon info is present, because
                     // webUserId is read from its "linkManID" tag.
@@ -1842,7 +1842,7 @@ namespace JALLEVIO.Chat
         {
             string uid = string.Empty;
             DataHandler.OnlineService.WebUser webUser = null;
-            Model.Agent LoginedUser = (Model.Agent)Util.MyUser;
+            Model.Agent LoginedUser = Util.MyUser;
             if (o != null)
             {
                 uid = o.ToString();
@@ -1901,7 +1901,7 @@ namespace JALLEVIO.Chat
                 // OnModifySucceed.
                 if (btnAddWebUserInfo.Tag != null && btnAddWebUserInfo.Tag.ToString() == "1" && dicWebUser.ContainsKey(webUserLinkMan))
                 {
-                    Agent agent = (Agent)Util.MyUser;
+                    Agent agent = Util.MyUser;
                     if (agent.Role != Role.系统管理员 && dicWebUser[webUserLinkMan].AgentJID.ToLower() != AgsConnection.CurrentAgsConnection.MyJid.Bare.ToLower())
                     {
                         frm_wuInfo = Frm_WebUser.GetFrm(webUserLinkMan, dicWebUser[webUserLinkMan], false);
@@ -1936,7 +1936,7 @@ namespace JALLEVIO.Chat
             {
                 if (btnInviteAddWebUserInfo.Tag != null && btnInviteAddWebUserInfo.Tag.ToString() == "1" && dicWebUser.ContainsKey(webUserLinkMan))
                 {
-                    Agent agent = (Agent)Util.MyUser;
+                    Agent agent = Util.MyUser;
                     if (agent.Role != Role.系统管理员 && dicWebUser[webUserLinkMan].AgentJID.ToLower() != AgsConnection.CurrentAgsConnection.MyJid.Bare.ToLower())
                     {
                         frm_wuInfo = Frm_WebUser.GetFrm(webUserLinkMan, dicWebUser[webUserLinkMan], false);
@@ -2020,7 +2020,7 @@ namespace JALLEVIO.Chat
 
         private void GetInviteList(object o)
         {
-            WebChatInviteMan.WebUserInfo[] lstInvitePoints = DataHandler.DataAssembly.WebChatInviteHandler.ShowUserList(((Agent)Util.MyUser).CompanyID.ToString());
+            WebChatInviteMan.WebUserInfo[] lstInvitePoints = DataHandler.DataAssembly.WebChatInviteHandler.ShowUserList(Util.MyUser.CompanyID.ToString());
             ShowInviteList(lstInvitePoints);
         }
 
@@ -2246,7 +2246,7 @@ namespace JALLEVIO.Chat
             string web_UserID = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[0]).ToString();
             string web_VisitorsID = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[3]).ToString();
             string title = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[2]).ToString();
-            Agent agent = (Agent)Util.MyUser;
+            Agent agent = Util.MyUser;
             string web_CompanyID = agent.CompanyID.ToString();
             string web_AgentJid = agent.Jid.Bare.Trim();
             string web_AgentName = agent.AgentDisplayName == "" ? agent.NickName : agent.AgentDisplayName;
@@ -2349,7 +2349,7 @@ namespace JALLEVIO.Chat
                 }
             }
             string web_VisitorsID = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[2]).ToString();
-            Agent agent = (Agent)Util.MyUser;
+            Agent agent = Util.MyUser;
             string web_CompanyID = agent.CompanyID.ToString();
             string web_AgentJid = agent.Jid.Bare.Trim();
             string web_AgentName = agent.AgentDisplayName == "" ? agent.NickName : agent.AgentDisplayName;

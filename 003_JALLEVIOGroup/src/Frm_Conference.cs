@@ -417,7 +417,7 @@ namespace JALLEVIO.Group
             // Join stays off until a room list reply confirms the right; users of role WSMR skip
             // the rights check and keep the designer defaults for the other buttons.
             this.btnJoinChat.Enabled = false;
-            Agent user = (Agent)IxdaVia.Util.MyUser;
+            Agent user = IxdaVia.Util.MyUser;
             if (user != null && user.Role != Role.WSMR)
                 this.SetRights();
         }

@@ -840,7 +840,7 @@ namespace MineTia
 
         private void b500062_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            AgentReports.AgentReports agentReport = new AgentReports.AgentReports(((Agent)Util.MyUser).CompanyID.ToString());
+            AgentReports.AgentReports agentReport = new AgentReports.AgentReports(Util.MyUser.CompanyID.ToString());
             agentReport.Show();
         }
 

@@ -617,7 +617,7 @@ namespace MineTia
             {
                 // Only agents whose checked JID form differs from the current user's are added, so
                 // the user is left out of their own colleague tree.
-                if (Util.CheckIsWebJid(a.AgentJid.ToString()) != Util.CheckIsWebJid(((Agent)Util.MyUser).Jid.ToString()))
+                if (Util.CheckIsWebJid(a.AgentJid.ToString()) != Util.CheckIsWebJid(Util.MyUser.Jid.ToString()))
                     this.InittreeViewInstant(a);
 
                 System.Windows.Forms.Application.DoEvents();
@@ -642,7 +642,7 @@ namespace MineTia
         /// </summary>
         private void GetAllDepList()
         {
-            ModDepartment[] deps = ServersHandler.SelDep(((Agent)Util.MyUser).CompanyID.ToString());
+            ModDepartment[] deps = ServersHandler.SelDep(Util.MyUser.CompanyID.ToString());
 
             //加载客服的依据就是从部门里所有坐席
             treeViewInstant.Nodes[0].Nodes.Clear();

@@ -290,7 +290,7 @@ namespace MineTia
                             this.PopuModifNick.Enabled = false;
                             this.PopuDelFread.Enabled = false;
                             this.PopuForwardUser.Enabled = true;
-                            Agent myUser = (Agent)Util.MyUser;
+                            Agent myUser = Util.MyUser;
                             // The agent status is looked up by the node's JID. When it is not found,
                             // the mail and mobile items are disabled.
                             AgentStatus agent = (AgentStatus)Util.AgentAll[Util.CheckIsWebJid(theNode.Tag.ToString())];

@@ -19,7 +19,7 @@ namespace SydeTix {
 		/// The company id is read once, when the form is built, from the current user, which is
 		/// cast to Model.Agent; every query and action on this form uses it.
 		/// </summary>
-		private string CompanyID = ((Model.Agent)IxdaVia.Util.MyUser).CompanyID.ToString();
+		private string CompanyID = IxdaVia.Util.MyUser.CompanyID.ToString();
 		private static int PageSize = 20;
 		private int PageCount = 1;
 		/// <summary>

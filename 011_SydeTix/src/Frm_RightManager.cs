@@ -24,7 +24,7 @@ namespace SydeTix
         public Frm_RightManager(TreeNode nd)
         {
             InitializeComponent();
-            string tmp = ((Agent)Util.MyUser).Jid.ToString();
+            string tmp = Util.MyUser.Jid.ToString();
             // This keeps the text after the first underscore and drops "/Agent". For example,
             // "a_b/Agent" gives "b". With no underscore, IndexOf returns -1 and the whole jid,
             // minus "/Agent", is kept.
@@ -91,7 +91,7 @@ namespace SydeTix
             {//代码不丢到workThread后使用，避免为空时左listBox异常
                 // When no child nodes exist, the current user's jid is synchronized instead, so
                 // the call below never gets an empty array.
-                userList.Add(((Agent)Util.MyUser).Jid.ToString().Replace("/Agent", ""));
+                userList.Add(Util.MyUser.Jid.ToString().Replace("/Agent", ""));
             }
 
             listBoxControl_UserList.ExpandAll();

@@ -1256,7 +1256,7 @@ namespace SydeTix
             }
             this.preLabel.Clear();
             this.modifyLabel.Clear();
-            DataHandler.ServicePointManage.LabelIcon[] companyIcons = DataHandler.DataAssembly.ServicePoint.GetIconList(((Agent) IxdaVia.Util.MyUser).CompanyID);
+            DataHandler.ServicePointManage.LabelIcon[] companyIcons = DataHandler.DataAssembly.ServicePoint.GetIconList(IxdaVia.Util.MyUser.CompanyID);
             if ((companyIcons != null) && (companyIcons.Length > 0))
             {
                 foreach (DataHandler.ServicePointManage.LabelIcon icon2 in companyIcons)
@@ -1318,7 +1318,7 @@ namespace SydeTix
         {
             // Only employees with IsAgent == 1 appear. Each entry's Key is the display name and
             // its Value is the AgentID, which the Display and Value members below rely on.
-            ModEmployee[] employeeArray = DataHandler.DataAssembly.ServersHandler.SelEmployee(((Agent)IxdaVia.Util.MyUser).CompanyID.ToString());
+            ModEmployee[] employeeArray = DataHandler.DataAssembly.ServersHandler.SelEmployee(IxdaVia.Util.MyUser.CompanyID.ToString());
             if ((employeeArray != null) && (employeeArray.Length > 0))
             {
                 ArrayList list = new ArrayList();
@@ -1494,7 +1494,7 @@ namespace SydeTix
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            int companyID = ((Agent)IxdaVia.Util.MyUser).CompanyID;
+            int companyID = IxdaVia.Util.MyUser.CompanyID;
             // Custom images apply only to a JavaScript point with a fixed label, and both URLs are
             // required before anything else is checked.
             if ((this.rdBtnPointType_JS.Checked && this.rdBtnLabelType1.Checked) && this.rdBtnCustomImg.Checked)
@@ -1622,7 +1622,7 @@ namespace SydeTix
                             }
                             else
                             {
-                                int num10 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(((Agent) IxdaVia.Util.MyUser).CompanyID, 1, icon2.OfflineIconURL, icon2.OnlineIconURL, icon2.Description);
+                                int num10 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(IxdaVia.Util.MyUser.CompanyID, 1, icon2.OfflineIconURL, icon2.OnlineIconURL, icon2.Description);
                                 if (num10 > 0)
                                 {
                                     this.IconID = num10;
@@ -1648,7 +1648,7 @@ namespace SydeTix
                         top = -1;
                         if ((this.rdBtnCustomImg.Checked && (this.txtCustomOnURL.Text.Trim() != "")) && (this.txtCustomOffImg.Text.Trim() != ""))
                         {
-                            int num11 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(((Agent) IxdaVia.Util.MyUser).CompanyID, 2, this.txtCustomOffImg.Text.Trim(), this.txtCustomOnURL.Text.Trim(), "");
+                            int num11 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(IxdaVia.Util.MyUser.CompanyID, 2, this.txtCustomOffImg.Text.Trim(), this.txtCustomOnURL.Text.Trim(), "");
                             // The new custom icon replaces IconID only when AddLabelIcon returns a
                             // positive ID.
                             this.IconID = (num11 > 0) ? num11 : this.IconID;

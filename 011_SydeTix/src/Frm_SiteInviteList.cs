@@ -220,7 +220,7 @@ namespace SydeTix
 		private void Bind()
 		{
 			this.SetLstViewHeader();
-            DataHandler.OnlineService.InvitePoints[] lst = DataHandler.DataAssembly.OnlineServiceHandler.SelInvitePoints(((Model.Agent)IxdaVia.Util.MyUser).CompanyID);
+            DataHandler.OnlineService.InvitePoints[] lst = DataHandler.DataAssembly.OnlineServiceHandler.SelInvitePoints(IxdaVia.Util.MyUser.CompanyID);
 			// Bind runs again after every add, edit and delete. Clearing first keeps rows from
 			// doubling. A null or empty result leaves the list empty.
 			lstvwInvitePointList.Items.Clear();
@@ -231,7 +231,7 @@ namespace SydeTix
 				{
                     // With inviteURL "U", company 5 and point 12 this gives: <script
                     // src=U?cid=5&ipid=12 ></script>
-                    string JavascriptCode = "<script src=" + inviteURL + "?cid=" + ((Model.Agent)IxdaVia.Util.MyUser).CompanyID.ToString()+"&ipid=" + ip.InvitePointID.ToString() + " ></script>";
+                    string JavascriptCode = "<script src=" + inviteURL + "?cid=" + IxdaVia.Util.MyUser.CompanyID.ToString()+"&ipid=" + ip.InvitePointID.ToString() + " ></script>";
 					item = new System.Windows.Forms.ListViewItem();
 					item.Text = ip.InvitePointsName;
 					// Edit and delete read the point back from Tag, so the whole object is kept
@@ -299,7 +299,7 @@ namespace SydeTix
 					int invitePointsID = ((DataHandler.OnlineService.InvitePoints)item.Tag).InvitePointID;
 					if(System.Windows.Forms.MessageBox.Show("你确定要删除此邀请点吗?", "删除邀请点", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk)== System.Windows.Forms.DialogResult.Yes)
 					{
-                        string ret = DataHandler.DataAssembly.OnlineServiceHandler.DelInvitePoints(invitePointsID, ((Model.Agent)IxdaVia.Util.MyUser).CompanyID);
+                        string ret = DataHandler.DataAssembly.OnlineServiceHandler.DelInvitePoints(invitePointsID, IxdaVia.Util.MyUser.CompanyID);
 						// Only "0" counts as a successful delete. Any other reply keeps the list
 						// as it is.
 						if(ret == "0")

@@ -62,7 +62,7 @@ namespace SydeTix
         {
             txtServiceProject.Text = AgsConnection.CurrentAgsConnection.ServiceJid.User;
 
-            Agent curr = (Agent)Util.MyUser;
+            Agent curr = Util.MyUser;
             ImageComboBoxItem fc0 = new ImageComboBoxItem();
             fc0.Description = curr.NickName;
             fc0.Value = curr.Jid.User;
@@ -311,7 +311,7 @@ namespace SydeTix
                 }
             }
 
-            Agent curr = (Agent)Util.MyUser;
+            Agent curr = Util.MyUser;
             if (curr.Skill.SkillName.Equals(sk))
             {
                 if (index == 0)

@@ -51,7 +51,7 @@ namespace SydeTix {
         private void SetAgent() {
             // The current user goes first in the list. AgentAll is expected to hold only other
             // agents, because a repeated user would be added as a second node.
-            Agent agent = (Agent)Util.MyUser;
+            Agent agent = Util.MyUser;
             treeViewAgent.Nodes.Add(agent.Jid.User, agent.NickName);
             AgentStatus status;
             foreach (string key in Util.AgentAll.Keys) {
@@ -702,7 +702,7 @@ namespace SydeTix {
                     }
                 }
             }
-            Agent agent = (Agent)Util.MyUser;
+            Agent agent = Util.MyUser;
             if (agent.Skill.SkillName.Equals(sk)) {
                 if (count == 0) {
                     result = agent.Jid.User;

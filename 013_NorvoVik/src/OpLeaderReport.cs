@@ -61,7 +61,7 @@ namespace NorvoVik
             try
             {
                 tList.ClearNodes();
-                Agent user = (Agent)Util.MyUser;
+                Agent user = Util.MyUser;
 
                 string name = "", role ="";
                 if (user.Department.DeptName.Equals(gName))

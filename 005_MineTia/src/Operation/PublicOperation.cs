@@ -613,7 +613,7 @@ namespace MineTia.Operation
             {
                 StartManagerKBS();
             }            
-            Agent currUser = (Agent)Util.MyUser;
+            Agent currUser = Util.MyUser;
             // Non-creator users get their group cache cleared before rights are applied.
             if (currUser != null && currUser.Role != Role.Creater)
             {                

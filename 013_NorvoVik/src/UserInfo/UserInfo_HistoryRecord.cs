@@ -193,7 +193,7 @@ namespace NorvoVik.UserInfo
             }
             else
             {
-                string cid = ((Agent)Util.MyUser).CompanyID.ToString();
+                string cid = Util.MyUser.CompanyID.ToString();
                 int total = 1;
                 m_listBulletin = DataAssembly.EPBulletinHandler.GetPublicBulletin(cid, 1, 100, ref total);
                 if (m_listBulletin != null)
@@ -506,7 +506,7 @@ namespace NorvoVik.UserInfo
         /// </summary>
         public void ShowUserInfo()
         {
-            Agent a = (Agent)Util.MyUser;
+            Agent a = Util.MyUser;
             if (a != null)
             {
                 ShowUserInfo(a);
@@ -2133,7 +2133,7 @@ namespace NorvoVik.UserInfo
         /// </summary>
         private bool SetRights()
         {
-            Agent agent = (Agent)Util.MyUser;
+            Agent agent = Util.MyUser;
             if (agent != null && agent.Role == Role.Manager)
             {
                 return true;
