@@ -296,11 +296,11 @@ namespace MineTia
                             AgentStatus agent = (AgentStatus)Util.AgentAll[Util.CheckIsWebJid(theNode.Tag.ToString())];
                             // Supervise is shown only to a monitor, and only for an agent who is
                             // online and is not a monitor.
-                            if ((myUser).Role == Role.Monitor)
+                            if (myUser.Role == Role.Monitor)
                             {
                                 if (agent != null)
                                 {
-                                    if (((AgentStatus)agent).Role == Role.Monitor || ((AgentStatus)agent).PresenceType == agsXMPP.protocol.client.PresenceType.unavailable)
+                                    if (agent.Role == Role.Monitor || agent.PresenceType == agsXMPP.protocol.client.PresenceType.unavailable)
                                     {
                                         popuSupervise.Visibility = BarItemVisibility.Never;
                                     }
@@ -312,10 +312,10 @@ namespace MineTia
                                 }
                             }
 
-                            if (agent != null && ((AgentStatus)agent).Email != null && !((AgentStatus)agent).Email.Equals(""))
+                            if (agent != null && agent.Email != null && !agent.Email.Equals(""))
                             {
                                 popuSendEmail.Enabled = true;
-                                popuSendEmail.Tag = ((AgentStatus)agent).Email;
+                                popuSendEmail.Tag = agent.Email;
 
                             }
                             else
@@ -323,10 +323,10 @@ namespace MineTia
                                 popuSendEmail.Enabled = false;
                             }
 
-                            if (agent != null && ((AgentStatus)agent).Mobile != null && !((AgentStatus)agent).Mobile.Equals(""))
+                            if (agent != null && agent.Mobile != null && !agent.Mobile.Equals(""))
                             {
                                 popuMobile.Enabled = true;
-                                popuMobile.Tag = ((AgentStatus)agent).Mobile;
+                                popuMobile.Tag = agent.Mobile;
                             }
                             else
                             {
