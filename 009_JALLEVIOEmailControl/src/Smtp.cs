@@ -173,9 +173,8 @@ namespace JALLEVIO.EmailControl
             {
                 if (mailMessage != null)
                     mailMessage.Dispose();
-                IDisposable disposableClient = smtpClient as IDisposable;
-                if (disposableClient != null)
-                    disposableClient.Dispose();
+                if (smtpClient != null)
+                    smtpClient.Dispose();
             }
         }
         #endregion
