@@ -308,8 +308,8 @@ namespace MineTia.Operation
             else
             {
                 TreeNode node = new TreeNode();
-                node.ImageIndex = 17;
-                node.SelectedImageIndex = 17;
+                node.ImageIndex = (int)DISPALYCOLOR.部门;
+                node.SelectedImageIndex = (int)DISPALYCOLOR.部门;
                 node.Text = groupID;
                 node.Name = groupID;
                 treeView.Nodes[1].Nodes.Add(node);

@@ -80,8 +80,8 @@ namespace MineTia.Operation
                         TreeNode node = new TreeNode();
                         node.Name = key;
                         node.Text = m_Frm_Main.m_groups[key].ToString();
-                        node.ImageIndex = 17;
-                        node.SelectedImageIndex = 17;
+                        node.ImageIndex = (int)DISPALYCOLOR.部门;
+                        node.SelectedImageIndex = (int)DISPALYCOLOR.部门;
 
                         // Skips groups that already have a node, such as the default group just
                         // added, so no group shows twice.
@@ -126,8 +126,8 @@ namespace MineTia.Operation
                 TreeNode node = new TreeNode();
                 node.Name = strKey;
                 node.Text = "默认组";
-                node.ImageIndex = 17;
-                node.SelectedImageIndex = 17;
+                node.ImageIndex = (int)DISPALYCOLOR.部门;
+                node.SelectedImageIndex = (int)DISPALYCOLOR.部门;
                 if (!m_Frm_Main.treeViewInstant.Nodes[1].Nodes.ContainsKey(strKey)) m_Frm_Main.treeViewInstant.Nodes[1].Nodes.Add(node);
 
                 m_Frm_Main.treeViewInstant.EndUpdate();
@@ -173,8 +173,8 @@ namespace MineTia.Operation
                                 // The node key is the normalized JID, the same key used in
                                 // AgentPresence, so later presence updates can find this node.
                                 TreeNode node = m_Frm_Main.treeViewInstant.Nodes[1].Nodes[((Element)item.FirstChild).Value].Nodes.Add(Util.CheckIsWebJid(item.Jid.ToString()), name);
-                                node.ImageIndex = 16;
-                                node.SelectedImageIndex = 16;
+                                node.ImageIndex = (int)DISPALYCOLOR.离线;
+                                node.SelectedImageIndex = (int)DISPALYCOLOR.离线;
                                 // Contacts are drawn gray as offline until a presence for them
                                 // arrives.
                                 node.ForeColor = Color.DarkGray;
@@ -197,8 +197,8 @@ namespace MineTia.Operation
 
                                 TreeNode groupNode = m_Frm_Main.treeViewInstant.Nodes[1].Nodes[((Element)item.FirstChild).Value];
                                 TreeNode node = (groupNode ?? m_Frm_Main.treeViewInstant.Nodes[1].Nodes[0]).Nodes.Add(Util.CheckIsWebJid(item.Jid.ToString()), name);
-                                node.ImageIndex = 16;
-                                node.SelectedImageIndex = 16;
+                                node.ImageIndex = (int)DISPALYCOLOR.离线;
+                                node.SelectedImageIndex = (int)DISPALYCOLOR.离线;
                                 node.ForeColor = Color.DarkGray;
                                 node.Tag = item.Jid;
                                 if (!AgsConnection.CurrentAgsConnection.AgentPresence.ContainsKey(Util.CheckIsWebJid(item.Jid.ToString())))
