@@ -1538,7 +1538,7 @@ namespace SydeTix
                     // point.
                     skill = skill.Substring(0, skill.Length - 1);
                 }
-                int num5 = this.chkMenuID.Checked ? 1 : 0;
+                int menuID = this.chkMenuID.Checked ? 1 : 0;
                 bool showFAQInMenu = this.chkShowFAQInMenu.Checked;
                 bool showFAQInSession = this.chkShowFAQInSession.Checked;
                 int pointType = this.rdBtnPointType_JS.Checked ? 0 : 1;
@@ -1570,28 +1570,28 @@ namespace SydeTix
                         this.ServiceURL = this.ServiceURL.Replace("&encode=gb2312", "");
                     }
                 }
-                string str5 = string.Empty;
+                string paramQuery = string.Empty;
                 List<DataHandler.ServicePointManage.ServicePointParam> sParamList = new List<DataHandler.ServicePointManage.ServicePointParam>();
                 if (this.lstVwParam.Items.Count > 0)
                 {
                     foreach (ListViewItem item in this.lstVwParam.Items)
                     {
-                        DataHandler.ServicePointManage.ServicePointParam item2 = new DataHandler.ServicePointManage.ServicePointParam();
-                        item2.ParamName = item.Text;
-                        item2.ParamDescription = item.SubItems[1].Text;
-                        item2.Description = item.SubItems[2].Text;
-                        sParamList.Add(item2);
+                        DataHandler.ServicePointManage.ServicePointParam param = new DataHandler.ServicePointManage.ServicePointParam();
+                        param.ParamName = item.Text;
+                        param.ParamDescription = item.SubItems[1].Text;
+                        param.Description = item.SubItems[2].Text;
+                        sParamList.Add(param);
                         // Custom parameters become empty-valued query fields. For example, names
                         // "a" and "b" give "&a=&b=".
-                        str5 = ((str5 + "&") + item.Text.Trim()) + "=";
+                        paramQuery = ((paramQuery + "&") + item.Text.Trim()) + "=";
                     }
                 }
                 if (this.rdBtnPointType_JS.Checked)
                 {
                     // The -11111 start values can only mean "not set": success is tested as result
-                    // > 0 for an add and num7 == 0 for a modify.
+                    // > 0 for an add and modifyResult == 0 for a modify.
                     int result = -11111;
-                    int num7 = -11111;
+                    int modifyResult = -11111;
                     int labelType = 1;
                     int position = -1;
                     int top = -1;
@@ -1622,10 +1622,10 @@ namespace SydeTix
                             }
                             else
                             {
-                                int num10 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(IxdaVia.Util.MyUser.CompanyID, 1, icon2.OfflineIconURL, icon2.OnlineIconURL, icon2.Description);
-                                if (num10 > 0)
+                                int presetIconID = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(IxdaVia.Util.MyUser.CompanyID, 1, icon2.OfflineIconURL, icon2.OnlineIconURL, icon2.Description);
+                                if (presetIconID > 0)
                                 {
-                                    this.IconID = num10;
+                                    this.IconID = presetIconID;
                                 }
                             }
                         }
@@ -1648,18 +1648,18 @@ namespace SydeTix
                         top = -1;
                         if ((this.rdBtnCustomImg.Checked && (this.txtCustomOnURL.Text.Trim() != "")) && (this.txtCustomOffImg.Text.Trim() != ""))
                         {
-                            int num11 = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(IxdaVia.Util.MyUser.CompanyID, 2, this.txtCustomOffImg.Text.Trim(), this.txtCustomOnURL.Text.Trim(), "");
+                            int customIconID = DataHandler.DataAssembly.ServicePoint.AddLabelIcon(IxdaVia.Util.MyUser.CompanyID, 2, this.txtCustomOffImg.Text.Trim(), this.txtCustomOnURL.Text.Trim(), "");
                             // The new custom icon replaces IconID only when AddLabelIcon returns a
                             // positive ID.
-                            this.IconID = (num11 > 0) ? num11 : this.IconID;
+                            this.IconID = (customIconID > 0) ? customIconID : this.IconID;
                         }
                         if (this.addPointID == 0)
                         {
-                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType3.Checked)
@@ -1669,11 +1669,11 @@ namespace SydeTix
                         top = -1;
                         if (this.addPointID == 0)
                         {
-                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
+                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, 0, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
+                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, 0, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType2.Checked)
@@ -1690,11 +1690,11 @@ namespace SydeTix
                         lRMargin = (int) this.numTxtLRMargin.Value;
                         if (this.addPointID == 0)
                         {
-                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType4.Checked)
@@ -1705,11 +1705,11 @@ namespace SydeTix
                         lRMargin = (int) this.numListLeft.Value;
                         if (this.addPointID == 0)
                         {
-                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
+                            result = DataHandler.DataAssembly.ServicePoint.AddServicePointJS(companyID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
                         }
                         else
                         {
-                            num7 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
+                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
                         }
                     }
                     // A new point's ID is known only after the insert. It is appended as the p
@@ -1732,19 +1732,19 @@ namespace SydeTix
                                 switch (labelType)
                                 {
                                     case 1:
-                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                                         break;
 
                                     case 2:
-                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                                         break;
 
                                     case 3:
-                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
+                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, this.txtTextLink.Text.Trim(), fontSize, fontColor);
                                         break;
 
                                     case 4:
-                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
+                                        DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, newLabelID, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
                                         break;
                                 }
                             }
@@ -1759,7 +1759,7 @@ namespace SydeTix
                             return;
                         }
                     }
-                    else if (num7 == 0)
+                    else if (modifyResult == 0)
                     {
                         MessageBox.Show("修改成功！", "成功");
                         this.txtInfo.Text = "<script src=\"" + this.ServiceURL + "\"></script>";
@@ -1772,10 +1772,10 @@ namespace SydeTix
                 }
                 if (this.rdBtnPointType_URL.Checked)
                 {
-                    int num13;
+                    int urlResult;
                     if (this.addPointID == 0)
                     {
-                        num13 = DataHandler.DataAssembly.ServicePoint.AddServicePointURL(companyID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, sParamList);
+                        urlResult = DataHandler.DataAssembly.ServicePoint.AddServicePointURL(companyID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, sParamList);
                     }
                     else
                     {
@@ -1783,29 +1783,29 @@ namespace SydeTix
                         {
                             this.ServiceURL = this.ServiceURL.Substring(0, this.ServiceURL.IndexOf("?"));
                         }
-                        this.ServiceURL = this.ServiceURL + "?p=" + this.addPointID.ToString() + str5;
+                        this.ServiceURL = this.ServiceURL + "?p=" + this.addPointID.ToString() + paramQuery;
                         if (this.comboPageCode.SelectedIndex == 1)
                         {
                             this.ServiceURL = this.ServiceURL + "&encode=gb2312";
                         }
-                        num13 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointURL(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, sParamList);
+                        urlResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointURL(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, sParamList);
                     }
                     // For URL points, any result of 0 or more counts as success, and on an add the
                     // result is the new point ID.
-                    if (num13 >= 0)
+                    if (urlResult >= 0)
                     {
                         if (this.addPointID == 0)
                         {
-                            this.addPointID = num13;
+                            this.addPointID = urlResult;
                             if (this.ServiceURL.IndexOf("?") != -1)
                             {
                                 this.ServiceURL = this.ServiceURL.Substring(0, this.ServiceURL.IndexOf("?"));
                             }
-                            this.ServiceURL = this.ServiceURL + "?p=" + num13 + str5;
+                            this.ServiceURL = this.ServiceURL + "?p=" + urlResult + paramQuery;
                             if (this.comboPageCode.SelectedIndex == 1)
                             {
                                 this.ServiceURL = this.ServiceURL + "&encode=gb2312";
-                                num13 = DataHandler.DataAssembly.ServicePoint.ModifyServicePointURL(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, num5, skill, agentId, showFAQInMenu, showFAQInSession, pointType, sParamList);
+                                urlResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointURL(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, sParamList);
                             }
                             this.txtInfo.Text = this.ServiceURL;
                             // Once a URL point is saved it cannot be switched to a JavaScript
@@ -1822,7 +1822,7 @@ namespace SydeTix
                     else
                     {
                         MessageBox.Show("操作失败！", "失败");
-                        IxdaVia.Util.WriterLog("新增或修改URL服务点失败，错误代码：" + num13.ToString(), "warning.log");
+                        IxdaVia.Util.WriterLog("新增或修改URL服务点失败，错误代码：" + urlResult.ToString(), "warning.log");
                     }
                 }
                 // After a custom image is saved, the icon lists are reloaded so the newly
@@ -2038,10 +2038,9 @@ namespace SydeTix
                 DataHandler.ServicePointManage.LabelIcon icon2 = (DataHandler.ServicePointManage.LabelIcon) lbi;
                 this.label10.Text = "选定图片：";
                 this.linkLabel1.Visible = false;
-                string str2 = string.Empty;
-                str2 = ((str2 + "<img src=") + icon2.OnlineIconURL + " /><br /><img src=") + icon2.OfflineIconURL + " />";
-                this.webBrowser1.DocumentText = str2;
-                this.webBrowser2.DocumentText = str2;
+                string iconHtml = "<img src=" + icon2.OnlineIconURL + " /><br /><img src=" + icon2.OfflineIconURL + " />";
+                this.webBrowser1.DocumentText = iconHtml;
+                this.webBrowser2.DocumentText = iconHtml;
             }
         }
 
