@@ -1182,35 +1182,35 @@ namespace JALLEVIO.Chat
 		public void ReceiveInfo(agsXMPP.protocol.client.Message msg)
 		{
 			m_MsgCount++;
-			string text = string.Empty;
+			string nickName = string.Empty;
 			if (Util.CheckIsOtherIm(msg.From))
 			{
-				text = _nickName;
+				nickName = _nickName;
 			}
 			else
 			{
 				try
 				{
-					int num = msg.From.Bare.IndexOf("_");
-					int num2 = AgsConnection.CurrentAgsConnection.MyJid.Bare.IndexOf("_");
-					if (num > 0 && num2 > 0 && msg.From.Bare.Substring(num + 1).ToLower() == AgsConnection.CurrentAgsConnection.MyJid.Bare.Substring(num2 + 1).ToLower())
+					int fromSep = msg.From.Bare.IndexOf("_");
+					int mySep = AgsConnection.CurrentAgsConnection.MyJid.Bare.IndexOf("_");
+					if (fromSep > 0 && mySep > 0 && msg.From.Bare.Substring(fromSep + 1).ToLower() == AgsConnection.CurrentAgsConnection.MyJid.Bare.Substring(mySep + 1).ToLower())
 					{
-						text = msg.From.User;
+						nickName = msg.From.User;
 						if (msg.GetAttribute("nickName").ToString().Length > 0)
 						{
-							text = msg.GetAttribute("nickName").ToString();
+							nickName = msg.GetAttribute("nickName").ToString();
 						}
 					}
 					else
 					{
-						text = _nickName;
-						string[] array = msg.From.User.Split('_');
-						if (array.Length == 3)
+						nickName = _nickName;
+						string[] userParts = msg.From.User.Split('_');
+						if (userParts.Length == 3)
 						{
-							text = array[0];
+							nickName = userParts[0];
 							if (Util.AgentAll.ContainsKey(Util.CheckIsWebJid(msg.From.ToString())) && !string.IsNullOrEmpty(((AgentStatus)Util.AgentAll[Util.CheckIsWebJid(msg.From.ToString())]).NickName))
 							{
-								text = ((AgentStatus)Util.AgentAll[Util.CheckIsWebJid(msg.From.ToString())]).NickName;
+								nickName = ((AgentStatus)Util.AgentAll[Util.CheckIsWebJid(msg.From.ToString())]).NickName;
 							}
 						}
 					}
@@ -1219,33 +1219,32 @@ namespace JALLEVIO.Chat
 				{
 				}
 			}
-			string text2 = ((text != null && text.Length > 0) ? text : Util.CheckReplaceJid(msg.From.User));
-			string text3 = "";
+			string senderName = ((nickName != null && nickName.Length > 0) ? nickName : Util.CheckReplaceJid(msg.From.User));
+			string recordHtml = "";
 			if (msg.Body.Contains(REPLACEPICCODE))
 			{
-				string text4 = Util.AppPath;
-				string value = StringToHTMLString((((agsXMPP.Xml.Dom.Node)msg).Value ?? "").Replace("\\", "_").Replace("/", "_"));
-				string text5 = "<img id=" + value + " src='" + text4 + "loading.gif'>";
-				string text6 = "<img id=" + value + " src='" + Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + "\\cutPic\\" + value + "'>";
-				_documentText = _documentText + "<font color=blue face=宋体 size=2>" + text2 + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + ((msg.GetAttribute("sendTime") == null) ? DateTime.Now.ToString("yyyy'-'MM'-'dd' 'HH':'mm':'ss") : msg.GetAttribute("sendTime")) + "</font><br>&nbsp;&nbsp;&nbsp;&nbsp;" + text5 + "<br><!---->";
-				text3 = "<font color=blue face=宋体 size=2>" + text2 + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + ((msg.GetAttribute("sendTime") == null) ? DateTime.Now.ToString("yyyy'-'MM'-'dd' 'HH':'mm':'ss") : msg.GetAttribute("sendTime")) + "</font><br>&nbsp;&nbsp;&nbsp;&nbsp;" + text6 + "<br>";
+				string picId = StringToHTMLString((msg.Value ?? "").Replace("\\", "_").Replace("/", "_"));
+				string loadingImg = "<img id=" + picId + " src='" + Util.AppPath + "loading.gif'>";
+				string pictureImg = "<img id=" + picId + " src='" + Util.AppPath + AgsConnection.CurrentAgsConnection.UserName + "\\cutPic\\" + picId + "'>";
+				_documentText = _documentText + "<font color=blue face=宋体 size=2>" + senderName + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + ((msg.GetAttribute("sendTime") == null) ? DateTime.Now.ToString("yyyy'-'MM'-'dd' 'HH':'mm':'ss") : msg.GetAttribute("sendTime")) + "</font><br>&nbsp;&nbsp;&nbsp;&nbsp;" + loadingImg + "<br><!---->";
+				recordHtml = "<font color=blue face=宋体 size=2>" + senderName + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + ((msg.GetAttribute("sendTime") == null) ? DateTime.Now.ToString("yyyy'-'MM'-'dd' 'HH':'mm':'ss") : msg.GetAttribute("sendTime")) + "</font><br>&nbsp;&nbsp;&nbsp;&nbsp;" + pictureImg + "<br>";
 				CheckMsg();
 				webBrow_Disp.DocumentText = _documentText;
 			}
 			else
 			{
-				string text7 = msg.Body;
+				string body = msg.Body;
 				if (!isFlag)
 				{
-					text7 = GetFormatInfo(text7, rtx_InfoDisp.Font, rtx_InfoDisp.ForeColor);
+					body = GetFormatInfo(body, rtx_InfoDisp.Font, rtx_InfoDisp.ForeColor);
 				}
-				new FaceOperation().ParseFace(ref text7, _fromJid);
-				text3 = "<font color=blue face=宋体 size=2>" + text2 + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + ((msg.GetAttribute("sendTime") == null) ? DateTime.Now.ToString() : msg.GetAttribute("sendTime")) + "</font><br>&nbsp;&nbsp;&nbsp;&nbsp;" + text7 + "<br>";
-				_documentText = _documentText + text3 + "<!---->";
+				new FaceOperation().ParseFace(ref body, _fromJid);
+				recordHtml = "<font color=blue face=宋体 size=2>" + senderName + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + ((msg.GetAttribute("sendTime") == null) ? DateTime.Now.ToString() : msg.GetAttribute("sendTime")) + "</font><br>&nbsp;&nbsp;&nbsp;&nbsp;" + body + "<br>";
+				_documentText = _documentText + recordHtml + "<!---->";
 				CheckMsg();
 				webBrow_Disp.DocumentText = _documentText;
 			}
-			saveRecord(msg.From.ToString(), text3, isSend: false);
+			saveRecord(msg.From.ToString(), recordHtml, isSend: false);
 		}
 
 		public void saveRecord(string userJid, string cMsg, bool isSend)
