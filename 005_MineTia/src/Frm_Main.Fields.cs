@@ -337,7 +337,7 @@ namespace MineTia
         Handler t;
         internal menuType m_cullMenuType;
         /// <summary>
-        /// This starts null, so the first selection has no previous node to compare with or
+        /// This starts as a node outside the tree, so the first drag has a previous node to
         /// restore.
         /// </summary>
         TreeNode m_MyOldNode = new TreeNode(); //记录上一个选中的节点

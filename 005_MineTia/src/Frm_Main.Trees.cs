@@ -678,8 +678,7 @@ namespace MineTia
         /// <summary>
         /// Highlights a possible drop target. Group targets must be at the given level, must not be
         /// the dragged contact's current group or lie under nodeName. File targets must be
-        /// contacts. The earlier highlight is cleared through m_MyOldNode, so that field must be
-        /// set first.
+        /// contacts. The earlier highlight is cleared through m_MyOldNode.
         /// </summary>
         private void TreeViewDragOver(TreeView treeView, object sender, DragEventArgs e, int level, string nodeName)
         {
@@ -799,8 +798,7 @@ namespace MineTia
             }
             if (movenode != null)
                 movenode.ExpandAll();
-            // m_MyOldNode is dereferenced with no null check, so it must have been set by
-            // DragEnter or DragOver before any drop or leave reaches this point.
+            // m_MyOldNode holds the last highlighted target, or the node it starts with.
             m_MyOldNode.BackColor = Color.White;
         }
         private void OnDragDropResult(object sender, agsXMPP.protocol.client.IQ iq, object data)
