@@ -103,9 +103,9 @@ namespace MineTia
         internal void JoinRoomInvite(agsXMPP.protocol.client.Message msg)
         {
             //接受到邀请时，弹出群菜单用户选择是否接受邀请
-            Element element = msg.SelectSingleElement("invite", true);
-            Element element1 = msg.SelectSingleElement("decline", true);
-            if (element != null)
+            Element invite = msg.SelectSingleElement("invite", true);
+            Element decline = msg.SelectSingleElement("decline", true);
+            if (invite != null)
             {
                 if (this.WindowState == FormWindowState.Minimized || m_PublicOperation.WindowPall(this.Handle))
                 {
@@ -117,7 +117,7 @@ namespace MineTia
                 // '@', Substring gets -1 and throws.
                 string inviteName = fromJid.Substring(0, fromJid.IndexOf('@'));
 
-                string inviteJid = element.Attribute("from").ToString();
+                string inviteJid = invite.Attribute("from").ToString();
                 string password = msg.GetTag("reason", true).ToString();
                 // Only one invitation dialog is shown at a time; clearing Text after the dialog
                 // closes marks the slot as free for the next invitation.
@@ -130,14 +130,14 @@ namespace MineTia
                 }
             }
             //会议被拒绝
-            else if (element1 != null)
+            else if (decline != null)
             {
                 string fromJid = msg.From.ToString();
                 Jid j = new Jid(fromJid);
                 // The room name is the part of the sender JID before the first '_', for example
                 // "sales" from "sales_conference_...".
                 string roomName = fromJid.Substring(0, fromJid.IndexOfAny("_".ToCharArray()));
-                string inviteJid = element1.Attribute("from").ToString();
+                string inviteJid = decline.Attribute("from").ToString();
                 Jid j1 = new Jid(inviteJid);
                 string inviteName;
                 // If the decliner's user part has no '_', the whole user part is used as the name;
