@@ -660,12 +660,12 @@ namespace NorvoVik
             }
             // The start/end order is only checked for a custom range. If either editor text is
             // not a date, the user gets a prompt and no request is sent.
-            DateTime tmpDate;
-            if (checkEditzd.Checked == true && (!DateTime.TryParse(dateEditB.Text, out tmpDate) || !DateTime.TryParse(dateEditE.Text, out tmpDate)))
+            DateTime begin = DateTime.MinValue, end = DateTime.MinValue;
+            if (checkEditzd.Checked == true && (!DateTime.TryParse(dateEditB.Text, out begin) || !DateTime.TryParse(dateEditE.Text, out end)))
             {
                 MessageBox.Show(this, "请输入开始日期和结束日期", "系统提示");
             }
-            else if (checkEditzd.Checked == true && DateTime.Parse(dateEditB.Text) > DateTime.Parse(dateEditE.Text))
+            else if (checkEditzd.Checked == true && begin > end)
             {
                 MessageBox.Show(this, "开始日期不能大于结束日期", "系统提示");
             }
