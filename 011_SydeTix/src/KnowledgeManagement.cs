@@ -159,48 +159,48 @@ namespace SydeTix
             string URL = txtURL.Text;
             try
             {
-            if (File.Exists(m_SystemPath + m_MyFolder + m_PersonalConfig))
-            {
-                // The file exists here, but the list can still be null if its XML does not
-                // deserialize.
-                List<FaqMan> list = this.DeserializeXML<FaqMan>(menegementUrl);
-                if (list == null)
+                if (File.Exists(m_SystemPath + m_MyFolder + m_PersonalConfig))
                 {
-                    list = new List<FaqMan>();
-                }
-                bool b = false;
-                foreach (FaqMan faqman in list)
-                {
-                    // Only the first record with this key is updated. Any later duplicates are
-                    // left as they are.
-                    if (faqman.Jid == jid)
+                    // The file exists here, but the list can still be null if its XML does not
+                    // deserialize.
+                    List<FaqMan> list = this.DeserializeXML<FaqMan>(menegementUrl);
+                    if (list == null)
                     {
-                        b = true;
+                        list = new List<FaqMan>();
+                    }
+                    bool b = false;
+                    foreach (FaqMan faqman in list)
+                    {
+                        // Only the first record with this key is updated. Any later duplicates are
+                        // left as they are.
+                        if (faqman.Jid == jid)
+                        {
+                            b = true;
+                            faqman.ManagementURL = ManagementURL;
+                            faqman.Url = URL;
+                            break;
+                        }
+                    }
+                    if (!b)
+                    {
+                        FaqMan faqman = new FaqMan();
+                        faqman.Jid = jid;
                         faqman.ManagementURL = ManagementURL;
                         faqman.Url = URL;
-                        break;
+                        list.Add(faqman);
                     }
+                    this.SerializeXML<FaqMan>(list, menegementUrl);
                 }
-                if (!b)
+                else
                 {
+                    List<FaqMan> list = new List<FaqMan>();
                     FaqMan faqman = new FaqMan();
                     faqman.Jid = jid;
                     faqman.ManagementURL = ManagementURL;
                     faqman.Url = URL;
                     list.Add(faqman);
+                    this.SerializeXML<FaqMan>(list, menegementUrl);
                 }
-                this.SerializeXML<FaqMan>(list, menegementUrl);
-            }
-            else
-            {
-                List<FaqMan> list = new List<FaqMan>();
-                FaqMan faqman = new FaqMan();
-                faqman.Jid = jid;
-                faqman.ManagementURL = ManagementURL;
-                faqman.Url = URL;
-                list.Add(faqman);
-                this.SerializeXML<FaqMan>(list, menegementUrl);
-            }
             }
             catch (Exception ex)
             {
