@@ -199,29 +199,29 @@ namespace IxdaVia
         {
             if (presType == PresenceType.unavailable)
             {
-                return 16;
+                return (int)DISPALYCOLOR.离线;
             }
 
             if (presType == PresenceType.error)
             {
-                return 16;
+                return (int)DISPALYCOLOR.离线;
             }
 
             switch (showType)
             {
                 case ShowType.NONE:
-                    return 13;
+                    return (int)DISPALYCOLOR.在线;
 
                 case ShowType.away:
-                    return 14;
+                    return (int)DISPALYCOLOR.离开;
 
                 case ShowType.dnd:
-                    return 15;
+                    return (int)DISPALYCOLOR.忙碌;
 
                 case ShowType.xa:
-                    return 16;
+                    return (int)DISPALYCOLOR.离线;
             }
-            return 16;
+            return (int)DISPALYCOLOR.离线;
         }
         #endregion
 
@@ -231,16 +231,16 @@ namespace IxdaVia
             int imageIndex = GetRosterImageIndex(presType, showType);
             switch (imageIndex)
             {
-                case 13:
+                case (int)DISPALYCOLOR.在线:
                     node.ForeColor = Color.RoyalBlue;
                     break;
-                case 14:
+                case (int)DISPALYCOLOR.离开:
                     node.ForeColor = Color.Goldenrod;
                     break;
-                case 15:
+                case (int)DISPALYCOLOR.忙碌:
                     node.ForeColor = Color.Red;
                     break;
-                case 16:
+                case (int)DISPALYCOLOR.离线:
                     node.ForeColor = Color.DarkGray;
                     break;
                 default:
