@@ -98,7 +98,7 @@ namespace SydeTix
 
         /// <summary>
         /// The department is matched by its display text, so two departments with the same name
-        /// share one node. A department not yet present gets a new node with image 0x11.
+        /// share one node. A department not yet present gets a new node with the department image.
         /// </summary>
         public void AddTreeNode(AgentStatus status)
         {
@@ -123,8 +123,8 @@ namespace SydeTix
             if (!flag)
             {
                 TreeNode node4 = new TreeNode();
-                node4.ImageIndex = 0x11;
-                node4.SelectedImageIndex = 0x11;
+                node4.ImageIndex = (int)Model.DISPALYCOLOR.部门;
+                node4.SelectedImageIndex = (int)Model.DISPALYCOLOR.部门;
                 node4.Text = status.DeptName;
                 node4.Nodes.Add(node);
                 this.treeAgentList.Nodes.Add(node4);
