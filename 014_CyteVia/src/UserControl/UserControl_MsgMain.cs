@@ -549,7 +549,7 @@ namespace CyteVia.UserControl
                                 // day taken from the combos and the start time added. It is not
                                 // moved to the next year, even if that date is earlier than the
                                 // start date.
-                                dt1 = Convert.ToDateTime(date_term_Begindate.DateTime.ToString("yyyy") + "-" + this.cmb_monthOfYear.Text.Replace("月", "").Trim() + "-" + Math.Min(Convert.ToInt32(this.cmb_DayOfYear.Text.Replace("日", "").Trim()), DateTime.DaysInMonth(date_term_Begindate.DateTime.Year, Convert.ToInt32(this.cmb_monthOfYear.Text.Replace("月", "").Trim()))) + " " + date_term_BeginTime.Time.TimeOfDay.ToString());
+                                dt1 = GetYearlyDate();
                             }
 
                             // Begin and end dates are stored only for cycles. A timed send keeps
@@ -628,7 +628,7 @@ namespace CyteVia.UserControl
                             else if (ck_year.Checked)
                             {
                                 strSendCycle = "1";
-                                dt1 = Convert.ToDateTime(date_term_Begindate.DateTime.ToString("yyyy") + "-" + this.cmb_monthOfYear.Text.Replace("月", "").Trim() + "-" + Math.Min(Convert.ToInt32(this.cmb_DayOfYear.Text.Replace("日", "").Trim()), DateTime.DaysInMonth(date_term_Begindate.DateTime.Year, Convert.ToInt32(this.cmb_monthOfYear.Text.Replace("月", "").Trim()))) + " " + date_term_BeginTime.Time.TimeOfDay.ToString());
+                                dt1 = GetYearlyDate();
                             }
 
                             strBeginDate = date_term_Begindate.DateTime.ToShortDateString();
@@ -677,6 +677,17 @@ namespace CyteVia.UserControl
             {
                 MessageBox.Show("发送信息不能为空！", "八佰通", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+        }
+        /// <summary>
+        /// The yearly cycle's date in the begin date's year, with the month and day of the combos and
+        /// the start time. A day past the end of that month (29 February in a year without it) is
+        /// taken as the month's last day.
+        /// </summary>
+        private DateTime GetYearlyDate()
+        {
+            string month = this.cmb_monthOfYear.Text.Replace("月", "").Trim();
+            int day = Math.Min(Convert.ToInt32(this.cmb_DayOfYear.Text.Replace("日", "").Trim()), DateTime.DaysInMonth(date_term_Begindate.DateTime.Year, Convert.ToInt32(month)));
+            return Convert.ToDateTime(date_term_Begindate.DateTime.ToString("yyyy") + "-" + month + "-" + day + " " + date_term_BeginTime.Time.TimeOfDay.ToString());
         }
         private int GetWeek(DateTime dt)
         {
