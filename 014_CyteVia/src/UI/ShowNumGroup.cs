@@ -320,12 +320,7 @@ namespace CyteVia.UI
 
                         // Every whole entry equal to the number is removed from this group's
                         // text, not just the first.
-                        xex = ";" + xex;
-                        while (xex.Contains(entry))
-                        {
-                            xex = xex.Replace(entry, ";");
-                        }
-                        xex = xex.Substring(1);
+                        xex = string.Join(";", Array.FindAll(xex.Split(';'), s => s != TreeNumList.SelectedNode.Text));
 
                         ((XmlElement)node.Item(i)).InnerText = xex;
                         xmlDoc.Save(xmlFilePath);
