@@ -1599,6 +1599,8 @@ namespace SydeTix
                     string text = string.Empty;
                     int fontSize = -1;
                     string fontColor = string.Empty;
+                    // The label an edited point already has; 0 when it has none.
+                    int labelID = (this.pLabel != null) ? this.pLabel.LabelID : 0;
                     // IconID is reset to 0 on every picture click, so a nonzero value here means
                     // no new picture was picked since the last resolve. The picked box's Tag is
                     // either a company icon or a public icon. A company icon's ID is used
@@ -1659,7 +1661,7 @@ namespace SydeTix
                         }
                         else
                         {
-                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType3.Checked)
@@ -1694,7 +1696,7 @@ namespace SydeTix
                         }
                         else
                         {
-                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
+                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelID, labelType, this.IconID, position, top, lRMargin, text, fontSize, fontColor);
                         }
                     }
                     if (this.rdBtnLabelType4.Checked)
@@ -1709,7 +1711,7 @@ namespace SydeTix
                         }
                         else
                         {
-                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, (this.pLabel != null) ? this.pLabel.LabelID : 0, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
+                            modifyResult = DataHandler.DataAssembly.ServicePoint.ModifyServicePointJS(this.addPointID, projectName, pointName, description, this.ServiceURL, faqurl, menuID, skill, agentId, showFAQInMenu, showFAQInSession, pointType, labelID, labelType, this.IconID, position, top, lRMargin, text, 1, fontColor);
                         }
                     }
                     // A new point's ID is known only after the insert. It is appended as the p
