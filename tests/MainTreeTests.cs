@@ -260,6 +260,9 @@ namespace Tests
             Service("refuse " + id);
             Assert.True(Pump(() => row() >= 0 && visitors.GetDataRow(row())["strState"].ToString() == "已拒绝", 10000));
             visitors.ClearSelection();
+            // With no row selected the delete does nothing.
+            Click(Get<BarItem>(list, "bBtnDelWebUser"));
+            Assert.True(row() >= 0);
             visitors.SelectRow(row());
             Click(Get<BarItem>(list, "bBtnDelWebUser"));
             Assert.Equal(-1, row());

@@ -1811,7 +1811,7 @@ namespace JALLEVIO.Chat
         }
         private void btnClientAss_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            string linkmanID = GetWebLinkman().Id;
+            string linkmanID = GetWebLinkman()?.Id;
             // GetHistoryRecord is called twice, and both calls read the current selection.
             string requestID = (GetHistoryRecord() == null ? "" : GetHistoryRecord().ServiceRequestInfo.RequestID.ToString("N"));
 
@@ -1828,6 +1828,10 @@ namespace JALLEVIO.Chat
         private void btnClient_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             Model.LinkmanInfo linkman = GetWebLinkman();
+            if (linkman == null)
+            {
+                return;
+            }
             Frm_RequestRecord.GetFrm(linkman.Id, 1).Show();
         }
         private void GetWebUserInfo(string uid)
@@ -1836,7 +1840,7 @@ namespace JALLEVIO.Chat
         }
         /// <summary>
         /// This runs on a thread-pool thread, and the web user is looked up under the logged-in
-        /// agent's company.
+        /// agent's company; the view is updated on the UI thread.
         /// </summary>
         private void ThreadGetWebUserInfo(object o)
         {
@@ -1853,7 +1857,8 @@ namespace JALLEVIO.Chat
             }
             if (webUser != null)
             {
-                UpdateViewByWebUser(webUser);
+                // The dictionary and the invite table bound to the grid are changed on the UI thread.
+                BeginInvoke(new Action<DataHandler.OnlineService.WebUser>(UpdateViewByWebUser), webUser);
             }
         }
 
@@ -2241,11 +2246,11 @@ namespace JALLEVIO.Chat
             {
                 return;
             }
-            // Column order is assumed: 0 is the visitor ID, 3 is the visitors ID and 2 is the
-            // title. The double-click path reads index 2 for the visitors ID.
+            // Columns by the designer's order: 0 is the visitor ID, 2 the visitors ID and 9 the
+            // title, as the double-click path reads them.
             string web_UserID = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[0]).ToString();
-            string web_VisitorsID = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[3]).ToString();
-            string title = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[2]).ToString();
+            string web_VisitorsID = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[2]).ToString();
+            string title = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], gridView1.Columns[9]).ToString();
             Agent agent = Util.MyUser;
             string web_CompanyID = agent.CompanyID.ToString();
             string web_AgentJid = agent.Jid.Bare.Trim();
@@ -2677,9 +2682,12 @@ namespace JALLEVIO.Chat
         #region 删除选中的人员
         private void bBtnDelWebUser_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // Only the first selected row is acted on; this assumes at least one row is selected,
-            // since indexing an empty selection throws. Columns are read by position: 0 is the
-            // visitor ID, 1 the agent ID, 3 the display name.
+            // Only the first selected row is acted on; with none selected nothing is deleted.
+            // Columns are read by position: 0 is the visitor ID, 1 the agent ID, 3 the display name.
+            if (gridView1.GetSelectedRows().Length == 0)
+            {
+                return;
+            }
             string strWebUserID = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], this.gridView1.Columns[0]).ToString();
             string strAgentID = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], this.gridView1.Columns[1]).ToString();
             string strWebUserName = gridView1.GetRowCellValue(gridView1.GetSelectedRows()[0], this.gridView1.Columns[3]).ToString();
@@ -2749,9 +2757,8 @@ namespace JALLEVIO.Chat
                     DataRow dr_sel = dt_Invite.Rows.Find(strSelKeyVal);
                     if (dr_sel != null)
                     {
-                        // This index is the row's position in dt_Invite, not in the filtered view,
-                        // so under a filter it can map to a different or missing grid row.
-                        int selRowIdx = dt_Invite.Rows.IndexOf(dr_sel);
+                        // The row's position in the filtered view; -1 when the filter hides it.
+                        int selRowIdx = dv_Inivte.Cast<DataRowView>().ToList().FindIndex(v => v.Row == dr_sel);
                         int selHandle = gridView1.GetRowHandle(selRowIdx);
                         gridView1.SelectRow(selHandle);
                         gridView1.FocusedRowHandle = selHandle;
