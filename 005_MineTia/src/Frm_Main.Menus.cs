@@ -327,7 +327,8 @@ namespace MineTia
                 // and are recorded as a system timeout in the history.
                 if (Util.RequestUser.Count > 0)
                 {
-                    foreach (string strUserJid in Util.RequestUser.Keys)
+                    // A copy of the keys, as the offline users are removed from the table inside the loop.
+                    foreach (string strUserJid in new System.Collections.ArrayList(Util.RequestUser.Keys))
                     {
                         if (!Util.GetUserStatus(strUserJid))
                         {
