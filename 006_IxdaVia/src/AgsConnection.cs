@@ -504,11 +504,10 @@ namespace IxdaVia
         {
             if (OnDisconnect != null)
             {
-                // When a subscriber exists, Set is skipped. A Wait inside Close then lasts the
-                // full WAIT_TIME_OUT.
                 OnDisconnect(this);
-                return;
             }
+            // Set with or without a subscriber, so a Wait inside Close returns once the
+            // connection is closed.
             _autoReset.Set();
         }
 
