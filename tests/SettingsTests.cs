@@ -166,9 +166,17 @@ namespace Tests
             Get<TextEdit>(settings, "txtRepositoryURL").Text = kb;
             bool loginCue = !Get<CheckEdit>(settings, "checkIsNewLoginCue").Checked;
             Get<CheckEdit>(settings, "checkIsNewLoginCue").Checked = loginCue;
-            Get<TextEdit>(settings, "txtOfflineTime").Text = "9";
             int? departure = null;
             settings.OnChangeDepartureTime += (allow, minutes) => departure = minutes;
+            // 离开时间 ticked with its minutes left empty: applied as 0, not a fault halfway through the save.
+            CheckEdit offline = Get<CheckEdit>(settings, "checkOfflineTime");
+            bool wasOffline = offline.Checked;
+            offline.Checked = true;
+            Get<TextEdit>(settings, "txtOfflineTime").Text = "";
+            Get<SimpleButton>(settings, "btnApply").PerformClick();
+            Assert.Equal(0, departure);
+            offline.Checked = wasOffline;
+            Get<TextEdit>(settings, "txtOfflineTime").Text = "9";
             Get<SimpleButton>(settings, "btnApply").PerformClick();
             Assert.Equal(9, departure);
             settings.Close();

@@ -2413,7 +2413,9 @@ namespace SydeTix
             int DepartureTime = 0;
             if (this.checkOfflineTime.Checked)
             {
-                JALLEVIO.Login.XmlUpdate.SetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "DepartureTime", null, int.Parse(this.txtOfflineTime.Text).ToString(), false);
+                // An empty or unreadable field is stored as the 0 that is handed on below.
+                int.TryParse(this.txtOfflineTime.Text, out DepartureTime);
+                JALLEVIO.Login.XmlUpdate.SetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "DepartureTime", null, DepartureTime.ToString(), false);
                 JALLEVIO.Login.XmlUpdate.SetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "AllowDepartureTime", null, "TRUE", false);
             }
             else
@@ -2837,7 +2839,7 @@ namespace SydeTix
             DataHandler.Handler.RightsOperation tempRightsObj = new DataHandler.Handler.RightsOperation();
             tempRightsObj.GetRight(IxdaVia.AgsConnection.CurrentAgsConnection.MyJid.ToString());
             if (!tempRightsObj.HaveCustomCutis()) this.imageComboBoxSkinName.Enabled = false;//判断是否有自定义皮肤权限
-            if (!tempRightsObj.HaveKnowledgeBase()) this.xtraTabControlSystemConfig.TabPages[4].PageVisible = false;//判断是否有使用知识库权限
+            if (!tempRightsObj.HaveKnowledgeBase()) this.xtraTabPageRepository.PageVisible = false;//判断是否有使用知识库权限
         }
     }
 }
