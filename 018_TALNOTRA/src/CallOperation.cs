@@ -458,8 +458,11 @@ namespace TALNOTRA
         {
             try
             {
-                // This throws NullReferenceException (not caught here) when no call is in
-                // progress, because CreeCallNote is null outside a call.
+                // CreeCallNote is null outside a call: there is nothing to end.
+                if (ToolBox.CreeCallNote == null)
+                {
+                    return;
+                }
                 if (ToolBox.CreeCallNote.CallType == CallType.UnKown)
                 {
                     this.RejectCall();
@@ -505,11 +508,14 @@ namespace TALNOTRA
         public void RejectCall()
         {
             ToolBox.IsCallIng = false;
-            this.m_axUserAgent.Disconnect();
             ToolBox.CreeCallNote.CallType = CallType.Receive_No;
-            // Disconnect can also raise OnTerminatedLine, which calls RejectCallEvent again. By
-            // then CreeCallNote may already be null.
-            this.RejectCallEvent();
+            this.m_axUserAgent.Disconnect();
+            // Disconnect can also raise OnTerminatedLine, which has then saved and cleared the
+            // note through RejectCallEvent already.
+            if (ToolBox.CreeCallNote != null)
+            {
+                this.RejectCallEvent();
+            }
         }
 
         #endregion
