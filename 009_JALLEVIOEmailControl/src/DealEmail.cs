@@ -546,22 +546,20 @@ namespace JALLEVIO.EmailControl
 
 
         //上层保存发送的邮件，只保存邮件对象      
-        public void SaveEmail(Email email, string revAddr, string revName)
+        public bool SaveEmail(Email email, string revAddr, string revName)
         {
             try
             {
                 email.MailTo = revAddr;
                 email.MailToName = revName;
-                OnlySaveEmail(email);
-
-                //完成一封新邮件的保存
-
+                //完成一封新邮件的保存: false when it could not be stored
+                return OnlySaveEmail(email);
             }
             catch (Exception e)
             {
                 Util.WriterLog(DateTime.Now.ToString() + "保存邮件，分析邮件及解析附件，出错：　" +
                     e.Message.ToString(), "userinfo.log");
-
+                return false;
             }//end try
         }//end method SaveEmail(Email email, string revAddr, string revName)
 

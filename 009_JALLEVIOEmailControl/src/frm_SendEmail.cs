@@ -405,7 +405,7 @@ namespace JALLEVIO.EmailControl
         /// 3,保存附件
         /// </summary>
         /// <param name="eType"></param>
-        private void SaveEmailToDB(EmailBoxType eType, string emailadr, bool hasAttachment)
+        private bool SaveEmailToDB(EmailBoxType eType, string emailadr, bool hasAttachment)
         {
             try
             {
@@ -437,12 +437,17 @@ namespace JALLEVIO.EmailControl
 
                 DealEmail deal = new DealEmail();
                 // The trimmed receiver text is passed for both address arguments.
-                deal.SaveEmail(eMail, txtReceiver.Text.Trim(), txtReceiver.Text.Trim());
+                if (deal.SaveEmail(eMail, txtReceiver.Text.Trim(), txtReceiver.Text.Trim()))
+                {
+                    return true;
+                }
             }
             catch (System.Exception exc)
             {
                 IxdaVia.Util.WriterLog(System.DateTime.Now.ToString() + "保存发送后的邮件，出错：　" + exc.Message.ToString(), "userinfo.log");
             }
+            MessageBox.Show("邮件保存失败！", "系统提示");
+            return false;
         }
 
         //关闭窗体
@@ -461,8 +466,12 @@ namespace JALLEVIO.EmailControl
                 {
                     case DialogResult.Yes:
                         // Yes saves to the draft box, then raises the event with the box type and
-                        // id held by the form.
-                        SaveEmail();
+                        // id held by the form; a save that fails keeps the form open with its contents.
+                        if (!SaveEmail())
+                        {
+                            e.Cancel = true;
+                            break;
+                        }
                         if (OnEmailOperation_Inner != null)
                         {
                             OnEmailOperation_Inner(m_EmailBoxType, m_Emailid);
@@ -480,9 +489,9 @@ namespace JALLEVIO.EmailControl
         /// <summary>
         /// 保存邮件
         /// </summary>
-        private void SaveEmail()
+        private bool SaveEmail()
         {
-            SaveEmailToDB(EmailBoxType.dbox_editbox, txtReceiver.Text.Trim(), false);
+            return SaveEmailToDB(EmailBoxType.dbox_editbox, txtReceiver.Text.Trim(), false);
         }
 
         public delegate void Operation_Inner(EmailBoxType btype, string eMailid);
