@@ -2411,10 +2411,10 @@ namespace SydeTix
             //离开时间
             string IsAllowDepartureTime = "TRUE";
             int DepartureTime = 0;
+            // Read once: an empty or unreadable field is stored and handed on as 0.
+            int.TryParse(this.txtOfflineTime.Text, out DepartureTime);
             if (this.checkOfflineTime.Checked)
             {
-                // An empty or unreadable field is stored as the 0 that is handed on below.
-                int.TryParse(this.txtOfflineTime.Text, out DepartureTime);
                 JALLEVIO.Login.XmlUpdate.SetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "DepartureTime", null, DepartureTime.ToString(), false);
                 JALLEVIO.Login.XmlUpdate.SetXmlString(m_SystemPath + this.m_MyFolder + this.m_PersonalConfig, "AllowDepartureTime", null, "TRUE", false);
             }
@@ -2425,7 +2425,6 @@ namespace SydeTix
             }
             if (OnChangeDepartureTime != null)
             {
-                int.TryParse(this.txtOfflineTime.Text, out DepartureTime);
                 OnChangeDepartureTime(IsAllowDepartureTime, DepartureTime);
             }
             //保存邀请对话框设置
