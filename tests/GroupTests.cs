@@ -239,6 +239,7 @@ namespace Tests
             Get<TextBox>(uc, "txtMyNick").Text = "n" + m_Tag;
             Raise(Get<SimpleButton>(uc, "btnModifyNick"), "OnClick", EventArgs.Empty);
             Assert.True(Pump(() => members.Items.Contains("n" + m_Tag) && !members.Items.Contains(nick), 10000));
+            Assert.True(Pump(() => m_Dialogs.Any(d => d.Contains("修改昵称成功！")), 5000));
 
             // Kicked out.
             members.SelectedItem = "1002";

@@ -364,7 +364,9 @@ namespace Tests
             Assert.True(Pump(() => tree.Nodes[0].Nodes.Count > 0, 10000));
             string name = "组" + Guid.NewGuid().ToString("N").Substring(0, 6);
             Click(Get<BarItem>(m_Main, "PopuAddLinkMen"));
-            Rename(tree, tree.SelectedNode, name);
+            // Typed in the label's edit box and taken (Enter).
+            tree.Controls.OfType<TextBox>().Single().Text = name;
+            tree.SelectedNode.EndEdit(false);
             Assert.True(Pump(() => ContactGroup(name) != null, 5000));
             return name;
         }
@@ -375,6 +377,12 @@ namespace Tests
             LogIn();
             string name = AddContactGroup();
             Assert.Contains(new JALLEVIO.Contact.DealLinkManGroup().GetGroups(), g => g.Caption == name && g.ID == (string)ContactGroup(name).Tag);
+            // A new group whose label is taken unchanged (Enter) is not kept.
+            string[] captions = ContactTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+            Click(Get<BarItem>(m_Main, "PopuAddLinkMen"));
+            ContactTree.SelectedNode.EndEdit(false);
+            Pump(() => false, 500);
+            Assert.Equal(captions, ContactTree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 
             ContactTree.SelectedNode = ContactGroup(name);
             Click(Get<BarItem>(m_Main, "PopuDelLinkMen"));

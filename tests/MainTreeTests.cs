@@ -532,6 +532,9 @@ namespace Tests
             Click(Get<BarItem>(m_Main, "b500062"));
             DevExpress.XtraGrid.Views.Grid.GridView sessions = Get<DevExpress.XtraGrid.Views.Grid.GridView>(Application.OpenForms.OfType<JALLEVIO.Chat.Frm_RequestRecord>().Single(), "gridView1");
             Assert.Contains(Enumerable.Range(0, sessions.RowCount), i => sessions.GetDataRow(i).ItemArray.Contains(request));
+            // The assessment view asked for while they are open is its own, with its filters.
+            Click(Get<BarItem>(m_Main, "b500061"));
+            Assert.True(Get<RadioButton>(Application.OpenForms.OfType<JALLEVIO.Chat.Frm_RequestRecord>().Last(), "rbOne").Visible);
         }
 
         [Fact]

@@ -182,9 +182,15 @@ namespace Tests
             tree.SelectedNode = tree.Nodes[0];
             call("popAddKind_ItemClick");
             TreeNode kind = tree.SelectedNode;
-            typeof(UserControl_MsgDictionary).GetMethod("treeKind_AfterLabelEdit", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(dictionary, new object[] { tree, new NodeLabelEditEventArgs(kind, "问候") });
+            // Typed in the label's edit box and taken (Enter).
+            tree.Controls.OfType<TextBox>().Single().Text = "问候";
+            kind.EndEdit(false);
             Assert.Equal("问候", FaqLocalDBHelper.MessageDB.RetrieveAllObject<MessageClass>().Single().ClassName);
+            // A new category whose label is taken unchanged (Enter) is not kept.
+            tree.SelectedNode = tree.Nodes[0];
+            call("popAddKind_ItemClick");
+            tree.SelectedNode.EndEdit(false);
+            Assert.Equal(new[] { "问候" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
 
             Timer answer = new Timer { Interval = 200 };
             string typed = "您好";

@@ -45,7 +45,8 @@ namespace JALLEVIO.Chat
         }
 
         /// <summary>
-        /// One shared instance per process. GetFrm reuses it until it is disposed.
+        /// One shared instance per process. GetFrm reuses it until it is disposed; the assessment
+        /// view's GetFrm also replaces a record view.
         /// </summary>
         private static Frm_RequestRecord frm;
         public static Frm_RequestRecord GetFrm(string userId, int s)
@@ -66,7 +67,7 @@ namespace JALLEVIO.Chat
 
         public static Frm_RequestRecord GetFrm()
         {
-            if (frm == null || frm.IsDisposed)
+            if (frm == null || frm.IsDisposed || frm.userid != "" || frm.state != -1)
             {
                 frm = new Frm_RequestRecord();
             }

@@ -313,17 +313,10 @@ namespace JALLEVIO.Group
                     case PresenceType.available:
                         if (!lstRoomUser.Items.Contains(pres.From.Resource))
                         {
-                            // This client's own nick is kept at the top of the list. Status 303
-                            // marks a nick change, so the new nick only becomes myNick once the
-                            // room confirms it.
+                            // This client's own nick is kept at the top of the list.
                             if (pres.From.Resource == txtMyNick.Text.Trim())
                             {
                                 lstRoomUser.Items.Insert(0, pres.From.Resource);
-                                if (pres.MucUser.Status != null && pres.MucUser.Status.Code.ToString() == "303")
-                                {
-                                    MessageBox.Show("修改昵称成功！");
-                                    myNick = txtMyNick.Text.Trim();
-                                }
                             }
                             else
                             {
@@ -352,6 +345,13 @@ namespace JALLEVIO.Group
                         }
                         break;
                     case PresenceType.unavailable:
+                        // Status 303 on the old nick's unavailable presence marks a nick change, so
+                        // the new nick only becomes myNick once the room confirms it.
+                        if (pres.From.Resource == myNick && pres.MucUser != null && pres.MucUser.Status != null && pres.MucUser.Status.Code.ToString() == "303")
+                        {
+                            MessageBox.Show("修改昵称成功！");
+                            myNick = txtMyNick.Text.Trim();
+                        }
                         /// 已有成员推出聊天室
                         if (lstRoomUser.Items.Contains(pres.From.Resource))
                         {
@@ -652,7 +652,7 @@ namespace JALLEVIO.Group
                     discoItem.Namespace = "";
                     disco.Query.AddDiscoItem(discoItem);
 
-                    IxdaVia.AgsConnection.CurrentAgsConnection.SendIQGrabber(disco, new IqCB(OnKick), null);
+                    IxdaVia.AgsConnection.CurrentAgsConnection.SendIQGrabber(disco, new IqCB(OnKick), lstRoomUser.SelectedItem.ToString());
                 }
             }
         }
@@ -664,12 +664,12 @@ namespace JALLEVIO.Group
                 this.BeginInvoke(new IqCB(OnKick), new object[] { sender, iq, data });
                 return;
             }
-            // The error reply is read for the nick of the echoed item. The message shown assumes
-            // failure means the target is an admin.
+            // The error reply is read for the nick of the echoed item, else the nick sent. The
+            // message shown assumes failure means the target is an admin.
             if (iq.Type == IqType.error)
             {
-                agsXMPP.Xml.Dom.Element node =iq.Query.SelectSingleElement("item");
-                string nick = node.Attribute("nick");
+                agsXMPP.Xml.Dom.Element node = iq.Query == null ? null : iq.Query.SelectSingleElement("item");
+                string nick = node == null ? (string)data : node.Attribute("nick");
                 MessageBox.Show("踢人操作失败，" + nick + "可能是管理员。");
             }
         }

@@ -187,14 +187,22 @@ namespace MineTia
                         treeViewLinkMen.Nodes[0].Nodes[e.Node.Name].Text = e.Node.Text;
                     }
                 }
+                else if (m_currTreeOperate == TreeOperateType.AddNodeOpe && (e.Label == null || e.Label.Equals(e.Node.Text)))
+                {
+                    // A new group whose edit is cancelled or left with its GUID label is not kept.
+                    e.Node.Remove();
+                }
             }
             // Editing is switched off again after every edit, whether it was an add or a rename.
             this.treeViewLinkMen.LabelEdit = false;
             // The count suffix cannot be added inside this handler, because the edited label is
             // applied after AfterLabelEdit returns. The worker thread posts the append back to the
-            // UI thread so it runs later.
-            dh = new Thread(new ThreadStart(Frm_Main_onModifGropName));
-            dh.Start();
+            // UI thread so it runs later; a node removed above gets none.
+            if (e.Node.TreeView != null)
+            {
+                dh = new Thread(new ThreadStart(Frm_Main_onModifGropName));
+                dh.Start();
+            }
             m_ComOperation.ComLinkmen.Linkmen.ReLoadGroups();
         }
 
@@ -531,11 +539,11 @@ namespace MineTia
             // belongs to.
             if (selectNode.Level == 0 && selectNode.Name.Equals("TreeNodeWork"))
             {
-                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType.CustomGroup, selectNode);
+                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType.AllAgent, selectNode);
             }
             else if (selectNode.Level == 0 && selectNode.Name.Equals("TreeNodeService"))
             {
-                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType.AllAgent, selectNode);
+                m_ComOperation.ComHistoryRecordInfo.UserInfo_HistoryRecord.MultiSendMsg(SydeTix.Frm_multiInfo.MultipleType.CustomGroup, selectNode);
             }
             else if (selectNode.Level == 1 && selectNode.Parent.Name.Equals("TreeNodeWork"))
             {

@@ -2152,7 +2152,7 @@ namespace SydeTix
                 this.txtOfflineTime.Enabled = false;
             }
             Model.Agent myUser = IxdaVia.Util.MyUser;
-            if (!myUser.IsAgent)
+            if (myUser == null || !myUser.IsAgent)
             {
                 this.chkShowInviteTip.Enabled = false;
                 return;

@@ -34,9 +34,9 @@ namespace SydeTix {
             // the preview handlers write to it.
             this.webDisplay.DocumentText = "";
             SetAgent();
-            // The image lists are fetched off the UI thread so the dialog can open while the web
-            // service responds.
-            ThreadPool.QueueUserWorkItem(GetImageURL);
+            // The image lists are fetched off the UI thread, once the form is loaded, so the dialog
+            // can open while the web service responds.
+            Load += delegate { ThreadPool.QueueUserWorkItem(GetImageURL); };
         }
         public void InitialSkill(List<Skill> skills) {
             m_skils = skills;
@@ -102,15 +102,12 @@ namespace SydeTix {
                 webDir = tul.GetWebchatDir(Bare);
                 sbuilder.Append("var webchatDir=\"" + webDir + "\";");
                 webserver = tul.GetWebChatServer(ofServerList);
-                // An empty web server address stops generation. An exception from the service is
-                // only logged, and the snippet is still built with whatever values were set before
-                // it.
+                // An empty web server address stops generation, and so does an exception from the
+                // service, which is logged.
                 if (webserver == null || webserver.Equals("")) { MessageBox.Show("无法获取WEB服务器地址"); return ""; }
                 sbuilder.Append(" var webServerList=\"" + webserver + "\";");
                 jsUrl = tul.GetJSURL();
-            } catch (Exception exp) { Util.WriterLog(DateTime.Now.ToString() + " 在线客服WebService调用异常！   " + exp.Message, "未处理异常.log"); }
-            // If GetJSURL failed, jsUrl stays empty and every script src below becomes a relative
-            // path.
+            } catch (Exception exp) { Util.WriterLog(DateTime.Now.ToString() + " 在线客服WebService调用异常！   " + exp.Message, "未处理异常.log"); MessageBox.Show("无法获取WEB服务器地址"); return ""; }
             sbuilder.Append(" var jallevioJSServer=\"" + jsUrl + "\";");
             //第六个＝标签位置
             string localType = GetLocalType();
@@ -292,24 +289,22 @@ namespace SydeTix {
         }
 
         private void GetImageURL(object o) {
-            // The constructor queues this on the thread pool. Calling it again through BeginInvoke
-            // runs the web service calls and the combo filling on the UI thread.
-            if (InvokeRequired) {
-                BeginInvoke(new WaitCallback(GetImageURL), new object[] { o });
-            } else {
-                IxdaVia.TagCode.TagCode tc = new IxdaVia.TagCode.TagCode();
-                tc.Url = DataHandler.DataAssembly.QueryUrl("TagCode");
-                try {
-                    string[][] skillPath = tc.GetSkillImage();
-                    string[][] agentPath = tc.GetAgentImage();
+            // The form's Load queues this on the thread pool: the web service calls run here, and
+            // the combos are filled on the UI thread.
+            IxdaVia.TagCode.TagCode tc = new IxdaVia.TagCode.TagCode();
+            tc.Url = DataHandler.DataAssembly.QueryUrl("TagCode");
+            try {
+                string[][] skillPath = tc.GetSkillImage();
+                string[][] agentPath = tc.GetAgentImage();
+                BeginInvoke(new MethodInvoker(delegate {
                     SetImageComBox(cmbBoxSkill, skillPath);
                     SetImageComBox(cmbBoxAgent, agentPath);
                     // This shows the preview for the first skill image, which SetImageComBox has
                     // just selected. The agent combo is not previewed here.
                     SetComChang(cmbBoxSkill);
-                } catch (Exception exp) {
-                    Util.WriterLog(DateTime.Now.ToString() + " 在线客服WebService调用异常！   " + exp.Message, "未处理异常.log");
-                }
+                }));
+            } catch (Exception exp) {
+                Util.WriterLog(DateTime.Now.ToString() + " 在线客服WebService调用异常！   " + exp.Message, "未处理异常.log");
             }
 
         }

@@ -20,7 +20,7 @@ namespace SydeTix
 
         public Frm_multiInfo(MultipleType mType, TreeNode tn)
         {
-            Text = (mType == MultipleType.AllAgent || mType == MultipleType.CustomerGroup ? "群发客户消息：" : "群发座席消息：") + tn.Text;
+            Text = (mType == MultipleType.CustomGroup || mType == MultipleType.CustomerGroup ? "群发客户消息：" : "群发座席消息：") + tn.Text;
             Width = 520; Height = 320;
             Controls.Add(txtMsg);
             Controls.Add(lstTo);

@@ -63,10 +63,14 @@ namespace CyteVia.UserControl
                 // the menu actions turn it back on.
                 treeKind.LabelEdit = false;
                 // A null Label means the edit was cancelled, so nothing is saved. A cancelled new
-                // category keeps its placeholder node with the GUID name.
+                // category's placeholder node with the GUID name is removed.
                 if (e.Label != null && treeKind.SelectedNode.Level == 1)
                 {
                     SaveKind(e.Label.ToString(), m_KindOperationType);
+                }
+                else if (e.Label == null && m_KindOperationType == EditType.New)
+                {
+                    e.Node.Remove();
                 }
             }
             catch (Exception)
