@@ -290,19 +290,17 @@ namespace SydeTix {
 
         private void GetImageURL(object o) {
             // The form's Load queues this on the thread pool: the web service calls run here, and
-            // the combos are filled on the UI thread.
+            // SetImageComBox and SetComChang hand the combos over to the UI thread.
             IxdaVia.TagCode.TagCode tc = new IxdaVia.TagCode.TagCode();
             tc.Url = DataHandler.DataAssembly.QueryUrl("TagCode");
             try {
                 string[][] skillPath = tc.GetSkillImage();
                 string[][] agentPath = tc.GetAgentImage();
-                BeginInvoke(new MethodInvoker(delegate {
-                    SetImageComBox(cmbBoxSkill, skillPath);
-                    SetImageComBox(cmbBoxAgent, agentPath);
-                    // This shows the preview for the first skill image, which SetImageComBox has
-                    // just selected. The agent combo is not previewed here.
-                    SetComChang(cmbBoxSkill);
-                }));
+                SetImageComBox(cmbBoxSkill, skillPath);
+                SetImageComBox(cmbBoxAgent, agentPath);
+                // This shows the preview for the first skill image, which SetImageComBox has
+                // just selected. The agent combo is not previewed here.
+                SetComChang(cmbBoxSkill);
             } catch (Exception exp) {
                 Util.WriterLog(DateTime.Now.ToString() + " 在线客服WebService调用异常！   " + exp.Message, "未处理异常.log");
             }
